@@ -1,0 +1,12 @@
+namespace FIBUGUI.GUI.Export.Swift
+{
+    /// <summary>
+    /// Direction or kind of a SWIFT data exchange run.
+    /// </summary>
+    public enum DataExchangeType
+    {
+        Download,
+        Upload,
+        StatusUpdate
+    }
+}
