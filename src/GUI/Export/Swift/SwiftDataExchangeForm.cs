@@ -515,7 +515,7 @@ namespace FIBUGUI.GUI.Export.Swift
                         {
                             retrievedFiles.Add(recFN);
                             ProcessMessage processMessage = new ProcessMessage(Classification.Info, Resource.GetString("S0240"), String.Format(Resource.GetString("S0929"), Path.GetFileName(recFN)), recFN);
-                            processMessage.FileType = FileType.Mt940;
+                            processMessage.FileType = FileType.SWIFT;
                             setModifyMessage(processMessage);
                             this.Invoke(delegateMessageAppender);
                             Util.LogMessage(new LogMessage(Classification.Success, Resource.GetString("S0240"), String.Format(Resource.GetString("S0929"), recFN)));

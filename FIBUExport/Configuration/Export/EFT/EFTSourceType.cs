@@ -1,0 +1,12 @@
+namespace FIBUExport.Configuration.Export.EFT
+{
+	public enum EFTSourceType
+	{
+		PAYMENT,
+		REVENUE,
+		DEPOSIT,
+		OUT_DEPOSIT,
+		ACQUIRER_SETTLEMENT,
+		ACQUIRER_TRANSACTION
+	}
+}

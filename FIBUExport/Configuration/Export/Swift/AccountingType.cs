@@ -1,0 +1,8 @@
+namespace FIBUExport.Configuration.Export.Swift
+{
+	public enum AccountingType
+	{
+		Creditor,
+		Debitor
+	}
+}
