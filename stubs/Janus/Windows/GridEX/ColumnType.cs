@@ -1,0 +1,8 @@
+// Stands in for the Janus.Windows.GridEX library (Janus grid control): enum ColumnType.
+namespace Janus.Windows.GridEX
+{
+	public enum ColumnType
+	{
+		Text, CheckBox, Link, Image
+	}
+}
