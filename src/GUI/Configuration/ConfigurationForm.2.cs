@@ -24,7 +24,7 @@ namespace FIBUGUI.GUI.Configuration {
 			if( FibuSyncConfiguration.Instance.Settings.ESRSettings.PostAccountNo.Equals( string.Empty ) ) {
 				MessageBox.Show( FIBUExport.Resources.Resource.GetString( "S799" ) );
 				SettingsForm setting = new SettingsForm();
-				setting.setVisibleTabPage( 5 );
+				setting.setVisibleTabPage( 4 ); // the ESR tab holding PostAccountNo is index 4 (5 was connectivity)
 				setting.ShowDialog( this );
 				return;
 			}
@@ -131,6 +131,7 @@ namespace FIBUGUI.GUI.Configuration {
 					ruleCopyToolStripMenuItem.Visible	 = false;
 					ruleEditToolStripMenuItem.Visible	 = false;
 					ruleDeleteToolStripMenuItem.Visible  = false;
+					ruleToolStripSeparator.Visible		 = false; // was left visible
 				}
 			}
 		}
@@ -299,7 +300,7 @@ namespace FIBUGUI.GUI.Configuration {
 											accountAddMenuItem1.Visible			=  FIBULicence.Licence.Instance.EnableEditAccount;
 
 											//check if the treenode not empty
-											if( FIBULicence.Licence.Instance.EnableEditAccount || accountTreeView.Nodes.Count > 0) {
+											if( FIBULicence.Licence.Instance.EnableEditAccount && accountTreeView.Nodes.Count > 0) { // was ||: showed "add" without the licence
 												accountAddMenuItem1.Visible = true;
 											}
 											if( accountTreeView.Nodes.Count > 0) {
@@ -328,7 +329,7 @@ namespace FIBUGUI.GUI.Configuration {
 
 				case TabPages.CONNECTIVITY:		{
 											connectorAddMenuItem.Visible = FIBULicence.Licence.Instance.EnableConnectivity;
-											templateSplitterMenuItem.Visible = FIBULicence.Licence.Instance.EnableConnectivity;
+											connectorSplitterMenuItem.Visible = FIBULicence.Licence.Instance.EnableConnectivity; // was the template separator
 											break;
 										}
 
@@ -812,7 +813,7 @@ namespace FIBUGUI.GUI.Configuration {
 				// The account is removed from the configuration first, then its node is removed
 				// from the tree. On "No", both stay unchanged.
 				FibuSyncConfiguration.Instance.AccountStructure.removeAccount((FIBUExport.Configuration.AccountFolder.Account)GetSelectedTreeView().SelectedNode.Tag);
-				GetSelectedTreeView().Nodes.Remove(delNode);
+				delNode.Remove(); // Nodes.Remove missed nodes below a parent
 			}
 		}
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Windows.Forms;
 
 using FIBUExport.Resources;
@@ -25,13 +24,6 @@ using FIBUGUI.GUI.Configuration.AccountManagement;
 using FIBUGUI.GUI.Configuration.VATCodeManagement;
 using FIBUGUI.GUI.Configuration.ItemLabelManagement;
 
-using FIBUGUI.GUI.Components.TreeView;
-using FIBUExport.Configuration.ImportRuleFolder;
-using FIBUGUI.GUI.Components;
-using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
-using Ixlebex;
-using FIBUExport.Configuration.Export.MRX;
 
 namespace FIBUGUI.GUI.Configuration
 {
@@ -134,7 +126,7 @@ namespace FIBUGUI.GUI.Configuration
                 var selectedRule = (SwiftBookingRule)node.Tag;
                 // Without children there is nothing to choose, so the copy keeps both its own
                 // settings and its branches.
-                var copyType = CopyType.CopyOwnAndBranches;
+                var copyType = CopyType.COMPLETE; // CopyOwnAndBranches: without children COMPLETE copies own settings and branches
                 if (selectedRule.GetChildrenCount() > 0)
                 {
                     // The copy-type dialog is created once and then reused, so the last choice the
@@ -637,7 +629,7 @@ namespace FIBUGUI.GUI.Configuration
                         FibuSyncConfiguration.Instance.CSVConfigPool.RemoveCSVConfig(csvConfig);
                         // No rule refers to this layout, so it is enough to remove its single node
                         // and skip the full reload.
-                        this.GetSelectedTreeView().Nodes.Remove(node);
+                        node.Remove(); // Nodes.Remove missed nodes below a parent
                     }
                 }
             }
@@ -717,7 +709,7 @@ namespace FIBUGUI.GUI.Configuration
                         FibuSyncConfiguration.Instance.VATCodeStructure.RemoveVATCode(deletedCode);
                         // Only the node is removed, with no full reload, since no rule refers to
                         // the deleted code.
-                        this.GetSelectedTreeView().Nodes.Remove(node);
+                        node.Remove(); // Nodes.Remove missed nodes below a parent
                     }
                 }
                 else
@@ -800,7 +792,7 @@ namespace FIBUGUI.GUI.Configuration
                     if (result == DialogResult.Yes)
                     {
                         FibuSyncConfiguration.Instance.ItemLabelPool.Remove(deletedItemLabel);
-                        this.GetSelectedTreeView().Nodes.Remove(node);
+                        node.Remove(); // Nodes.Remove missed nodes below a parent
                     }
                 }
             }

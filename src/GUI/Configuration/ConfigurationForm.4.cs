@@ -1,14 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Text;
-using FIBUExport.Configuration.Export.BESR;
-using FIBUGUI.GUI;
 using FIBUGUI.GUI.Misc;
-using FIBUGUI.GUI.Misc.Import;
 using FIBUGUI.GUI.Configuration.ConnectivityManagement;
 using FIBUExport.Configuration.ConnectivityFolder;
-using FIBUGUI.GUI.Configuration;
 using FIBUGUI.GUI.Configuration.CurrencyManagement;
 using FIBUExport.Configuration.CurrencyFolder;
 using FIBUGUI.GUI.Configuration.TemplateManagement;
@@ -18,13 +13,8 @@ using FIBUExport.Configuration;
 using FIBUExport.Configuration.Export.Swift;
 using FIBUGUI.GUI.Export.Swift;
 using FIBUGUI.GUI.Export.EFT;
-using FIBUGUI.GUI.SEPA;
-using FIBUGUI.GUI.Export.SEPA;
-using FIBUGUI.GUI.Export.Proxinet;
 using System.Collections.Generic;
 using FIBUExport.Resources;
-using FIBUExport.Configuration.Rafcollector;
-using System.Data.SqlClient;
 using Subsembly.EBICS;
 
 namespace FIBUGUI.GUI.Configuration
@@ -68,7 +58,7 @@ namespace FIBUGUI.GUI.Configuration
                     // The pool entry and the tree node are removed together, so no full reload is
                     // needed.
                     FibuSyncConfiguration.Instance.ConnectorPool.Remove(connector);
-                    this.GetSelectedTreeView().Nodes.Remove(node);
+                    node.Remove(); // Nodes.Remove missed nodes below a parent
                 }
             }
         }
@@ -122,7 +112,7 @@ namespace FIBUGUI.GUI.Configuration
                                      MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     FibuSyncConfiguration.Instance.TemplatePool.RemovePatternTemplate(template);
-                    this.GetSelectedTreeView().Nodes.Remove(node);
+                    node.Remove(); // Nodes.Remove missed nodes below a parent
                 }
             }
         }
@@ -279,7 +269,7 @@ namespace FIBUGUI.GUI.Configuration
                 {
                     // Only this node is dropped rather than the tree being reloaded, since the
                     // same child stays visible under its other parents.
-                    this.GetSelectedTreeView().Nodes.Remove(node);
+                    node.Remove(); // Nodes.Remove missed nodes below a parent
                 }
             }
         }

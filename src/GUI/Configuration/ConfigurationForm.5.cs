@@ -1,17 +1,6 @@
-using FIBU;
-using FIBUGUI.MainFibu;
-using FIBUGUI.CustomControls;
-using FIBUGUI.GUI.TreeViewStructure;
-using FIBUGUI.Properties;
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
-using FIBUGUI.MainFibu.Manager;
-using FIBUGUI.MainFibu.Resolver;
-using FIBUGUI.HelperClass.Converters;
-using FIBUGUI.GUI.Print;
 
 namespace FIBUGUI.GUI.Configuration
 {
@@ -480,6 +469,7 @@ namespace FIBUGUI.GUI.Configuration
             this.connectivityTreeView.ImageList = this.imageList;
             this.connectivityTreeView.Name = "connectivityTreeView";
             this.connectivityTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+            this.connectivityTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown); // was not wired: right click acted on the previous selection
             // 
             // connectivityHtmlBoxControl
             // 
@@ -505,6 +495,7 @@ namespace FIBUGUI.GUI.Configuration
             this.templateTreeView.ImageList = this.imageList;
             this.templateTreeView.Name = "templateTreeView";
             this.templateTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+            this.templateTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown); // was not wired: right click acted on the previous selection
             // 
             // templateHtmlBoxControl
             // 
@@ -530,6 +521,7 @@ namespace FIBUGUI.GUI.Configuration
             this.currencyTreeView.ImageList = this.imageList;
             this.currencyTreeView.Name = "currencyTreeView";
             this.currencyTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+            this.currencyTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown); // was not wired: right click acted on the previous selection
             // 
             // currencyHtmlBoxControl
             // 

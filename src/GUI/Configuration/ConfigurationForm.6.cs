@@ -1,41 +1,6 @@
 namespace FIBUGUI.GUI.Configuration
 {
-    using Abrantix.BESRFormatter;
-    using Abrantix.Ep2.Ezag.Rules;
-    using Abrantix.EFTConnect;
-    using Abrantix.EP2.RafCollector.Module;
-    using FIBUExport.Configuration;
-    using FIBUExport.Configuration.Connectivity;
-    using FIBUExport.Configuration.Csv;
-    using FIBUExport.Configuration.ElectronicPaymentTransactions;
-    using FIBUExport.Configuration.OrganizationFolder;
-    using FIBUExport.Configuration.ReferenceNumber;
-    using FIBUExport.Configuration.Rules;
-    using FIBUExport.Configuration.Swift;
-    using FIBUExport.Configuration.VAT;
-    using FIBUExport.Configuration.Voucher;
-    using FIBUExport.Export.Csv;
-    using FIBUExport.Export.Csv.Mapping;
-    using FIBUExport.Export.Esr;
-    using FIBUGUI.AppUtils.Csv;
-    using FIBUGUI.AppUtils.Esr;
-    using FIBUGUI.AppUtils.Template;
-    using FIBUGUI.CustomControls;
-    using FIBUGUI.Helper;
-    using FIBUGUI.Helper.Common;
-    using FIBUGUI.Model.Configuration;
-    using FIBUGUI.Model.Configuration.CurrencyConversionRules;
-    using FIBUGUI.Model.Configuration.LabelSets;
-    using FIBUGUI.Model.Navigation;
-    using FIBUGUI.Properties;
-    using Janus.Windows.GridEX;
-    using Janus.Windows.GridEX.EditControls;
-    using Janus.Windows.UI.Dock;
-    using log4net;
-    using Subsembly.EBICS.Core;
     using System.Windows.Forms;
-    using Utils;
-    using SearchCondition = FIBUGUI.UIElements.SearchCondition;
 
     public partial class ConfigurationForm : Form
     {
@@ -53,8 +18,8 @@ namespace FIBUGUI.GUI.Configuration
             CSV,
             ACCOUNT,
             RULE,
-            DEBIT_ACCOUNT,
-            CREDIT_ACCOUNT,
+            ACCOUNT_DEBIT,
+            ACCOUNT_CREDIT,
             CPBRANCH_INEXISTING,
             CPBRANCH_NEW,
             CPCENTRAL,
@@ -69,8 +34,8 @@ namespace FIBUGUI.GUI.Configuration
             RULE_CHILD,
             RULE_CHILD_MULTI,
             MONEY,
-            TERMINAL,
-            TERMINAL_INEXISTING,
+            CPTERMINAL,
+            CPTERMINAL_INEXISTING,
             DATABASE
         };
 

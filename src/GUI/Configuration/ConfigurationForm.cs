@@ -1,4 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
@@ -26,6 +30,254 @@ namespace FIBUGUI.GUI.Configuration
 {
     public partial class ConfigurationForm : Form
     {
+        /// <summary>
+        /// Above this many entries a context submenu groups its items by their first words.
+        /// </summary>
+        private const int MAX_CONTEXT_MENU_ITEMS = 20;
+
+        /// <summary>
+        /// Time of the last File > Save or Save &amp; Close in this window.
+        /// </summary>
+        private DateTime lastSaveTime;
+
+        /// <summary>
+        /// Created on the first copy of a SWIFT rule with children and kept for the next copies.
+        /// </summary>
+        private CopyTypeForm copyTypeForm;
+
+        public ConfigurationForm()
+        {
+            InitializeComponent();
+
+            // GetTreeView, GetHTMLBoxControl and every tab switch read the TabPages value from
+            // the tab's Tag.
+            TabPage[] tabs = { eftTabPage, esrTabPage, swiftTabPage, organisationTabPage, csvTabPage, accountTabPage,
+                currencyTabPage, vatTabPage, labelTabPage, connectivityTabPage, templateTabPage };
+            TabPages[] tags = { TabPages.EFT, TabPages.ESR, TabPages.SWIFT, TabPages.ORGANISATION, TabPages.CSV, TabPages.ACCOUNT,
+                TabPages.CURRENCY, TabPages.VAT, TabPages.LABEL, TabPages.CONNECTIVITY, TabPages.TEMPLATE };
+            IconList[] icons = { IconList.EFT, IconList.ESR, IconList.SWIFT, IconList.ORGANISATION, IconList.CSV, IconList.ACCOUNT,
+                IconList.MONEY, IconList.VAT, IconList.LABEL, IconList.CONNECTIVITY, IconList.TEMPLATE };
+            for (int i = 0; i < tabs.Length; i++)
+            {
+                tabs[i].Tag = tags[i];
+                tabs[i].ImageIndex = (int)icons[i];
+            }
+
+            labelHeader.Text = Text;
+            labelHeader.Location = new Point(Width - labelHeader.Width - 6, labelHeader.Location.Y - 3);
+
+            LoadData();
+            // Sets the Edit menu's rule items for the first tab, as a tab change does.
+            tabControl_SelectedIndexChanged(tabControl, EventArgs.Empty);
+            autosaveInit();
+        }
+
+        /// <summary>
+        /// Fills every tree from the configuration and shows the overview of the selected tab.
+        /// </summary>
+        private void LoadData()
+        {
+            LoadData(null);
+        }
+
+        /// <summary>
+        /// Fills every tree from the configuration; selects the node of selectItem in the tree of
+        /// the selected tab if there is one, else shows the tab's overview.
+        /// </summary>
+        private void LoadData(object selectItem)
+        {
+            LoadEFTRules();
+            LoadESRRules();
+            LoadSwiftRules();
+            LoadOrganisation();
+            LoadCSVConfigs();
+            LoadAccounts();
+            LoadCurrencies();
+            LoadVATCodes();
+            LoadLabels();
+            LoadConnectors();
+            LoadTemplates();
+
+            TreeView treeView = GetSelectedTreeView();
+            TreeNode node = selectItem == null ? null : FindNode(treeView.Nodes, selectItem);
+            if (node != null)
+            {
+                // AfterSelect shows the overview of the selected item.
+                treeView.SelectedNode = node;
+                node.EnsureVisible();
+            }
+            else
+            {
+                LoadHTMLOverview((TabPages)tabControl.SelectedTab.Tag);
+            }
+        }
+
+        private TreeNode FindNode(TreeNodeCollection nodes, object item)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (ReferenceEquals(node.Tag, item))
+                    return node;
+                TreeNode found = FindNode(node.Nodes, item);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private void LoadEFTRules()
+        {
+            eftTreeView.Nodes.Clear();
+
+            FibuSyncConfiguration.Instance.EFTBookingStructure.BookingRules.Sort();
+            foreach (EFTBookingRule eftRule in FibuSyncConfiguration.Instance.EFTBookingStructure.BookingRules)
+            {
+                TreeNode ruleNode = CreateNode(eftRule, IconList.EFT);
+                foreach (CPBranch cpBranch in eftRule.CPBranches)
+                    ruleNode.Nodes.Add(CreateBranchNode(cpBranch, eftRule));
+                eftTreeView.Nodes.Add(ruleNode);
+            }
+        }
+
+        private void LoadESRRules()
+        {
+            esrTreeView.Nodes.Clear();
+
+            FibuSyncConfiguration.Instance.ESRBookingStructure.BookingRules.Sort();
+            foreach (ESRBookingRule esrRule in FibuSyncConfiguration.Instance.ESRBookingStructure.BookingRules)
+            {
+                TreeNode ruleNode = CreateNode(esrRule, IconList.ESR);
+                foreach (CPBranch cpBranch in esrRule.CPBranches)
+                    ruleNode.Nodes.Add(CreateBranchNode(cpBranch, esrRule));
+                esrTreeView.Nodes.Add(ruleNode);
+            }
+        }
+
+        private void LoadSwiftRules()
+        {
+            swiftTreeView.Nodes.Clear();
+
+            // Each rule brings its accounts and its child rules (CreateNode is recursive).
+            FibuSyncConfiguration.Instance.SwiftBookingStructure.BookingRules.Sort();
+            foreach (SwiftBookingRule swiftRule in FibuSyncConfiguration.Instance.SwiftBookingStructure.BookingRules)
+                swiftTreeView.Nodes.Add(CreateNode(swiftRule));
+        }
+
+        private void LoadOrganisation()
+        {
+            organisationTreeView.Nodes.Clear();
+
+            foreach (CPCentral cpCentral in FibuSyncConfiguration.Instance.OrganizationStructure.CPCentrals)
+            {
+                TreeNode centralNode = CreateNode(cpCentral, IconList.CPCENTRAL);
+                foreach (CPBranch cpBranch in cpCentral.CPBranches)
+                    centralNode.Nodes.Add(CreateNode(cpBranch));
+                organisationTreeView.Nodes.Add(centralNode);
+            }
+        }
+
+        private void LoadCSVConfigs()
+        {
+            csvTreeView.Nodes.Clear();
+
+            // One node per CSV layout with the rules that belong to it.
+            FibuSyncConfiguration.Instance.CSVBookingStructure.BookingRules.Sort();
+            foreach (CSVConfig csvConfig in FibuSyncConfiguration.Instance.CSVConfigPool.CSVConfigs)
+            {
+                TreeNode configNode = CreateNode(csvConfig, IconList.DATABASE);
+                foreach (CSVBookingRule csvRule in FibuSyncConfiguration.Instance.CSVBookingStructure.BookingRules)
+                {
+                    if (csvRule.CsvConfigGuid == csvConfig.Guid)
+                        configNode.Nodes.Add(CreateNode(csvRule));
+                }
+                csvTreeView.Nodes.Add(configNode);
+            }
+        }
+
+        /// <summary>
+        /// The overview of a tab: its title and one row per top-level entry of its tree with the
+        /// number of entries below it.
+        /// </summary>
+        private string GetHTMLOverview(TabPages tabPages)
+        {
+            StringBuilder html = new StringBuilder();
+            html.Append("<h1>").Append(WebUtility.HtmlEncode(GetTabPage(tabPages).Text)).Append("</h1><table>");
+            foreach (TreeNode node in GetTreeView(tabPages).Nodes)
+            {
+                html.Append("<tr><td>").Append(WebUtility.HtmlEncode(node.Text)).Append("</td><td>")
+                    .Append(node.Nodes.Count).Append("</td></tr>");
+            }
+            return html.Append("</table>").ToString();
+        }
+
+        /// <summary>
+        /// Sets the autosave timer from the settings: every AutosaveInterval minutes, off when the
+        /// interval is 0.
+        /// </summary>
+        private void autosaveInit()
+        {
+            autoSaveTimer.Stop();
+            if (FibuSyncConfiguration.Instance.Settings.IsAutosaveEnabled)
+            {
+                autoSaveTimer.Interval = FibuSyncConfiguration.Instance.Settings.AutosaveInterval * 60000;
+                autoSaveTimer.Start();
+            }
+        }
+
+        /// <summary>
+        /// Writes a copy of the configuration into the autosave folder (not the configuration
+        /// file itself); the main window offers it at the next start, File > Save clears it.
+        /// </summary>
+        private void autoSaveTimer_Tick(object sender, EventArgs e)
+        {
+            FibuSyncConfiguration.Instance.serialize(MasterConfiguration.Instance.FibuPath.CONFIG_AUTOSAVE_PATH);
+        }
+
+        /// <summary>
+        /// Asks to save when the configuration in memory differs from the saved one: Yes saves,
+        /// No closes without saving, Cancel keeps the window open.
+        /// </summary>
+        private void ConfigurationForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (HasUnsavedChanges())
+            {
+                DialogResult result = MessageBox.Show(this, Resource.GetString("S479"), Resource.GetString("S480"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (result == DialogResult.Cancel)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                if (result == DialogResult.Yes)
+                    saveToolStripMenuItem_Click(this, EventArgs.Empty);
+            }
+            autoSaveTimer.Stop();
+        }
+
+        /// <summary>
+        /// Writes the configuration into a temporary folder and compares each file with the one
+        /// in the configuration folder.
+        /// </summary>
+        private bool HasUnsavedChanges()
+        {
+            string tempPath = Path.Combine(Path.GetTempPath(), "FIBUGUI-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                FibuSyncConfiguration.Instance.serialize(tempPath);
+                foreach (string file in Directory.GetFiles(tempPath))
+                {
+                    string saved = Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, Path.GetFileName(file));
+                    if (!File.Exists(saved) || !File.ReadAllBytes(saved).SequenceEqual(File.ReadAllBytes(file)))
+                        return true;
+                }
+                return false;
+            }
+            finally
+            {
+                if (Directory.Exists(tempPath))
+                    Directory.Delete(tempPath, true);
+            }
+        }
+
         private void LoadAccounts()
         {
             accountTreeView.Nodes.Clear();

@@ -2,8 +2,6 @@ namespace FIBUGUI.GUI.Configuration
 {
     using FIBUExport.Configuration;
     using FIBUGUI.CustomControls;
-    using FIBUGUI.GUI.Configuration.OrganizationFolder;
-    using FIBUGUI.GUI.Configuration.Terminal;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

@@ -1,12 +1,8 @@
-using FIBUUser= FIBUExport.User.FIBUUser;
 using FIBUExport;
 using FIBUExport.Configuration;
 using FIBULicence;
-using FIBUExport.Configuration.EFT;
 using FIBUExport.Configuration.Export;
-using FIBUExport.Configuration.Integrity;
 using FIBUExport.Connectivity;
-using FIBUExport.GUI.Components;
 using FIBUExport.Resources;
 using Abrantix.EFTConnect;
 using Janus.Windows.Common;
@@ -22,7 +18,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using FIBUExport.Transformation.Export;
-using FIBUGUI.GUI.Components;
 
 namespace FIBUGUI.GUI.Configuration
 {
@@ -368,7 +363,7 @@ namespace FIBUGUI.GUI.Configuration
 
 				if (bool.TryParse(row["Active"].ToString(), out selected))
 				{
-					ConnectivityFolder.ServerSettings server = FibuSyncConfiguration.Instance.Settings.ServerSettings.Where(x => x.ServerId == serverId).FirstOrDefault();
+					FIBUExport.Configuration.ConnectivityFolder.ServerSettings server = FibuSyncConfiguration.Instance.Settings.ServerSettings.Where(x => x.ServerId == serverId).FirstOrDefault();
 					if (selected)
 					{
 						// An existing server only gets a new LastFileDate when the cell parses,
@@ -381,7 +376,7 @@ namespace FIBUGUI.GUI.Configuration
 						}
 						else if (server == null)
 						{
-							server = new ConnectivityFolder.ServerSettings();
+							server = new FIBUExport.Configuration.ConnectivityFolder.ServerSettings();
 							server.ServerId = serverId;
 							server.LastFileDate = lastFileDate;
 							FibuSyncConfiguration.Instance.Settings.ServerSettings.Add(server);
@@ -425,6 +420,7 @@ namespace FIBUGUI.GUI.Configuration
 			// Disabling the group leaves the path texts in place, and they are saved regardless of
 			// the MUFEL state.
 			mufelPathGroupBox.Enabled = this.mufelActiveCheckBox.Checked;
+			mufelSettingsGroupBox.Enabled = this.mufelActiveCheckBox.Checked; // was left as loaded
 			this.validateControls();
 		}
 		private void chooseMufelTaxGeneratedButton_Click(object sender, System.EventArgs e)

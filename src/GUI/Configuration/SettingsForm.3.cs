@@ -497,7 +497,7 @@ namespace FIBUGUI.GUI.Configuration
             FIBUExport.Transformation.Export.Export export = this.exportFormatCombo.SelectedItem as FIBUExport.Transformation.Export.Export;
 
             // The client id can be entered only for formats that support it.
-            this.clientIdTextBox.Enabled = export.IsClientIdSupport;
+            this.clientIdTextBox.Enabled = export != null && export.IsClientIdSupport; // Items.Clear() raises this with no selection
             this.validateControls();
         }
 

@@ -1,4 +1,3 @@
-using FIBUGUI.Configuration;
 using FIBUGUI.CustomControls;
 
 namespace FIBUGUI.GUI.Configuration

@@ -13,14 +13,8 @@ using FIBUExport.Configuration;
 using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Configuration.CurrencyFolder;
 using FIBUExport.Configuration.ProductFolder;
-using FIBUExport.Helpers.PMSLogServer;
-using FIBUExport.Modules.Connector;
-using FIBUExport.Modules.EroeffnungsBuchung;
-using FIBUExport.Modules.FileImport;
 using FIBUExport.Resources;
-using FIBUExport.SwissBanking.TwintApi;
 using FIBUExport.Transformation.Export;
-using FIBUExport.Transformation.Helper;
 using FIBUExport.Transformation.Import;
 using FIBUGUI.GUI.Export;
 using FIBULicence;
@@ -37,6 +31,16 @@ namespace FIBUGUI.GUI.Configuration
     /// </summary>
     public partial class SettingsForm : Form
     {
+        /// <summary>
+        ///     Text of the connector password button when no password is set (kept from the designer).
+        /// </summary>
+        private string defaultConnectorPwdButtonText;
+
+        /// <summary>
+        ///     The export help window, created once in the constructor.
+        /// </summary>
+        private ExportHelpForm exportHelpForm;
+
         #region public
 
         /// <summary>

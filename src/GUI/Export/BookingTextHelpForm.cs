@@ -2,6 +2,7 @@ using System.Text;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Resources;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export
 {

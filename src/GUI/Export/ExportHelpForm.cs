@@ -5,6 +5,7 @@ using FIBUExport.Transformation.Export;
 using FIBUExport.Resources;
 using FIBUGUI.GUI.Misc;
 using FIBUExport.Common;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export
 {

@@ -32,7 +32,7 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
             this.panelHeaderPage7 = new FIBUGUI.CustomControls.AppPanel();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.htmlOverview = new FIBUGUI.GUI.Configuration.ConnectivityManagement.HTMLBoxControl();
+            this.htmlOverview = new FIBUGUI.GUI.Configuration.HTMLBoxControl();
             this.panelHeaderPage7.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,3 +1,5 @@
+using FIBUGUI.GUI.Configuration;
+
 namespace FIBUGUI.GUI.Export.CSV
 {
     partial class CSVRuleForm

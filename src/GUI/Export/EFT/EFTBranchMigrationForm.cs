@@ -13,6 +13,7 @@ using FIBUExport.Configuration.Export.EFT;
 using FIBUExport.Resources;
 using Janus.Windows.GridEX;
 using FIBUGUI.CustomControls;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export.EFT
 {
@@ -1033,7 +1034,7 @@ namespace FIBUGUI.GUI.Export.EFT
             this.lblPageTitle = new System.Windows.Forms.Label();
             this.lblDescription = new System.Windows.Forms.Label();
             this.endPage = new Gui.Wizard.WizardPage();
-            this.htmlBoxControl = new FIBUGUI.GUI.Export.EFT.HTMLBoxControl();
+            this.htmlBoxControl = new FIBUGUI.GUI.Configuration.HTMLBoxControl();
             this.previewRuleList = new System.Windows.Forms.TreeView();
             this.panelHeaderPage7 = new FIBUGUI.CustomControls.AppPanel();
             this.labelDescriptionPage7 = new System.Windows.Forms.Label();

@@ -23,6 +23,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Drawing = System.Drawing;
 using FIBUGUI.Properties;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export.EFT
 {

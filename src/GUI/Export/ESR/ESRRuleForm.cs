@@ -16,6 +16,7 @@ using FIBUExport.Configuration.ItemLabelFolder;
 using FIBUGUI.Properties;
 using FIBUGUI.GUI.Configuration.ItemLabelManagement;
 using Janus.Windows.GridEX;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export.ESR
 {

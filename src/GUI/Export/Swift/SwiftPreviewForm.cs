@@ -17,6 +17,7 @@ using FIBUGUI;
 using FIBUGUI.Classes;
 using FIBUGUI.CustomControls;
 using FIBUGUI.GUI.Export.Swift;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export.Swift
 {
