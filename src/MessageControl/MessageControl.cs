@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
 using FIBUExport.Common;
 using FIBUExport.Resources;

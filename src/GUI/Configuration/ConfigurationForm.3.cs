@@ -30,7 +30,6 @@ using FIBUExport.Configuration.ImportRuleFolder;
 using FIBUGUI.GUI.Components;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Ixlebex;
 using FIBUExport.Configuration.Export.MRX;
 
 namespace FIBUGUI.GUI.Configuration

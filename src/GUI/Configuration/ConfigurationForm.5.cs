@@ -1,4 +1,3 @@
-using FIBU;
 using FIBUGUI.MainFibu;
 using FIBUGUI.CustomControls;
 using FIBUGUI.GUI.TreeViewStructure;

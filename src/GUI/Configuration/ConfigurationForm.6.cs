@@ -1,9 +1,5 @@
 namespace FIBUGUI.GUI.Configuration
 {
-    using Abrantix.BESRFormatter;
-    using Abrantix.Ep2.Ezag.Rules;
-    using Abrantix.EFTConnect;
-    using Abrantix.EP2.RafCollector.Module;
     using FIBUExport.Configuration;
     using FIBUExport.Configuration.Connectivity;
     using FIBUExport.Configuration.Csv;
@@ -30,11 +26,8 @@ namespace FIBUGUI.GUI.Configuration
     using FIBUGUI.Properties;
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
-    using Janus.Windows.UI.Dock;
     using log4net;
-    using Subsembly.EBICS.Core;
     using System.Windows.Forms;
-    using Utils;
     using SearchCondition = FIBUGUI.UIElements.SearchCondition;
 
     public partial class ConfigurationForm : Form

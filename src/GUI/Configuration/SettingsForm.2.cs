@@ -9,7 +9,6 @@ using FIBUExport.Connectivity;
 using FIBUExport.GUI.Components;
 using FIBUExport.Resources;
 using Abrantix.EFTConnect;
-using Janus.Windows.Common;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using System;

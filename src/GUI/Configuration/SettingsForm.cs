@@ -26,7 +26,6 @@ using FIBUGUI.GUI.Export;
 using FIBULicence;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Util = FIBUExport.Common.Util;
-using Abrantix.EP2.RafCollector.Module;
 
 #endregion
 

@@ -8,7 +8,6 @@ using FIBUGUI.IO;
 using FIBUGUI.Customization;
 using FIBUExport.AppConfiguration;
 using FIBUExport.Connectivity;
-using Raldatec.BESRFormatter.KeyManagerInterface;
 using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Resources;
 
