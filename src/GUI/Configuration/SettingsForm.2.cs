@@ -5,7 +5,6 @@ using FIBUExport.Configuration.Export;
 using FIBUExport.Connectivity;
 using FIBUExport.Resources;
 using Abrantix.EFTConnect;
-using Janus.Windows.Common;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using System;
