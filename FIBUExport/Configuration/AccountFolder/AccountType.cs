@@ -1,0 +1,10 @@
+namespace FIBUExport.Configuration.AccountFolder
+{
+	/// <summary>Kind of ledger account.</summary>
+	public enum AccountType
+	{
+		financial,
+		debitor,
+		creditor
+	}
+}
