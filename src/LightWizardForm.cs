@@ -1992,7 +1992,7 @@ namespace FIBUGUI
                 bookingRule.SourceAccount = account;
                 bookingRule.Description = "Tagesumsatz " + productAccountControlSet.Product.Brand;
                 bookingRule.Posting = PostingType.SOLL_POSTING;
-                bookingRule.DCFlag = DCFlagType.DEBET;
+                bookingRule.DCFlag = DCFlagType.DEBIT;
                 bookingRule.GroupBranches = true;
                 bookingRule.EFTSource = EFTSourceType.ACQUIRER_SETTLEMENT;
                 bookingRule.AmountSource = AmountSourceType.REDUCED_AMOUNT;
@@ -2035,7 +2035,7 @@ namespace FIBUGUI
                 bookingRuleDaily.SourceAccount = account;
                 bookingRuleDaily.Description = "Debitoren " + productAccountControlSet.Product.Brand;
                 bookingRuleDaily.Posting = PostingType.HABEN_POSTING;
-                bookingRuleDaily.DCFlag = DCFlagType.DEBET;
+                bookingRuleDaily.DCFlag = DCFlagType.DEBIT;
                 bookingRuleDaily.GroupBranches = false;
                 bookingRuleDaily.EFTSource = EFTSourceType.ACQUIRER_TRANSACTION;
                 bookingRuleDaily.AmountSource = AmountSourceType.AMOUNT;

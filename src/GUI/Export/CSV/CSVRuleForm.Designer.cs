@@ -562,7 +562,7 @@ namespace FIBUGUI.GUI.Export.CSV
             // 
             resources.ApplyResources(this.elementsCredit, "elementsCredit");
             this.elementsCredit.BackColor = System.Drawing.Color.Transparent;
-            this.elementsCredit.DCFlag = FIBUExport.Configuration.DCFlagType.Credit;
+            this.elementsCredit.DCFlag = FIBUExport.Configuration.DCFlagType.CREDIT;
             this.elementsCredit.Name = "elementsCredit";
             this.elementsCredit.TransformationType = FIBUExport.Configuration.TransformationType.CSV;
             this.elementsCredit.ValidateAll = false;
@@ -572,7 +572,7 @@ namespace FIBUGUI.GUI.Export.CSV
             // 
             resources.ApplyResources(this.elementsDebit, "elementsDebit");
             this.elementsDebit.BackColor = System.Drawing.Color.Transparent;
-            this.elementsDebit.DCFlag = FIBUExport.Configuration.DCFlagType.Debit;
+            this.elementsDebit.DCFlag = FIBUExport.Configuration.DCFlagType.DEBIT;
             this.elementsDebit.Name = "elementsDebit";
             this.elementsDebit.TransformationType = FIBUExport.Configuration.TransformationType.CSV;
             this.elementsDebit.ValidateAll = false;

@@ -258,11 +258,11 @@ namespace FIBUGUI.GUI.Export.ESR
 		private void bookingTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Only Debit and Credit change the title. Any other value leaves the previous text.
-			if (((DCFlagType) bookingTypeComboBox.SelectedValue) == DCFlagType.Debit)
+			if (((DCFlagType) bookingTypeComboBox.SelectedValue) == DCFlagType.DEBIT)
 			{
 				labelDebitTitle.Text = Resource.GetString("S256");
 			}
-			else if (((DCFlagType) bookingTypeComboBox.SelectedValue) == DCFlagType.Credit)
+			else if (((DCFlagType) bookingTypeComboBox.SelectedValue) == DCFlagType.CREDIT)
 			{
 				labelDebitTitle.Text = Resource.GetString("S257");
 			}

@@ -420,7 +420,7 @@ namespace FIBUGUI.GUI.Export.Swift
             ruleToEdit.Description = bookingRuleNameTextBox.Text;
             ruleToEdit.InverseAmount = inverseAmountCheckBox.Checked;
             ruleToEdit.VoucherNumber = voucherNumberTextBox.Tag != null ? (VoucherNumber)voucherNumberTextBox.Tag : null;
-            ruleToEdit.DCFlag = DCFlagType.Debit;
+            ruleToEdit.DCFlag = DCFlagType.DEBIT;
 
             ruleToEdit.Element1 = elementsDebit.Account;
             ruleToEdit.VATCode = elementsDebit.VATCode;
@@ -771,7 +771,7 @@ namespace FIBUGUI.GUI.Export.Swift
             // elementsDebit
             // 
             this.elementsDebit.BackColor = System.Drawing.Color.Transparent;
-            this.elementsDebit.DCFlag = DCFlagType.Debit;
+            this.elementsDebit.DCFlag = DCFlagType.DEBIT;
             resources.ApplyResources(this.elementsDebit, "elementsDebit");
             this.elementsDebit.Name = "elementsDebit";
             this.elementsDebit.TransformationType = TransformationType.Swift;
@@ -781,7 +781,7 @@ namespace FIBUGUI.GUI.Export.Swift
             // elementsCredit
             // 
             this.elementsCredit.BackColor = System.Drawing.Color.Transparent;
-            this.elementsCredit.DCFlag = DCFlagType.Credit;
+            this.elementsCredit.DCFlag = DCFlagType.CREDIT;
             resources.ApplyResources(this.elementsCredit, "elementsCredit");
             this.elementsCredit.Name = "elementsCredit";
             this.elementsCredit.TransformationType = TransformationType.Swift;

@@ -58,7 +58,7 @@ namespace FIBUGUI.GUI.Export.Swift
             labelHeader.Location = new System.Drawing.Point(this.Width - labelHeader.Width - 6, labelHeader.Location.Y - 3); 
             openFileDialog.Filter = Constants.SWIFT_FILTER;
 
-            openFileDialog.InitialDirectory = FibuSyncConfiguration.Instance.Settings.GetImportPath(TransformationType.Import_SWIFT);
+            openFileDialog.InitialDirectory = FibuSyncConfiguration.Instance.Settings.GetImportPath(TransformationType.Swift);
             string fibuPath = FIBUExport.Configuration.MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH;
             // Falls back to the configured FIBU path when the import path for SWIFT does not
             // exist.

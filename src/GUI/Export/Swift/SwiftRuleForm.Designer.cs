@@ -140,7 +140,7 @@ namespace FIBUGUI.GUI.Export.Swift
             // elementsDebit
             // 
             this.elementsDebit.BackColor = System.Drawing.Color.Transparent;
-            this.elementsDebit.DCFlag = FIBUExport.Configuration.DCFlagType.Debit;
+            this.elementsDebit.DCFlag = FIBUExport.Configuration.DCFlagType.DEBIT;
             resources.ApplyResources(this.elementsDebit, "elementsDebit");
             this.elementsDebit.Name = "elementsDebit";
             this.elementsDebit.TransformationType = FIBUExport.Configuration.TransformationType.Swift;
@@ -150,7 +150,7 @@ namespace FIBUGUI.GUI.Export.Swift
             // elementsCredit
             // 
             this.elementsCredit.BackColor = System.Drawing.Color.Transparent;
-            this.elementsCredit.DCFlag = FIBUExport.Configuration.DCFlagType.Credit;
+            this.elementsCredit.DCFlag = FIBUExport.Configuration.DCFlagType.CREDIT;
             resources.ApplyResources(this.elementsCredit, "elementsCredit");
             this.elementsCredit.Name = "elementsCredit";
             this.elementsCredit.TransformationType = FIBUExport.Configuration.TransformationType.Swift;

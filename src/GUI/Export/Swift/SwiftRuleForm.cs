@@ -555,7 +555,7 @@ namespace FIBUGUI.GUI.Export.Swift
             // The rule itself always carries the debit side: DCFlag Debit, with account, VAT and
             // elements 2 to 5 taken from elementsDebit. The credit side goes into the single
             // detail rule built below.
-            ruleToEdit.DCFlag = DCFlagType.Debit;
+            ruleToEdit.DCFlag = DCFlagType.DEBIT;
             ruleToEdit.Priority = priorityIntegerUpDown.Value;
             ruleToEdit.Element1 = elementsDebit.Account;
             ruleToEdit.VATCode = elementsDebit.VATCode;
