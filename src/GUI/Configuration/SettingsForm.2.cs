@@ -1,15 +1,10 @@
-using FIBUUser= FIBUExport.User.FIBUUser;
 using FIBUExport;
 using FIBUExport.Configuration;
 using FIBULicence;
-using FIBUExport.Configuration.EFT;
 using FIBUExport.Configuration.Export;
-using FIBUExport.Configuration.Integrity;
 using FIBUExport.Connectivity;
-using FIBUExport.GUI.Components;
 using FIBUExport.Resources;
 using Abrantix.EFTConnect;
-using Janus.Windows.Common;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using System;
@@ -22,7 +17,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using FIBUExport.Transformation.Export;
-using FIBUGUI.GUI.Components;
 
 namespace FIBUGUI.GUI.Configuration
 {
@@ -183,7 +177,7 @@ namespace FIBUGUI.GUI.Configuration
 			// left over from the other layout out of the saved settings.
 			if (this.esrTypeRadioButton1.Checked)
 			{
-				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.NonDTA;
+				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.ESR;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line1 = this.recipient1Line1TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line2 = this.recipient1Line2TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line3 = this.recipient1Line3TextBox.Text;
@@ -197,7 +191,7 @@ namespace FIBUGUI.GUI.Configuration
 			}
 			else
 			{
-				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.DTA;
+				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.ESR_Plus;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line1 = this.recipient1Line1TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line2 = this.recipient1Line2TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line3 = this.recipient1Line3TextBox.Text;
@@ -299,12 +293,12 @@ namespace FIBUGUI.GUI.Configuration
 			FibuSyncConfiguration.Instance.Settings.AutosaveInterval = (int)this.autosaveNumericUpDown.Value;
 			FibuSyncConfiguration.Instance.Settings.BusinessDayTimeShift = (int)this.bDayTimeShiftUpDown.Value;
 
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording100, eft2csv100CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording200, eft2csv200CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording300, eft2csv300CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording400, eft2csv400CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording700, eft2csv700CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording999, eft2csv999CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Start, eft2csv100CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Details, eft2csv200CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.BookingReferences, eft2csv300CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.DetailsEMV, eft2csv400CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Chargebacks, eft2csv700CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.End, eft2csv999CheckBox.Checked);
 
 			FibuSyncConfiguration.Instance.Settings.Evr03 = this.checkBoxEvr03.Checked;
 			FibuSyncConfiguration.Instance.Settings.Evr04 = this.checkBoxEvr04.Checked;
@@ -368,7 +362,7 @@ namespace FIBUGUI.GUI.Configuration
 
 				if (bool.TryParse(row["Active"].ToString(), out selected))
 				{
-					ConnectivityFolder.ServerSettings server = FibuSyncConfiguration.Instance.Settings.ServerSettings.Where(x => x.ServerId == serverId).FirstOrDefault();
+					FIBUExport.Configuration.ConnectivityFolder.ServerSettings server = FibuSyncConfiguration.Instance.Settings.ServerSettings.Where(x => x.ServerId == serverId).FirstOrDefault();
 					if (selected)
 					{
 						// An existing server only gets a new LastFileDate when the cell parses,
@@ -381,7 +375,7 @@ namespace FIBUGUI.GUI.Configuration
 						}
 						else if (server == null)
 						{
-							server = new ConnectivityFolder.ServerSettings();
+							server = new FIBUExport.Configuration.ConnectivityFolder.ServerSettings();
 							server.ServerId = serverId;
 							server.LastFileDate = lastFileDate;
 							FibuSyncConfiguration.Instance.Settings.ServerSettings.Add(server);
@@ -425,6 +419,7 @@ namespace FIBUGUI.GUI.Configuration
 			// Disabling the group leaves the path texts in place, and they are saved regardless of
 			// the MUFEL state.
 			mufelPathGroupBox.Enabled = this.mufelActiveCheckBox.Checked;
+			mufelSettingsGroupBox.Enabled = this.mufelActiveCheckBox.Checked; // was left as loaded
 			this.validateControls();
 		}
 		private void chooseMufelTaxGeneratedButton_Click(object sender, System.EventArgs e)

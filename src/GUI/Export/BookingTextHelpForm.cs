@@ -2,6 +2,7 @@ using System.Text;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Resources;
+using FIBUGUI.GUI.Configuration;
 
 namespace FIBUGUI.GUI.Export
 {
@@ -106,7 +107,7 @@ namespace FIBUGUI.GUI.Export
             {
                 case TransformationType.EFT: text = HelpText.EFT; break;
                 case TransformationType.ESR: text = HelpText.ESR; break;
-                case TransformationType.SWIFT: text = HelpText.SWIFT; break;
+                case TransformationType.Swift: text = HelpText.SWIFT; break;
             }
 
             return text;
