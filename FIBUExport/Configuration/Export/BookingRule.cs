@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using FIBUExport.Common;
 using FIBUExport.Configuration.ItemLabelFolder;
 using FIBUExport.Configuration.VoucherNumberFolder;
-using FIBUExport.Resources;
 
 namespace FIBUExport.Configuration.Export
 {
@@ -110,8 +109,8 @@ namespace FIBUExport.Configuration.Export
 			StringBuilder html = new StringBuilder();
 			html.AppendLine("<div class=header>" + Encode(Description) + "</div>");
 			html.AppendLine("<table>");
-			AppendRow(html, "DCFlag", Resource.GetEnumString(DCFlag));
-			AppendRow(html, "Posting", Resource.GetEnumString(Posting));
+			AppendRow(html, "DCFlag", DCFlag.ToString());
+			AppendRow(html, "Posting", Posting.ToString());
 			AppendOverviewRows(html);
 			AppendRow(html, "InverseAmount", InverseAmount.ToString());
 			AppendRow(html, "Ignore", Ignore.ToString());
@@ -143,8 +142,8 @@ namespace FIBUExport.Configuration.Export
 		{
 			html.AppendLine("<table>");
 			html.AppendLine("<tr><th>DCFlag</th><th></th><th>E1</th><th>E2</th><th>E3</th><th>E4</th><th>E5</th><th>VAT</th><th>BookingText</th></tr>");
-			AppendSide(html, Resource.GetEnumString(DCFlag), string.Empty, side, string.Empty);
-			string other = Resource.GetEnumString(DCFlag == DCFlagType.DEBIT ? DCFlagType.CREDIT : DCFlagType.DEBIT);
+			AppendSide(html, DCFlag.ToString(), string.Empty, side, string.Empty);
+			string other = (DCFlag == DCFlagType.DEBIT ? DCFlagType.CREDIT : DCFlagType.DEBIT).ToString();
 			foreach (DetailRule detailRule in side.DetailRules)
 				AppendSide(html, other, DetailRuleScope(detailRule), detailRule, detailRule.BookingText);
 			html.AppendLine("</table>");

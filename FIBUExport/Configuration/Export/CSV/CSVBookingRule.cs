@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using FIBUExport.Resources;
 
 namespace FIBUExport.Configuration.Export.CSV
 {
@@ -79,7 +78,7 @@ namespace FIBUExport.Configuration.Export.CSV
 			AppendRow(html, "Priority", Priority.ToString());
 			AppendRow(html, "Invisible", Invisible.ToString());
 			AppendRow(html, "MultiBookingAllowd", MultiBookingAllowd.ToString());
-			AppendRow(html, "ConsolidationLevel", Resource.GetEnumString(ConsolidationLevel));
+			AppendRow(html, "ConsolidationLevel", ConsolidationLevel.ToString());
 			AppendRow(html, "CurrencyFromSourceAccount", CurrencyFromSourceAccount.ToString());
 			foreach (CSVBookingFilter filter in bookingFilter)
 				AppendRow(html, "BookingFilter", filter.FieldGuid + " " + filter.OperatorGuid + " " + filter.Value);

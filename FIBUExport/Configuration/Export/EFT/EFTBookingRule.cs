@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using FIBUExport.Configuration.OrganizationFolder;
 using FIBUExport.Configuration.ProductFolder;
-using FIBUExport.Resources;
 
 namespace FIBUExport.Configuration.Export.EFT
 {
@@ -150,10 +149,10 @@ namespace FIBUExport.Configuration.Export.EFT
 
 		protected override void AppendOverviewRows(StringBuilder html)
 		{
-			AppendRow(html, "EFTSource", Resource.GetEnumString(EFTSource));
-			AppendRow(html, "AmountSource", Resource.GetEnumString(AmountSource));
-			AppendRow(html, "ConsolidationLevel", Resource.GetEnumString(ConsolidationLevel));
-			AppendRow(html, "PostingDateLevel", Resource.GetEnumString(PostingDateLevel));
+			AppendRow(html, "EFTSource", EFTSource.ToString());
+			AppendRow(html, "AmountSource", AmountSource.ToString());
+			AppendRow(html, "ConsolidationLevel", ConsolidationLevel.ToString());
+			AppendRow(html, "PostingDateLevel", PostingDateLevel.ToString());
 			AppendRow(html, "GroupBranches", GroupBranches.ToString());
 			AppendRow(html, "GroupProducts", GroupProducts.ToString());
 			AppendRow(html, "CPBranches", string.Join(", ", cpBranches.Select(b => b.Description)));

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using FIBUExport.Resources;
 
 namespace FIBUExport.Configuration.Export.Swift
 {
@@ -86,7 +85,7 @@ namespace FIBUExport.Configuration.Export.Swift
 
 		protected override void AppendOverviewRows(StringBuilder html)
 		{
-			AppendRow(html, "Accounting", Resource.GetEnumString(Accounting));
+			AppendRow(html, "Accounting", Accounting.ToString());
 			AppendRow(html, "Priority", Priority.ToString());
 			AppendRow(html, "Invisible", Invisible.ToString());
 			AppendRow(html, "MultipleInvoicesAllowed", MultipleInvoicesAllowed.ToString());

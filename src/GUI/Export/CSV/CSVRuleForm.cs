@@ -1260,11 +1260,11 @@ namespace FIBUGUI.GUI.Export.CSV
             // never disagree.
             if (consolidateCheckBox.Checked)
             {
-                csvBookingRule.ConsolidationLevel = ConsolidationLevel.Consolidate;
+                csvBookingRule.ConsolidationLevel = ConsolidationLevel.COMPOUNDING;
             }
             else
             {
-                csvBookingRule.ConsolidationLevel = ConsolidationLevel.NoConsolidation;
+                csvBookingRule.ConsolidationLevel = ConsolidationLevel.NO_COMPOUNDING;
             }
 
             // The combo is enabled only when the config has no currency column. Otherwise the
