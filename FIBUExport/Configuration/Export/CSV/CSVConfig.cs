@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Globalization;
 using System.Text;
 
@@ -10,6 +11,9 @@ namespace FIBUExport.Configuration.Export.CSV
 	/// </summary>
 	public class CSVConfig : IComparable
 	{
+		private static readonly string[] CurrencyAliases = { "CURRENCY", "WÄHRUNG" };
+		private DataFieldPool dataFieldPool = new DataFieldPool();
+
 		public CSVConfig()
 		{
 			Guid = Guid.NewGuid();
@@ -35,6 +39,27 @@ namespace FIBUExport.Configuration.Export.CSV
 		public int CultureInfo { get; set; }
 
 		public int EncodingCodePage { get; set; }
+
+		public DataFieldPool DataFieldPool
+		{
+			get { return dataFieldPool; }
+			set { dataFieldPool = value ?? new DataFieldPool(); }
+		}
+
+		public DataField GetDataField(Guid guid)
+		{
+			return dataFieldPool.GetDataField(guid);
+		}
+
+		/// <summary>
+		/// 0-based index of the column that holds the currency (alias "Currency" or "Währung", any case),
+		/// -1 when the layout has none.
+		/// </summary>
+		public int GetCurrencyRowIndex()
+		{
+			DataField currency = dataFieldPool.DataFields.Find(f => CurrencyAliases.Contains((f.Alias ?? string.Empty).Trim().ToUpperInvariant()));
+			return currency != null ? currency.Id - 1 : -1;
+		}
 
 		/// <summary>Column number (1-based) as spreadsheet letters: 1 = A, 27 = AA.</summary>
 		public static string ConvertNumberToAlpha(int number)
