@@ -158,7 +158,7 @@ namespace FIBUGUI.GUI.Configuration.AccountManagement
 			}
 			else 
 			{
-				messages.Add(new Common.InfoMessage(Classification.CHANGE, Resource.GetString("S007"), Resource.GetString("S006")));
+				messages.Add(new Common.InfoMessage(Classification.Information, Resource.GetString("S007"), Resource.GetString("S006")));
 			}
 
 			FibuSyncConfiguration.Instance.popInstance();

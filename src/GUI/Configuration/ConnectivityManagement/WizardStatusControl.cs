@@ -86,7 +86,7 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                     this.progressBar.Style = ProgressBarStyle.Marquee;
                     // A start clears the list and the key-package flag, so nothing from an earlier
                     // run affects this one.
-                    this.messageControl.AddMessage(new StatusMessage(Classification.STA, Resource.GetString("S858"), Resource.GetString("S859")));                    
+                    this.messageControl.AddMessage(new StatusMessage(Classification.Processing, Resource.GetString("S858"), Resource.GetString("S859")));                    
                 }
                 else
                 {
@@ -110,7 +110,7 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
 
             // Marks the step currently in progress, the one last created by a start event, as a
             // warning in place rather than adding a new entry.
-            this.statusMsg.Classification = Classification.WRN;
+            this.statusMsg.Classification = Classification.Warning;
             this.statusMsg.Title = Resource.GetString("S858");
             this.statusMsg.Message = Resource.GetString("S862");
             this.statusMsg.EndTime = DateTime.Now;
@@ -130,7 +130,7 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
             switch (e)
             {
                 case ConnectorEvent.ConfigStart:
-                    this.statusMsg = new StatusMessage(Classification.PRG, Resource.GetString("S863"), Resource.GetString("S864"), DateTime.Now);
+                    this.statusMsg = new StatusMessage(Classification.Processing, Resource.GetString("S863"), Resource.GetString("S864"), DateTime.Now);
                     this.setModifyMessage(this.statusMsg);
 
                     this.Invoke(addMessage);
@@ -140,12 +140,12 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                     if (Convert.ToBoolean(ctx))
                     {
                         this.keyPackSentRequired = true;
-                        this.statusMsg.Classification = Classification.INF;
+                        this.statusMsg.Classification = Classification.Information;
                         this.statusMsg.Message = Resource.GetString("S867");
                     }
                     else
                     {
-                        this.statusMsg.Classification = Classification.WRN;
+                        this.statusMsg.Classification = Classification.Warning;
                         this.statusMsg.Message = Resource.GetString("S868");
                     }
                     this.statusMsg.Title = Resource.GetString("S863");
@@ -154,7 +154,7 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                     this.Invoke(updateMessage);
                     break;
                 case ConnectorEvent.KeyPackConfigStart:
-                    this.statusMsg = new StatusMessage(Classification.PRG, Resource.GetString("S865"), Resource.GetString("S866"), DateTime.Now);
+                    this.statusMsg = new StatusMessage(Classification.Processing, Resource.GetString("S865"), Resource.GetString("S866"), DateTime.Now);
                     this.setModifyMessage(this.statusMsg);
                     this.Invoke(addMessage);
                     break;
@@ -162,12 +162,12 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                     if (Convert.ToBoolean(ctx))
                     {                        
                         this.keyPackSentRequired = false;
-                        this.statusMsg.Classification = Classification.INF;
+                        this.statusMsg.Classification = Classification.Information;
                         this.statusMsg.Message = Resource.GetString("S867");
                     }
                     else
                     {
-                        this.statusMsg.Classification = Classification.WRN;
+                        this.statusMsg.Classification = Classification.Warning;
                         this.statusMsg.Message = Resource.GetString("S868");
                     }
                     this.statusMsg.Title = Resource.GetString("S865");
@@ -183,11 +183,11 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
 
                     if (Convert.ToBoolean(ctx))
                     {
-                        doneMsg = new StatusMessage(Classification.INF, Resource.GetString("S858"), Resource.GetString("S860"));
+                        doneMsg = new StatusMessage(Classification.Information, Resource.GetString("S858"), Resource.GetString("S860"));
                     }
                     else
                     {
-                        doneMsg = new StatusMessage(Classification.WRN, Resource.GetString("S858"), Resource.GetString("S861"));
+                        doneMsg = new StatusMessage(Classification.Warning, Resource.GetString("S858"), Resource.GetString("S861"));
                     }
                     doneMsg.EndTime = DateTime.Now;
                     this.setModifyMessage(doneMsg);

@@ -349,7 +349,7 @@ namespace FIBUGUI.GUI.Export.DTA
             try
             {
                 this.ControlStartStop(true);
-                this.setModifyMessage(new StatusMessage(Classification.INFORMATION, Resource.GetString("S506"), ""));
+                this.setModifyMessage(new StatusMessage(Classification.Information, Resource.GetString("S506"), ""));
                 this.Invoke(callAppender);
                 ProgressBarStartStopp(true);
 
@@ -362,32 +362,32 @@ namespace FIBUGUI.GUI.Export.DTA
                 // msg is the status entry that appendStatusMessage last created inside transform,
                 // so transform must leave one behind before it returns normally. Here it becomes
                 // the final OK entry naming dtaOutputFile, which fillFormFields set.
-                msg.Classification = Classification.OK;
+                msg.Classification = Classification.Success;
                 msg.Title = Resource.GetString("S529");
                 msg.Message = String.Format(Resource.GetString("S530"), this.dtaOutputFile);
                 msg.EndTime = DateTime.Now;
                 this.setModifyMessage(msg);
                 this.Invoke(callUpdater);
 
-                this.setModifyMessage(new StatusMessage(Classification.OK, Resource.GetString("S508"), Resource.GetString("S507"), DateTime.MinValue));
+                this.setModifyMessage(new StatusMessage(Classification.Success, Resource.GetString("S508"), Resource.GetString("S507"), DateTime.MinValue));
                 this.Invoke(callAppender);
             }
             catch (OutOfMemoryException)
             {
-                this.setModifyMessage(new StatusMessage(Classification.FAIL, Resource.GetString("S510"), Resource.GetString("S635")));
+                this.setModifyMessage(new StatusMessage(Classification.Error, Resource.GetString("S510"), Resource.GetString("S635")));
                 this.Invoke(callAppender);
             }
             catch (ThreadAbortException)
             {
-                this.setModifyMessage(new StatusMessage(Classification.FAIL, Resource.GetString("S510"), Resource.GetString("S509")));
+                this.setModifyMessage(new StatusMessage(Classification.Error, Resource.GetString("S510"), Resource.GetString("S509")));
                 this.Invoke(callAppender);
             }
             catch (Exception ex)
             {
                 // The user sees only ex.Message, while the full exception text goes to the log.
-                this.setModifyMessage(new LogMessage(Classification.DANGER, Resource.GetString("S511"), Resource.GetString("S514") + ex.Message));
+                this.setModifyMessage(new LogMessage(Classification.Error, Resource.GetString("S511"), Resource.GetString("S514") + ex.Message));
                 this.Invoke(callAppender);
-                Util.LogMessage(new LogMessage(Classification.DANGER, Resource.GetString("S513"), Resource.GetString("S514") + ex.ToString()));
+                Util.LogMessage(new LogMessage(Classification.Error, Resource.GetString("S513"), Resource.GetString("S514") + ex.ToString()));
             }
             finally
             {
@@ -403,14 +403,14 @@ namespace FIBUGUI.GUI.Export.DTA
             this.callMessageUpdater = new MethodInvoker(messageUpdater);
 
             // read data:
-            this.appendStatusMessage(Classification.PROGRESS, Resource.GetString("S636"), Resource.GetString("S637"));
+            this.appendStatusMessage(Classification.Processing, Resource.GetString("S636"), Resource.GetString("S637"));
             ImportDTAData data = new ImportDTAData();
             data.ReadFile(dataFile);
 
             if (data.ParsedLines.Count == 0)
             {
                 string msg = Resource.GetString("S638");
-                this.setModifyMessage(new InfoMessage(Classification.FAIL, Resource.GetString("S639"), msg));
+                this.setModifyMessage(new InfoMessage(Classification.Error, Resource.GetString("S639"), msg));
                 this.Invoke(this.callMessageAppender);
                 // Throwing here after posting the entry makes StartTransformation also post its
                 // general error entry and write the log.
@@ -418,14 +418,14 @@ namespace FIBUGUI.GUI.Export.DTA
             }
             
             // Singular or plural wording is chosen by whether exactly one line was parsed.
-            this.updateStatusMessage(Classification.OK, Resource.GetString("S636"),
+            this.updateStatusMessage(Classification.Success, Resource.GetString("S636"),
                                         String.Format(Resource.GetString("S640"),
                                             data.ParsedLines.Count == 1 ? Resource.GetString("S601") : Resource.GetString("S599"),
                                             data.ParsedLines.Count.ToString(),
                                             data.ParsedLines.Count == 1 ? Resource.GetString("S641") : Resource.GetString("S642")));
 
             // create dta datafile:
-            this.appendStatusMessage(Classification.PROGRESS, Resource.GetString("S023"), Resource.GetString("S318"));
+            this.appendStatusMessage(Classification.Processing, Resource.GetString("S023"), Resource.GetString("S318"));
             this.fillFormFields();
 
             // SelectedIndex is passed as the charge option, so the order of the three combo items

@@ -173,7 +173,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 if (!System.IO.Directory.Exists(receivePath))
                 {
                     System.IO.Directory.CreateDirectory(receivePath);
-                    Util.LogMessage(new LogMessage(Classification.Report, Resources.Resource.GetString("S356")
+                    Util.LogMessage(new LogMessage(Classification.Information, Resources.Resource.GetString("S356")
                         , string.Format(Resources.Resource.GetString("S355"), receivePath)));
                 }
 
@@ -634,7 +634,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 // Disable Form
                 ControlStartStop(true);
                 // Append start message
-                appendMessage(new StatusMessage(Classification.Report, Resources.Resource.GetString("S506"), ""));
+                appendMessage(new StatusMessage(Classification.Information, Resources.Resource.GetString("S506"), ""));
                 ProgressBarStartStopp(true);
 
                 if (isAutomatic)
@@ -723,7 +723,7 @@ namespace FIBUGUI.GUI.Export.EFT
 
                 if (transformSuccessful)
                 {
-                    appendMessage(new StatusMessage(Classification.Completed, Resources.Resource.GetString("S508"),
+                    appendMessage(new StatusMessage(Classification.Success, Resources.Resource.GetString("S508"),
                         Resources.Resource.GetString("S507"), DateTime.MinValue));
                     // The data file is archived only after a successful transform. For RAF merges
                     // this is the merged file, because mergeRafFiles has already archived the
@@ -764,29 +764,29 @@ namespace FIBUGUI.GUI.Export.EFT
         private bool updateOrganization(string structureFile)
         {
 
-            appendStatusMessage(Classification.Running, Resources.Resource.GetString("S290"), Resources.Resource.GetString("S289"));
+            appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S290"), Resources.Resource.GetString("S289"));
 
             // update the organization structure
             List<MessageObject> updateFeedbacks = FibuSyncConfiguration.Instance.OrganizationStructure.Update(structureFile);
 
-            updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S291"), Resources.Resource.GetString("S292"));
+            updateStatusMessage(Classification.Success, Resources.Resource.GetString("S291"), Resources.Resource.GetString("S292"));
 
             // show new branches
             if (updateFeedbacks.Count > 0)
             {
-                appendMessage(new CollectionMessage(Classification.Info, Resources.Resource.GetString("S294"), Resources.Resource.GetString("S293"), updateFeedbacks));
+                appendMessage(new CollectionMessage(Classification.Information, Resources.Resource.GetString("S294"), Resources.Resource.GetString("S293"), updateFeedbacks));
 
                 appendNewBranchesToAllBookings();
 
                 // check integrity
-                InfoMessage integrityMessage = new InfoMessage(Classification.Report, (Resources.Resource.GetString("S440")),
+                InfoMessage integrityMessage = new InfoMessage(Classification.Information, (Resources.Resource.GetString("S440")),
                     (Resources.Resource.GetString("S439")));
                 appendMessage(integrityMessage);
                 List<MessageObject> messages = new List<MessageObject>();
                 FibuSyncConfiguration.Instance.OrganizationStructure.checkIntegrity(ref messages);
                 if (messages.Count == 0)
                 {
-                    updateMessage(integrityMessage, Classification.Completed, Resources.Resource.GetString("S441"),
+                    updateMessage(integrityMessage, Classification.Success, Resources.Resource.GetString("S441"),
                         Resources.Resource.GetString("S442"));
                 }
                 else
@@ -869,7 +869,7 @@ namespace FIBUGUI.GUI.Export.EFT
         /// <returns></returns>
         private bool transform(string dataFile, Dictionary<string, long> lastSeqCountPerClient)
         {
-            appendStatusMessage(Classification.Running, Resources.Resource.GetString("S515"), Resources.Resource.GetString("S314"));
+            appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S515"), Resources.Resource.GetString("S314"));
             List<MessageObject> transformerMessages = new List<MessageObject>();
 
             ImportEFTData eftdata = new ImportEFTData(dataFile);
@@ -905,11 +905,11 @@ namespace FIBUGUI.GUI.Export.EFT
                 List<MessageObject> messages = new List<MessageObject>();
                 foreach (EFTBooking booking in importEFT.UnprocessedBookings)
                 {
-                    messages.Add(new InfoMessage(Classification.Info, Resources.Resource.GetString("S322"),
+                    messages.Add(new InfoMessage(Classification.Information, Resources.Resource.GetString("S322"),
                         string.Format(Resources.Resource.GetString("S323"), booking.DetailBookings[0].BookingText, booking.BookingDate, booking.Amount)));
                 }
 
-                appendMessage(new CollectionMessage(Classification.Info, Resources.Resource.GetString("S325"),
+                appendMessage(new CollectionMessage(Classification.Information, Resources.Resource.GetString("S325"),
                     String.Format(Resources.Resource.GetString("S324"), importEFT.UnprocessedBookings.Count()), messages));
             }
 
@@ -917,7 +917,7 @@ namespace FIBUGUI.GUI.Export.EFT
             if (importMessages.Where(x => x.Classification == Classification.Warning).ToList().Count > 0)
             {
                 // Display Problem
-                updateStatusMessage(Classification.Info, Resources.Resource.GetString("S510"), Resources.Resource.GetString("S327"));
+                updateStatusMessage(Classification.Information, Resources.Resource.GetString("S510"), Resources.Resource.GetString("S327"));
                 appendMessage(new CollectionMessage(Classification.Warning, Resources.Resource.GetString("S329")
                     , (Resources.Resource.GetString("S328") + Resources.Resource.GetString("S293")), importMessages));
                 Util.LogMessage(new LogMessage(Classification.Warning, Resources.Resource.GetString("S329")
@@ -950,21 +950,21 @@ namespace FIBUGUI.GUI.Export.EFT
                         FibuSyncConfiguration.Instance.Settings.ActivationDate.ToString("dd.MM.yyyy"),
                         FibuSyncConfiguration.Instance.Settings.DeactivationDate.ToString("dd.MM.yyyy"));
 
-                    appendMessage(new InfoMessage(Classification.Info,
+                    appendMessage(new InfoMessage(Classification.Information,
                         Resources.Resource.GetString("S013"), msg));
-                    Util.LogMessage(new LogMessage(Classification.Info,
+                    Util.LogMessage(new LogMessage(Classification.Information,
                             Resources.Resource.GetString("S013"), msg));
                 }
             }
 
-            updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S020"), Resources.Resource.GetString("S518"));
+            updateStatusMessage(Classification.Success, Resources.Resource.GetString("S020"), Resources.Resource.GetString("S518"));
 
             // run the export with the run with the save flag set to the value in enableSaveExportedFiles
             // (we need the value in the backendfiles for the pdf generation!)
             // and include the messageobject for the backend files
             if (convertToCSV)
             {
-                appendStatusMessage(Classification.Running, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
+                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
                 
                 // The CSV is written straight from the import. The export run and its save flag
                 // are not involved.
@@ -975,7 +975,7 @@ namespace FIBUGUI.GUI.Export.EFT
             }
             else
             {
-                appendStatusMessage(Classification.Running, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
+                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
                 // EnableSaveExportedFiles is passed as the save flag, because the saved files are
                 // needed for PDF generation. transformerMessages collects the export's messages.
                 export.run(outputFileTextBox.Text, FIBULicence.Licence.Instance.EnableSaveExportedFiles, transformerMessages);
@@ -984,16 +984,16 @@ namespace FIBUGUI.GUI.Export.EFT
             // Display successful message
             if (FIBULicence.Licence.Instance.EnableSaveExportedFiles)
             {
-                updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S508"), Resources.Resource.GetString("S507"));
+                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S508"), Resources.Resource.GetString("S507"));
 
-                setModifyMessage(new ProcessMessage(Classification.Completed, Resources.Resource.GetString("S529"),
+                setModifyMessage(new ProcessMessage(Classification.Success, Resources.Resource.GetString("S529"),
                     string.Format(Resources.Resource.GetString("S530"), System.IO.Path.GetFileName(exportFullFileName)), exportFullFileName));
                 // show messsage
                 this.Invoke(callMessageAppender);
             }
             else
             {
-                updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S531"),
+                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S531"),
                 Resources.Resource.GetString("S532"));
             }
 
@@ -1021,10 +1021,10 @@ namespace FIBUGUI.GUI.Export.EFT
             // Add export messages to log
             if (transformerMessages.Count > 0)
             {
-                Util.LogMessage(new ProcessMessage(Classification.Completed,
+                Util.LogMessage(new ProcessMessage(Classification.Success,
                     string.Format(Resources.Resource.GetString("S342"), DateTime.Now.ToString()),
                     string.Format(Resources.Resource.GetString("S540"), transformerMessages.Count), exportFullFileName));
-                setModifyMessage(new ProcessMessage(Classification.Report, Resources.Resource.GetString("S344"),
+                setModifyMessage(new ProcessMessage(Classification.Information, Resources.Resource.GetString("S344"),
                     string.Format(Resources.Resource.GetString("S540"), transformerMessages.Count), exportFullFileName));
                 // show messsage
                 this.BeginInvoke(callMessageAppender);
@@ -1048,7 +1048,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 // Receipts are made only when configured and never for CSV output.
                 if (FibuSyncConfiguration.Instance.Settings.CreatePDFvoucher && !convertToCSV)
                 {
-                    appendStatusMessage(Classification.Running, Resources.Resource.GetString("S533"), Resources.Resource.GetString("S534"));
+                    appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S533"), Resources.Resource.GetString("S534"));
 
                     // The name is stamped to the second, so two receipt runs within the same
                     // second write the same file name.
@@ -1064,13 +1064,13 @@ namespace FIBUGUI.GUI.Export.EFT
                             Resources.Resource.GetString("S339"),
                             DateTime.Now.ToString()), "");
 
-                    updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S533"),
+                    updateStatusMessage(Classification.Success, Resources.Resource.GetString("S533"),
                         Resources.Resource.GetString("S537"));
 
                     // With no bookings, a notice is shown instead of opening the PDF.
                     if (importEFT.Bookings.Count <= 0)
                     {
-                        updateStatusMessage(Classification.Report, Resources.Resource.GetString("S1016"), Resources.Resource.GetString("S1017"));
+                        updateStatusMessage(Classification.Information, Resources.Resource.GetString("S1016"), Resources.Resource.GetString("S1017"));
                     }
                     else
                     {
@@ -1081,7 +1081,7 @@ namespace FIBUGUI.GUI.Export.EFT
                         }
                     }
 
-                    setModifyMessage(new ProcessMessage(Classification.Report, Resources.Resource.GetString("S340"),
+                    setModifyMessage(new ProcessMessage(Classification.Information, Resources.Resource.GetString("S340"),
                         string.Format(Resources.Resource.GetString("S538"), pdfFileToWrite.Name), pdfFileToWrite.FullName));
 
                     // show messsage
@@ -1181,7 +1181,7 @@ namespace FIBUGUI.GUI.Export.EFT
             {
 
                 errorMessage = Resources.Resource.GetString("S987");
-                Util.LogMessage(new LogMessage(Classification.Info
+                Util.LogMessage(new LogMessage(Classification.Information
                     , Resources.Resource.GetString("S986"), Resources.Resource.GetString("S987")));
             }
             // now look for errors that make us fail
@@ -1215,7 +1215,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 {
                     // skip following checks and allow user to continue
                     ignoreCertError = true;
-                    Util.LogMessage(new LogMessage(Classification.Report
+                    Util.LogMessage(new LogMessage(Classification.Information
                         , Resources.Resource.GetString("S986"), errorMessage));
                 }
             }
@@ -1272,8 +1272,8 @@ namespace FIBUGUI.GUI.Export.EFT
             if (changePassword)
             {
                 // Password change
-                updateStatusMessage(Classification.Running, msg.Title, string.Format(Resources.Resource.GetString("S999"), username));
-                Util.LogMessage(new LogMessage(Classification.Report,
+                updateStatusMessage(Classification.Processing, msg.Title, string.Format(Resources.Resource.GetString("S999"), username));
+                Util.LogMessage(new LogMessage(Classification.Information,
                 Resources.Resource.GetString("S349"), string.Format(Resources.Resource.GetString("S999"), username)));
             }
             else
@@ -1282,7 +1282,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 String logMsg = FibuSyncConfiguration.Instance.Settings.UseProxy
                     ? string.Format(Resources.Resource.GetString("S347"), username, loginUrl, FibuSyncConfiguration.Instance.Settings.Proxy)
                     : string.Format(Resources.Resource.GetString("S346"), username, loginUrl);
-                appendStatusMessage(Classification.Running, Resources.Resource.GetString("S348"), logMsg);
+                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S348"), logMsg);
             }
 
             loginStatus = changePassword ? connectEFT.ChangePassword(newPassword) : connectEFT.Login();
@@ -1290,7 +1290,7 @@ namespace FIBUGUI.GUI.Export.EFT
             {
                 // Login ok
                 case LoginResult.LOGIN_SUCCESS:
-                    updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S349"),
+                    updateStatusMessage(Classification.Success, Resources.Resource.GetString("S349"),
                         string.Format(Resources.Resource.GetString("S350"), username));
                     break;
                 // Login failed
@@ -1299,7 +1299,7 @@ namespace FIBUGUI.GUI.Export.EFT
                     break;
                 // Passwort muss geändert werden
                 case LoginResult.LOGIN_CHANGE_PASSWORD:
-                    updateStatusMessage(Classification.Info, msg.Title, Resources.Resource.GetString(changePassword ? "S1003" : "S1002"));
+                    updateStatusMessage(Classification.Information, msg.Title, Resources.Resource.GetString(changePassword ? "S1003" : "S1002"));
                     // Change ?
                     EFTPwdChangeForm changePasswd =
                         new EFTPwdChangeForm(changePassword ? Resources.Resource.GetString("S1003") : null);
@@ -1319,9 +1319,9 @@ namespace FIBUGUI.GUI.Export.EFT
                     {
                         sendWebRequest(loginUrl);
                     }
-                    updateStatusMessage(Classification.Report, msg.Title,
+                    updateStatusMessage(Classification.Information, msg.Title,
                         string.Format(Resources.Resource.GetString("S1001"), username));
-                    Util.LogMessage(new LogMessage(Classification.Info,
+                    Util.LogMessage(new LogMessage(Classification.Information,
                         Resources.Resource.GetString("S349"), string.Format(Resources.Resource.GetString("S1001"), username)));
                     break;
                 default:
@@ -1348,7 +1348,7 @@ namespace FIBUGUI.GUI.Export.EFT
             {
                 if (connectEFT.ImpersonateUser())
                 {
-                    updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S349"),
+                    updateStatusMessage(Classification.Success, Resources.Resource.GetString("S349"),
                         string.Format(Resources.Resource.GetString("S350"), impersonateUserName));
                     return (true);
                 }
@@ -1378,17 +1378,17 @@ namespace FIBUGUI.GUI.Export.EFT
         {
             try
             {
-                appendStatusMessage(Classification.Running, Resources.Resource.GetString("S354"), Resources.Resource.GetString("S353"));
+                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S354"), Resources.Resource.GetString("S353"));
                 XDocument structXDoc = connectEFT.GetMerchantStructure();
                 structureFile = getStructureFilename();
-                Util.LogMessage(new LogMessage(Classification.Report, string.Format(Resources.Resource.GetString("S358"), DateTime.Now.ToString(), username),
+                Util.LogMessage(new LogMessage(Classification.Information, string.Format(Resources.Resource.GetString("S358"), DateTime.Now.ToString(), username),
                     string.Format(Resources.Resource.GetString("S368"), structureFile)));
                 // get Response Data
                 structXDoc.Save(structureFile);
-                appendMessage(new InfoMessage(Classification.Report, (Resources.Resource.GetString("S359")),
+                appendMessage(new InfoMessage(Classification.Information, (Resources.Resource.GetString("S359")),
                     ((Resources.Resource.GetString("S360")) + " " + structureFile)));
 
-                updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S361"),
+                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S361"),
                   string.Format(Resources.Resource.GetString("S358"), DateTime.Now.ToString(), username));
             }
             catch (Exception e)
@@ -1414,7 +1414,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 long firstExportSeq = -1;
                 long exportSeq = EftPMS.GetSequenceNo(currPMSEndpoint, client);
 
-                appendStatusMessage(Classification.Running, Resources.Resource.GetString("S367"),
+                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S367"),
                     string.Format(Resources.Resource.GetString("S366"), exportSeq, client, username));
 
                 bool bContinuation = true;
@@ -1424,7 +1424,7 @@ namespace FIBUGUI.GUI.Export.EFT
 
                     bContinuation = false;
 
-                    updateStatusMessage(Classification.Running, Resources.Resource.GetString("S367"),
+                    updateStatusMessage(Classification.Processing, Resources.Resource.GetString("S367"),
                     string.Format(Resources.Resource.GetString("S366"), exportSeq, client, username));
                     try
                     {
@@ -1466,9 +1466,9 @@ namespace FIBUGUI.GUI.Export.EFT
                         // notice and a log entry.
                         if (!validClients.Contains(client))
                         {                            
-                            updateStatusMessage(Classification.Info, Resources.Resource.GetString("S373"),
+                            updateStatusMessage(Classification.Information, Resources.Resource.GetString("S373"),
                             string.Format(Resources.Resource.GetString("S374"), client, username));
-                            Util.LogMessage(new LogMessage(Classification.Report, string.Format(Resources.Resource.GetString("S375"), DateTime.Now.ToString(), username, client),
+                            Util.LogMessage(new LogMessage(Classification.Information, string.Format(Resources.Resource.GetString("S375"), DateTime.Now.ToString(), username, client),
                             Resources.Resource.GetString("S373")));
                         }
                         else if (startExportSeq < endExportSeq)
@@ -1476,9 +1476,9 @@ namespace FIBUGUI.GUI.Export.EFT
                             string msg = string.Format(Resources.Resource.GetString("S369")
                                 , DateTime.Now.ToString(), username, client);
 
-                            updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S370"), msg);
+                            updateStatusMessage(Classification.Success, Resources.Resource.GetString("S370"), msg);
 
-                            Util.LogMessage(new LogMessage(Classification.Report, msg
+                            Util.LogMessage(new LogMessage(Classification.Information, msg
                                 , " StartExportSeq: " + startExportSeq + " EndExportSeq: " + endExportSeq + " "
                                         + string.Format(Resources.Resource.GetString("S368"), dataFile)));
                         }
@@ -1511,7 +1511,7 @@ namespace FIBUGUI.GUI.Export.EFT
             // Combine downloaded files
             if (downloadedFiles.Count() > 1)
             {
-                appendStatusMessage(Classification.Running, Resources.Resource.GetString("S0370"), string.Format(Resources.Resource.GetString("S1072"), downloadedFiles.Count));
+                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S0370"), string.Format(Resources.Resource.GetString("S1072"), downloadedFiles.Count));
 
                 XmlDocument xdocConsolidated = connectEFT.ConsolidateFinancialFiles(downloadedFiles, true);
 
@@ -1520,7 +1520,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 dataFile = getDataFilename(validClients.Count == 1 ? validClients.First() : null, firstOverallExportSeq.ToString(), lastOverallExportSeq.ToString());
                 xdocConsolidated.Save(dataFile);
 
-                updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S0370"),
+                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S0370"),
                     string.Format(Resources.Resource.GetString("S1073"), downloadedFiles.Count));
             }
 
@@ -1530,8 +1530,8 @@ namespace FIBUGUI.GUI.Export.EFT
                 string msg = string.Format(Resources.Resource.GetString("S371")
                     , firstOverallExportSeq, lastOverallExportSeq, new FileInfo(dataFile).Name);
 
-                appendMessage(new ProcessMessage(Classification.Report, Resources.Resource.GetString("S370"), msg, dataFile));
-                updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S372"), msg);
+                appendMessage(new ProcessMessage(Classification.Information, Resources.Resource.GetString("S370"), msg, dataFile));
+                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S372"), msg);
             }
             else
             {
@@ -1549,12 +1549,12 @@ namespace FIBUGUI.GUI.Export.EFT
         /// <param name="username">Login User</param>
         private void logout(string username)
         {
-            appendStatusMessage(Classification.Running, Resources.Resource.GetString("S385"),
+            appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S385"),
                 string.Format(Resources.Resource.GetString("S386"), username, ConfigurationManager.AppSettings["LogoutURL"]));
 
             connectEFT.Logout();
 
-            updateStatusMessage(Classification.Completed, Resources.Resource.GetString("S387"),
+            updateStatusMessage(Classification.Success, Resources.Resource.GetString("S387"),
                 string.Format(Resources.Resource.GetString("S388"), username));
         }
 

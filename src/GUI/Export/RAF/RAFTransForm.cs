@@ -61,7 +61,7 @@ namespace FIBUGUI.GUI.Export.RAF
             }
             catch (Exception ex)
             {
-                AppendMessage(new MessageObject(Classification.ERROR, "RAF-Kollektor", ex.Message));
+                AppendMessage(new MessageObject(Classification.Error, "RAF-Kollektor", ex.Message));
             }
             finally
             {
@@ -287,23 +287,23 @@ namespace FIBUGUI.GUI.Export.RAF
         }
 
         /// <summary>
-        /// Severity Error maps to CRITICAL, while Exception maps to ERROR. Any unlisted severity
-        /// yields UNKNOWN.
+        /// Severities Error and Exception both map to Error. Any unlisted severity
+        /// yields Information.
         /// </summary>
         private Classification getClassification(MessageSeverity e)
         {
             switch (e)
             {
                 case MessageSeverity.Information:
-                    return Classification.INFO;
+                    return Classification.Information;
                 case MessageSeverity.Error:
-                    return Classification.CRITICAL;
+                    return Classification.Error;
                 case MessageSeverity.Warning:
-                    return Classification.WARNING;
+                    return Classification.Warning;
                 case MessageSeverity.Exception:
-                    return Classification.ERROR;
+                    return Classification.Error;
                 default:
-                    return Classification.UNKNOWN;
+                    return Classification.Information;
             }
 
         }

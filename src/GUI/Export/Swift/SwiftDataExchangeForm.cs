@@ -280,7 +280,7 @@ namespace FIBUGUI.GUI.Export.Swift
                                 if (connector != null)
                                 {
                                     runningConnector = connector;
-                                    setModifyMessage(new StatusMessage(Classification.Info, Resource.GetString("S0815"), String.Empty));
+                                    setModifyMessage(new StatusMessage(Classification.Information, Resource.GetString("S0815"), String.Empty));
                                     this.Invoke(delegateMessageAppender);
                                     downloadResult = dataDownload(connector);
                                     lastMessage = connector.LastMessage;
@@ -386,10 +386,10 @@ namespace FIBUGUI.GUI.Export.Swift
             {
                 foreach (var file in this.filesToUpload)
                 {
-                    StatusMessage msg = new StatusMessage(Classification.Running, Resource.GetString("S0823"), Resource.GetString("S0822"));
+                    StatusMessage msg = new StatusMessage(Classification.Processing, Resource.GetString("S0823"), Resource.GetString("S0822"));
                     this.setModifyMessage(msg);
                     this.Invoke(delegateMessageAppender);
-                    Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S0823"), String.Format("{0}: {1}", connector.Name, file)));
+                    Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S0823"), String.Format("{0}: {1}", connector.Name, file)));
                     object info = connector.UploadDtaFile(this.currentPassword, file);
                     if (info != null)
                     {
@@ -407,11 +407,11 @@ namespace FIBUGUI.GUI.Export.Swift
                     switch (pwdLoopResult)
                     {
                         case Result.Success:
-                            ProcessMessage processMessage = new ProcessMessage(Classification.Info, string.Format(Resource.GetString("S0243"), fileTypeToUpload), string.Format(Resource.GetString("S1095"), Path.GetFileName(file)), file);
+                            ProcessMessage processMessage = new ProcessMessage(Classification.Information, string.Format(Resource.GetString("S0243"), fileTypeToUpload), string.Format(Resource.GetString("S1095"), Path.GetFileName(file)), file);
                             processMessage.FileType = FileType.Dta;
                             this.setModifyMessage(processMessage);
                             this.Invoke(delegateMessageAppender);
-                            Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S0823"), Resource.GetString("S0817")));
+                            Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S0823"), Resource.GetString("S0817")));
                             break;
 
                         case Result.Error:
@@ -439,10 +439,10 @@ namespace FIBUGUI.GUI.Export.Swift
             var refreshedFileInfo = new List<Object>();
             foreach (var infoFile in infoFiles)
             {
-                StatusMessage msg = new StatusMessage(Classification.Running, Resource.GetString("S1097"), Resource.GetString("S0822"));
+                StatusMessage msg = new StatusMessage(Classification.Processing, Resource.GetString("S1097"), Resource.GetString("S0822"));
                 this.setModifyMessage(msg);
                 this.Invoke(delegateMessageAppender);
-                Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S1097"), String.Format("{0}: {1}", connector.Name, infoFile.ReferenceId)));
+                Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S1097"), String.Format("{0}: {1}", connector.Name, infoFile.ReferenceId)));
                 // A file whose status is the literal EINGELIEFERT is not queried. It counts as an
                 // error, which ends the loop.
                 if (infoFile.FileStatus != "EINGELIEFERT")
@@ -452,7 +452,7 @@ namespace FIBUGUI.GUI.Export.Swift
                     {
                         pwdLoopResult = Result.Success;
                         refreshedFileInfo.Add(info);
-                        Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S1097"), Resource.GetString("S0817")));
+                        Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S1097"), Resource.GetString("S0817")));
                     }
                     else
                     {
@@ -498,10 +498,10 @@ namespace FIBUGUI.GUI.Export.Swift
 
             if ((connector.SupportedFunctions & SupportedFunction.ReceiveMt940) > 0)
             {
-                StatusMessage msg = new StatusMessage(Classification.Running, Resource.GetString("S0821"), Resource.GetString("S0822"));
+                StatusMessage msg = new StatusMessage(Classification.Processing, Resource.GetString("S0821"), Resource.GetString("S0822"));
                 setModifyMessage(msg);
                 this.Invoke(delegateMessageAppender);
-                Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S0821"), connector.Name));
+                Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S0821"), connector.Name));
 
                 // recFN receives the path of the saved file and is reused by the credit file step.
                 pwdLoopResult = connector.ReceiveMT940File(currentPassword, receivingOptions,ref recFN);
@@ -514,7 +514,7 @@ namespace FIBUGUI.GUI.Export.Swift
                     case Result.Success:
                         {
                             retrievedFiles.Add(recFN);
-                            ProcessMessage processMessage = new ProcessMessage(Classification.Info, Resource.GetString("S0240"), String.Format(Resource.GetString("S0929"), Path.GetFileName(recFN)), recFN);
+                            ProcessMessage processMessage = new ProcessMessage(Classification.Information, Resource.GetString("S0240"), String.Format(Resource.GetString("S0929"), Path.GetFileName(recFN)), recFN);
                             processMessage.FileType = FileType.Mt940;
                             setModifyMessage(processMessage);
                             this.Invoke(delegateMessageAppender);
@@ -536,10 +536,10 @@ namespace FIBUGUI.GUI.Export.Swift
             // Runs even after a failed statement download.
             if ((connector.SupportedFunctions & SupportedFunction.ReceiveEsr) > 0 && connector.EsrDownloadEnabled)
             {
-                StatusMessage msg = new StatusMessage(Classification.Running, Resource.GetString("S1200"), Resource.GetString("S0822"));
+                StatusMessage msg = new StatusMessage(Classification.Processing, Resource.GetString("S1200"), Resource.GetString("S0822"));
                 setModifyMessage(msg);
                 this.Invoke(delegateMessageAppender);
-                Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S1200"), connector.Name));
+                Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S1200"), connector.Name));
 
                 pwdLoopResult = connector.ReceiveESR(currentPassword, ref recFN);
 
@@ -661,7 +661,7 @@ namespace FIBUGUI.GUI.Export.Swift
                         }
                         sr.Close();
 
-                        ProcessMessage esrprocessMessage = new ProcessMessage(Classification.Info,
+                        ProcessMessage esrprocessMessage = new ProcessMessage(Classification.Information,
                             Resource.GetString("S0239"), String.Format(Resource.GetString("S0929"), Path.GetFileName(recFN)),
                             recFN);
                         this.setModifyMessage(esrprocessMessage);
@@ -686,10 +686,10 @@ namespace FIBUGUI.GUI.Export.Swift
             // Skipped when the step before ended in Error.
             if ((connector.SupportedFunctions & SupportedFunction.ReceiveEdoc) > 0 && connector.EDocDownloadEnabled && pwdLoopResult != Result.Error)
             {
-                StatusMessage msg = new StatusMessage(Classification.Running, Resource.GetString("S0930"), Resource.GetString("S0822"));
+                StatusMessage msg = new StatusMessage(Classification.Processing, Resource.GetString("S0930"), Resource.GetString("S0822"));
                 setModifyMessage(msg);
                 this.Invoke(delegateMessageAppender);
-                Util.LogMessage(new LogMessage(Classification.Info, Resource.GetString("S0930"), connector.Name));
+                Util.LogMessage(new LogMessage(Classification.Information, Resource.GetString("S0930"), connector.Name));
                 pwdLoopResult = connector.ReceiveEDocuments(currentPassword, ref revDocs);
 
 
@@ -704,7 +704,7 @@ namespace FIBUGUI.GUI.Export.Swift
                         // instead of one message per file.
                         if (edA.Count > 5)
                         {
-                            this.showProcessMessage(Classification.Info, Resource.GetString("S0931"),
+                            this.showProcessMessage(Classification.Information, Resource.GetString("S0931"),
                                 String.Format(Resource.GetString("S1096"), edA.Count, revDocs.Folder), revDocs.Folder);
                         }
                         else
@@ -712,7 +712,7 @@ namespace FIBUGUI.GUI.Export.Swift
                             foreach (string edFile in revDocs.AllFiles)
                             {
                                 string text = Path.Combine(revDocs.Folder, edFile);
-                                this.showProcessMessage(Classification.Info, Resource.GetString("S0931"), String.Format(Resource.GetString("S0932"), edFile), text);
+                                this.showProcessMessage(Classification.Information, Resource.GetString("S0931"), String.Format(Resource.GetString("S0932"), edFile), text);
                             }                           
                         }
                         Util.LogMessage(new LogMessage(Classification.Success, Resource.GetString("S0931"), String.Format(Resource.GetString("S1096"), edA.Count, revDocs.Folder)));
@@ -746,7 +746,7 @@ namespace FIBUGUI.GUI.Export.Swift
             switch (result)
             {
                 case Result.UserCanceled:
-                    msg.Classification = Classification.Stopped;
+                    msg.Classification = Classification.Abort;
                     msg.Message = Resource.GetString("S824");
                     break;
 
@@ -861,9 +861,9 @@ namespace FIBUGUI.GUI.Export.Swift
             }
             MethodInvoker delegateMessageAppender = this.messageAppender;
             MethodInvoker delegateMessageUpdater = this.messageUpdater;
-            this.setModifyMessage(new StatusMessage(Classification.Info, Resource.GetString("S815"), string.Format(Resource.GetString("S846"), connector.Name)));
+            this.setModifyMessage(new StatusMessage(Classification.Information, Resource.GetString("S815"), string.Format(Resource.GetString("S846"), connector.Name)));
             this.Invoke(delegateMessageAppender);
-            StatusMessage statusMessage = new StatusMessage(Classification.Running, Resource.GetString("S845"), Resource.GetString("S841"));
+            StatusMessage statusMessage = new StatusMessage(Classification.Processing, Resource.GetString("S845"), Resource.GetString("S841"));
             this.setModifyMessage(statusMessage);
             this.Invoke(delegateMessageAppender);
             this.pwdEntryResult = connectorPwdEntryForm.ShowDialog();

@@ -197,7 +197,7 @@ namespace FIBUGUI.GUI.Export.Swift
                 ProgressBarStartStopp(true);
                 transform(this.openSwiftFileDialog.FileNames);
 
-                this.setModifyMessage(new StatusMessage(Classification.Info, Resource.GetString("S508"), Resource.GetString("S507"), System.DateTime.MinValue));
+                this.setModifyMessage(new StatusMessage(Classification.Information, Resource.GetString("S508"), Resource.GetString("S507"), System.DateTime.MinValue));
                 base.BeginInvoke(messageAppender);
                 Thread.Sleep(100);
 
@@ -240,7 +240,7 @@ namespace FIBUGUI.GUI.Export.Swift
         private void transform(string[] dataFiles)
         {
             MethodInvoker messageAppender = new MethodInvoker(this.messageAppender);
-            StatusMessage status = new StatusMessage(Classification.Question, Resource.GetString("S515"), Resource.GetString("S499"));
+            StatusMessage status = new StatusMessage(Classification.Processing, Resource.GetString("S515"), Resource.GetString("S499"));
             this.setModifyMessage(status);
             this.BeginInvoke(messageAppender);
             Thread.Sleep(100);

@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+using FIBUExport.Configuration;
+using FIBULicence;
+using SevenZip;
+
+namespace FIBUExport.Common
+{
+	/// <summary>
+	/// Helpers used across the program: the current client, its log, the language, Swiss
+	/// post-account (ESR) check digits and small text and file helpers.
+	/// </summary>
+	public static class Util
+	{
+		private const string LOG_PREFIX = "fibulog_";
+		private static readonly object logLock = new object();
+		// ESR recursive modulo 10 carry table.
+		private static readonly int[] modulo10Table = { 0, 9, 4, 6, 8, 2, 7, 1, 3, 5 };
+
+		/// <summary>Name of the client folder (below APP_PATH) that is loaded.</summary>
+		public static string CurrentClient { get; set; }
+
+		public static string SoftwareName
+		{
+			get { return "FIBUGUI"; }
+		}
+
+		public static Version ApplicationVersion
+		{
+			get
+			{
+				Assembly assembly = Assembly.GetEntryAssembly() ?? typeof(Util).Assembly;
+				return assembly.GetName().Version;
+			}
+		}
+
+		public static string LicenceInfo
+		{
+			get { return Licence.Instance.LicenceType; }
+		}
+
+		/// <summary>The licence library names no holder, so there is none to show.</summary>
+		public static string LicenceCompany
+		{
+			get { return string.Empty; }
+		}
+
+		#region start-up
+
+		/// <summary>Applies the language stored in the master configuration to this thread.</summary>
+		public static void InitializeResources()
+		{
+			string language = MasterConfiguration.Instance.Language;
+			if (!string.IsNullOrEmpty(language))
+			{
+				CultureInfo culture = CultureInfo.GetCultureInfo(language);
+				Thread.CurrentThread.CurrentCulture = culture;
+				Thread.CurrentThread.CurrentUICulture = culture;
+			}
+		}
+
+		/// <summary>The PDF engine's runtime key: the stand-in engine needs none.</summary>
+		public static void IbexSetRuntimeKey()
+		{
+		}
+
+		/// <summary>Everything the program keeps lives in the master configuration; nothing goes to the registry.</summary>
+		public static void InitRegistryKeys()
+		{
+		}
+
+		/// <summary>Stores the language (a culture name such as "de-CH"); it applies from the next start.</summary>
+		public static void setDefaultLanguage(string language)
+		{
+			CultureInfo.GetCultureInfo(language);
+			MasterConfiguration.Instance.Language = language;
+			MasterConfiguration.Instance.serialize();
+		}
+
+		#endregion
+
+		#region log
+
+		private static string LogFolder
+		{
+			get
+			{
+				return string.IsNullOrEmpty(CurrentClient)
+					? Path.Combine(MasterConfiguration.Instance.FibuRootPath, "Log")
+					: MasterConfiguration.Instance.FibuPath.LOG_PATH;
+			}
+		}
+
+		/// <summary>The log of the running month: LOG_PATH\fibulog_yyyyMM.xml.</summary>
+		public static string LogFileName
+		{
+			get { return Path.Combine(LogFolder, LOG_PREFIX + DateTime.Now.ToString("yyyyMM") + ".xml"); }
+		}
+
+		/// <summary>
+		/// Appends the message to the log (the client's, or the installation's when no client is
+		/// loaded). Logging never throws: a log that cannot be written is reported to the trace.
+		/// </summary>
+		public static void LogMessage(MessageObject message)
+		{
+			try
+			{
+				lock (logLock)
+				{
+					string file = LogFileName;
+					Directory.CreateDirectory(Path.GetDirectoryName(file));
+					XDocument log = File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("log"));
+					LogMessage logMessage = message as LogMessage;
+					log.Root.Add(new XElement("message",
+						new XAttribute("type", message.GetType().Name),
+						new XAttribute("classification", message.Classification),
+						new XAttribute("time", logMessage != null ? logMessage.EventTime : message.CreationTime),
+						new XElement("title", message.Title ?? string.Empty),
+						new XElement("text", message.Message ?? string.Empty)));
+					log.Save(file);
+				}
+			}
+			catch (Exception ex)
+			{
+				System.Diagnostics.Trace.WriteLine("Log not written: " + ex.Message);
+			}
+		}
+
+		/// <summary>The log of the running month.</summary>
+		public static CollectionMessage GetLog()
+		{
+			return GetLog(Path.GetFileName(LogFileName));
+		}
+
+		/// <summary>A log file (bare name, in LOG_PATH), its entries oldest first.</summary>
+		public static CollectionMessage GetLog(string fileName)
+		{
+			string file = Path.Combine(LogFolder, fileName);
+			List<MessageObject> messages = new List<MessageObject>();
+			if (File.Exists(file))
+			{
+				lock (logLock)
+				{
+					foreach (XElement entry in XDocument.Load(file).Root.Elements("message"))
+					{
+						LogMessage message = new LogMessage(
+							(Classification)Enum.Parse(typeof(Classification), (string)entry.Attribute("classification")),
+							(string)entry.Element("title"), (string)entry.Element("text"));
+						message.EventTime = (DateTime)entry.Attribute("time");
+						message.CreationTime = message.EventTime;
+						messages.Add(message);
+					}
+				}
+			}
+			return new CollectionMessage(Classification.Information, fileName, file, messages);
+		}
+
+		/// <summary>Traffic with the card-payment server, appended to LOG_PATH\xmlnet_yyyyMMdd.log.</summary>
+		public static void LogXmlNetTraffic(string traffic)
+		{
+			try
+			{
+				lock (logLock)
+				{
+					Directory.CreateDirectory(LogFolder);
+					File.AppendAllText(Path.Combine(LogFolder, "xmlnet_" + DateTime.Now.ToString("yyyyMMdd") + ".log"),
+						DateTime.Now.ToString("s") + Environment.NewLine + traffic + Environment.NewLine);
+				}
+			}
+			catch (Exception ex)
+			{
+				System.Diagnostics.Trace.WriteLine("Traffic not logged: " + ex.Message);
+			}
+		}
+
+		#endregion
+
+		#region Swiss post account (ESR)
+
+		/// <summary>Check digit of a digit string by the ESR recursive modulo 10; other characters are skipped.</summary>
+		public static int calcModulo10(string number)
+		{
+			int carry = 0;
+			foreach (char c in number ?? string.Empty)
+			{
+				if (c >= '0' && c <= '9')
+				{
+					carry = modulo10Table[(carry + (c - '0')) % 10];
+				}
+			}
+			return (10 - carry) % 10;
+		}
+
+		/// <summary>"01-12345-6" (form of a post account) as written in the ESR coding line: "010123456".</summary>
+		public static string getKodierzeilePostkontoNummer(string postAccountNo)
+		{
+			string[] parts = (postAccountNo ?? string.Empty).Trim().Split('-');
+			if (parts.Length != 3)
+			{
+				return postAccountNo;
+			}
+			return parts[0].PadLeft(2, '0') + parts[1].PadLeft(6, '0') + parts[2];
+		}
+
+		/// <summary>True for the form "NN-N..NNNNNN-N".</summary>
+		public static bool checkPostkontoPattern(string postAccountNo)
+		{
+			return postAccountNo != null && Regex.IsMatch(postAccountNo.Trim(), @"^\d{2}-\d{1,6}-\d$");
+		}
+
+		/// <summary>True when the last digit is the modulo 10 check digit of the first eight (coding-line form).</summary>
+		public static bool checkPostkontoNumber(string postAccountNo)
+		{
+			if (!checkPostkontoPattern(postAccountNo))
+			{
+				return false;
+			}
+			string digits = getKodierzeilePostkontoNummer(postAccountNo);
+			return calcModulo10(digits.Substring(0, 8)) == digits[8] - '0';
+		}
+
+		#endregion
+
+		#region text and files
+
+		public static bool isNumeric(string text)
+		{
+			return !string.IsNullOrEmpty(text) && text.All(char.IsDigit);
+		}
+
+		/// <summary>A file dialog filter for one extension ("dta", ".dta" or "*.dta"), optionally followed by all files.</summary>
+		public static string GenericFileFilter(string extension, bool allFiles)
+		{
+			string ext = (extension ?? string.Empty).Trim().TrimStart('*').TrimStart('.').ToLowerInvariant();
+			string filter = ext.Length > 0 ? string.Format("*.{0}|*.{0}", ext) : Constants.ALL_FILTER;
+			return allFiles && ext.Length > 0 ? filter + "|" + Constants.ALL_FILTER : filter;
+		}
+
+		/// <summary>
+		/// True when every placeholder "[Name]" in the text is closed and names something (word
+		/// characters only); brackets may not nest or stand alone.
+		/// </summary>
+		public static bool VerifyPlaceholderInput(string text)
+		{
+			if (text == null)
+			{
+				return true;
+			}
+			string rest = Regex.Replace(text, @"\[\w+\]", string.Empty);
+			return rest.IndexOf('[') < 0 && rest.IndexOf(']') < 0;
+		}
+
+		/// <summary>SHA-1 of a file as upper-case hex.</summary>
+		public static string GetSHA1Hash(string fileName)
+		{
+			using (SHA1 sha1 = SHA1.Create())
+			using (FileStream stream = File.OpenRead(fileName))
+			{
+				return BitConverter.ToString(sha1.ComputeHash(stream)).Replace("-", string.Empty);
+			}
+		}
+
+		public static SevenZipCompressor Get7ZipCompressor()
+		{
+			return new SevenZipCompressor();
+		}
+
+		/// <summary>Sets or clears bit number <paramref name="bit"/> of flags.</summary>
+		public static int SetFlag(int flags, int bit, bool value)
+		{
+			return value ? flags | (1 << bit) : flags & ~(1 << bit);
+		}
+
+		public static bool IsFlagSet(int flags, int bit)
+		{
+			return (flags & (1 << bit)) != 0;
+		}
+
+		#endregion
+	}
+}
