@@ -7,7 +7,6 @@ namespace FIBUExport.Common
 	{
 		Unknown,
 		SWIFT,
-		Mt940,
 		Dta
 	}
 }
