@@ -176,5 +176,28 @@ namespace FIBUGUI.Tests
             Assert.Same(label, rule.ItemLabel);
             Assert.Contains("Bank", rule.GetHTMLOverview());
         }
+
+        [Fact]
+        public void IntegrityReportsActiveBranchesAndRequiredProductsNoRuleBooks()
+        {
+            var central = new CPCentral();
+            central.CPBranches.Add(new CPBranch { LocationId = "N1", CPState = CPState.EXISTING });
+            central.CPBranches.Add(new CPBranch { LocationId = "S1", CPState = CPState.NEW });
+            central.CPBranches.Add(new CPBranch { LocationId = "X1", CPState = CPState.INEXISTING });
+            var organization = new OrganizationStructure();
+            organization.CPCentrals.Add(central);
+            var settings = new IntegritySettings { TestBranches = true };
+            settings.RequiredProducts.Add(new Product { ProductId = 7 });
+            var rule = new EFTBookingRule();
+            rule.addBranch(central.CPBranches[0]);
+            var structure = new EFTBookingStructure();
+            structure.AddBookingRule(rule);
+
+            Assert.Equal(new[] { "TestBranches", "RequiredProducts" }, structure.checkIntegrity(settings, organization).Select(m => m.Title));
+
+            rule.addBranch(central.CPBranches[1]);
+            rule.addProduct(new Product { ProductId = 7 });
+            Assert.Empty(structure.checkIntegrity(settings, organization));
+        }
     }
 }
