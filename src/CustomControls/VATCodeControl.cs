@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using FIBUExport.Resources;
-using FIBUExport.Exceptions;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.VATCodeFolder;
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using FIBUExport.Resources;
-using FIBUExport.Exceptions;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.VATCodeFolder;
 using FIBUExport.Configuration.VoucherNumberFolder;

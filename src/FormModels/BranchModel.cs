@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using FIBUGUI.Classes;
-using FIBUGUI.Common.GUIBase;
 
 using FIBUExport.Configuration.OrganizationFolder;
 using FIBUExport.Resources;

@@ -5,7 +5,6 @@ using FIBUExport.Configuration;
 using FIBUExport.Configuration.OrganizationFolder;
 
 using FIBUGUI.Classes;
-using FIBUGUI.Common.GUIBase;
 using FIBUExport.Resources;
 
 namespace FIBUGUI.FormModels

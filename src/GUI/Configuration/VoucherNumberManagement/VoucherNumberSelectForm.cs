@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using FIBUExport.CatalogFolder;
 using FIBUExport.Resources;
 using FIBUExport.Configuration;
-using FIBUExport.ExportJob;
 using FIBUExport.Configuration.VoucherNumberFolder;
 using Janus.Windows.GridEX;
 
