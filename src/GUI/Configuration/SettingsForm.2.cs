@@ -177,7 +177,7 @@ namespace FIBUGUI.GUI.Configuration
 			// left over from the other layout out of the saved settings.
 			if (this.esrTypeRadioButton1.Checked)
 			{
-				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.NonDTA;
+				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.ESR;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line1 = this.recipient1Line1TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line2 = this.recipient1Line2TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line3 = this.recipient1Line3TextBox.Text;
@@ -191,7 +191,7 @@ namespace FIBUGUI.GUI.Configuration
 			}
 			else
 			{
-				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.DTA;
+				FibuSyncConfiguration.Instance.Settings.ESRSettings.ESRType = ESRType.ESR_Plus;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line1 = this.recipient1Line1TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line2 = this.recipient1Line2TextBox.Text;
 				FibuSyncConfiguration.Instance.Settings.ESRSettings.Recipient1Line3 = this.recipient1Line3TextBox.Text;
@@ -293,12 +293,12 @@ namespace FIBUGUI.GUI.Configuration
 			FibuSyncConfiguration.Instance.Settings.AutosaveInterval = (int)this.autosaveNumericUpDown.Value;
 			FibuSyncConfiguration.Instance.Settings.BusinessDayTimeShift = (int)this.bDayTimeShiftUpDown.Value;
 
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording100, eft2csv100CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording200, eft2csv200CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording300, eft2csv300CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording400, eft2csv400CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording700, eft2csv700CheckBox.Checked);
-			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Recording999, eft2csv999CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Start, eft2csv100CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Details, eft2csv200CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.BookingReferences, eft2csv300CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.DetailsEMV, eft2csv400CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.Chargebacks, eft2csv700CheckBox.Checked);
+			FIBUExport.Common.Util.SetRecordFlag(EFT2CSVRecordType.End, eft2csv999CheckBox.Checked);
 
 			FibuSyncConfiguration.Instance.Settings.Evr03 = this.checkBoxEvr03.Checked;
 			FibuSyncConfiguration.Instance.Settings.Evr04 = this.checkBoxEvr04.Checked;
