@@ -1,7 +1,6 @@
 namespace FIBUGUI.GUI.Configuration
 {
     using FIBUExport.Configuration;
-    using FIBUGUI.CustomControls;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

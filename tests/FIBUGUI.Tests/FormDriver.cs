@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace FIBUGUI.Tests
+{
+    /// <summary>
+    /// Drives the program's windows from a test: calls a form's own (private) handlers and answers
+    /// the modal dialogs they open, in the order given, from a timer that runs inside their loops.
+    /// </summary>
+    internal sealed class FormDriver : IDisposable
+    {
+        private readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> steps = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly List<Form> answered = new List<Form>();
+
+        public FormDriver()
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (steps.Count > 0 && form.Modal && form.Visible && !answered.Contains(form) && steps.Peek().Key(form))
+                    {
+                        answered.Add(form);
+                        steps.Dequeue().Value(form);
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>The next modal dialog of type T is handed to act (which closes it).</summary>
+        public FormDriver Then<T>(Action<T> act) where T : Form
+        {
+            steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => act((T)f)));
+            return this;
+        }
+
+        /// <summary>The next message box is answered with result.</summary>
+        public FormDriver Answer(DialogResult result)
+        {
+            steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result));
+            return this;
+        }
+
+        /// <summary>Dialogs still expected but not shown.</summary>
+        public int Pending
+        {
+            get { return steps.Count; }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+
+        public static void Call(object form, string handler, object sender = null)
+        {
+            MethodInfo method = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try
+            {
+                method.Invoke(form, method.GetParameters().Length == 0 ? null : new object[] { sender, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw new Exception(handler + " failed", ex.InnerException);
+            }
+        }
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>Runs body on a single-threaded apartment thread, as the program's windows expect.</summary>
+        public static void Sta(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw new Exception("test body failed", error);
+        }
+    }
+}
