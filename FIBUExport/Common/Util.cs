@@ -274,6 +274,59 @@ namespace FIBUExport.Common
 			return new SevenZipCompressor();
 		}
 
+		/// <summary>The text cut to Settings.BookingTextLimit (0 = no limit).</summary>
+		public static string GetSizedBookingText(string text)
+		{
+			int limit = FibuSyncConfiguration.Instance.Settings.BookingTextLimit;
+			return text != null && limit > 0 && text.Length > limit ? text.Substring(0, limit) : text;
+		}
+
+		/// <summary>
+		/// Copies or moves (Settings.ArchivingMethod) the processed files into Settings.ArchivePath
+		/// (default: the client's Archive folder); a name already there gets the time appended.
+		/// </summary>
+		public static void ArchiveFiles(string[] files)
+		{
+			Settings settings = FibuSyncConfiguration.Instance.Settings;
+			if (settings.ArchivingMethod == ArchivingMethod.Disabled || files == null)
+			{
+				return;
+			}
+			string folder = string.IsNullOrEmpty(settings.ArchivePath)
+				? Path.Combine(MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH, "Archive")
+				: settings.ArchivePath;
+			Directory.CreateDirectory(folder);
+			foreach (string file in files.Where(File.Exists))
+			{
+				string target = Path.Combine(folder, Path.GetFileName(file));
+				if (File.Exists(target))
+				{
+					target = Path.Combine(folder, Path.GetFileNameWithoutExtension(file) + "_"
+						+ DateTime.Now.ToString("yyyyMMddHHmmssfff") + Path.GetExtension(file));
+				}
+				if (settings.ArchivingMethod == ArchivingMethod.Move)
+				{
+					File.Move(file, target);
+				}
+				else
+				{
+					File.Copy(file, target);
+				}
+			}
+		}
+
+		/// <summary>Whether the EFT to CSV conversion writes records of this type (Settings.EFT2CSVRecordFlags).</summary>
+		public static bool IsRecordFlagEnabled(EFT2CSVRecordType type)
+		{
+			return (FibuSyncConfiguration.Instance.Settings.EFT2CSVRecordFlags & (int)type) != 0;
+		}
+
+		public static void SetRecordFlag(EFT2CSVRecordType type, bool enabled)
+		{
+			Settings settings = FibuSyncConfiguration.Instance.Settings;
+			settings.EFT2CSVRecordFlags = enabled ? settings.EFT2CSVRecordFlags | (int)type : settings.EFT2CSVRecordFlags & ~(int)type;
+		}
+
 		/// <summary>Sets or clears bit number <paramref name="bit"/> of flags.</summary>
 		public static int SetFlag(int flags, int bit, bool value)
 		{

@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Linq;
+using FIBUExport.Common;
+using FIBUExport.Configuration;
+using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.Export.EFT;
+using FIBUExport.Configuration.OrganizationFolder;
+using FIBUExport.Configuration.ProductFolder;
+using Xunit;
+
+namespace FIBUGUI.Tests
+{
+	/// <summary>Core library: configuration files, integrity rules, migration, log, ESR check digits.</summary>
+	[Collection("Config")]
+	public class CoreTests : IDisposable
+	{
+		private readonly string root = Path.Combine(Path.GetTempPath(), "core-" + Path.GetRandomFileName());
+
+		public CoreTests()
+		{
+			MasterConfiguration.Instance.FibuRootPath = root;
+			MasterConfiguration.Instance.deserialize();
+			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo"));
+			Util.CurrentClient = "Demo";
+			FibuSyncConfiguration.Instance.deserialize();
+		}
+
+		public void Dispose()
+		{
+			Util.CurrentClient = null;
+			Directory.Delete(root, true);
+		}
+
+		private static CPBranch addBranch(FibuSyncConfiguration config, string locationId)
+		{
+			CPCentral central = new CPCentral { CentralId = "C1" };
+			CPBranch branch = new CPBranch { LocationId = locationId, BranchId = "B" + locationId, FilialNummer = 7 };
+			central.CPBranches.Add(branch);
+			config.OrganizationStructure.CPCentrals.Add(central);
+			return branch;
+		}
+
+		[Fact]
+		public void SerializeThenDeserializeKeepsEveryPart()
+		{
+			FibuSyncConfiguration config = FibuSyncConfiguration.Instance;
+			config.Settings.BookingTextLimit = 40;
+			config.Settings.IntegritySettings.TestBranches = true;
+			config.Settings.IntegritySettings.RequiredProducts.Add(new Product { ProductId = 5 });
+			config.AccountStructure.addAccount(new Account { AccountNo = "1020", Description = "Bank" });
+			CPBranch branch = addBranch(config, "L1");
+			EFTBookingRule rule = new EFTBookingRule { Description = "R", AmountSource = AmountSourceType.NET };
+			rule.addBranch(branch);
+			config.EFTBookingStructure.AddBookingRule(rule);
+			config.serialize();
+
+			FibuSyncConfiguration copy = config.pushInstance();
+			copy.deserialize();
+			Assert.True(copy.IsConfigFullyLoaded);
+			Assert.NotSame(config, FibuSyncConfiguration.Instance);
+			Assert.Equal(40, copy.Settings.BookingTextLimit);
+			Assert.True(copy.Settings.IntegritySettings.TestBranches);
+			Assert.Equal(5, ((Product)copy.Settings.IntegritySettings.RequiredProducts[0]).ProductId);
+			Assert.Equal("1020 Bank", copy.AccountStructure.getAccountByAccountNo("1020").ToString());
+			Assert.Equal(7, copy.OrganizationStructure.getCPBranch("L1").FilialNummer);
+			Assert.Same(copy.OrganizationStructure.CPCentrals[0], copy.OrganizationStructure.getCPBranch("L1").CPCentral);
+			EFTBookingRule read = copy.EFTBookingStructure.BookingRules.Single();
+			Assert.Equal(AmountSourceType.NET, read.AmountSource);
+			Assert.True(read.containsBranch("L1"));
+			config.popInstance();
+			Assert.Same(config, FibuSyncConfiguration.Instance);
+
+			config.createBackupFromSerializedConfig();
+			string backup = Directory.GetDirectories(MasterConfiguration.Instance.FibuPath.CONFIG_BACKUP_PATH).Single();
+			Assert.True(File.Exists(Path.Combine(backup, "products.xml")));
+		}
+
+		[Fact]
+		public void IntegrityFollowsTheSwitchedOnChecks()
+		{
+			FibuSyncConfiguration config = FibuSyncConfiguration.Instance;
+			CPBranch branch = addBranch(config, "L1");
+			addBranch(config, "L2").CPState = CPState.Deleted;
+			Assert.Empty(config.checkIntegrity());
+
+			IntegritySettings checks = config.Settings.IntegritySettings;
+			checks.TestBranches = true;
+			checks.RequiresGrossAmountRule = true;
+			checks.RequiredProducts.Add(new Product { ProductId = 3 });
+			Assert.Equal(new[] { "TestBranches", "RequiresGrossAmountRule", "RequiredProducts" },
+				config.checkIntegrity().Select(m => m.Message));
+			Assert.All(config.checkIntegrity(), m => Assert.Equal(Classification.Error, m.Classification));
+
+			EFTBookingRule rule = new EFTBookingRule { Description = "Gross", AmountSource = AmountSourceType.GROSS };
+			rule.addBranch(branch);
+			rule.addProduct(new Product { ProductId = 3 });
+			config.EFTBookingStructure.AddBookingRule(rule);
+			Assert.Empty(config.checkIntegrity());
+		}
+
+		[Fact]
+		public void MigrationWritesANewClientOnceAndEnds()
+		{
+			Assert.Equal(MigrationTask.InitialConfiguration, Migration.GetTask());
+			Assert.True(Migration.DoTask(MigrationTask.InitialConfiguration));
+			Assert.True(File.Exists(Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, "settings.xml")));
+			Assert.Equal(MigrationTask.ClientFolders, Migration.GetTask());
+			Migration.DoTask(MigrationTask.ClientFolders);
+			Assert.True(File.Exists(Path.Combine(MasterConfiguration.Instance.FibuPath.PREVIEW_PATH, "style.css")));
+			Assert.Equal(MigrationTask.None, Migration.GetTask());
+			Assert.False(Migration.DoTask(MigrationTask.InitialConfiguration));
+		}
+
+		[Fact]
+		public void LogIsReadBack()
+		{
+			Util.LogMessage(new LogMessage(Classification.Warning, "T", "M"));
+			MessageObject entry = Util.GetLog().Messages.Single();
+			Assert.Equal(Classification.Warning, entry.Classification);
+			Assert.Equal("M", entry.Message);
+			Assert.StartsWith(Path.Combine(root, "Clients", "Demo", "Log", "fibulog_"), Util.LogFileName);
+		}
+
+		[Fact]
+		public void EsrCheckDigitsAndPostAccounts()
+		{
+			Assert.Equal(7, Util.calcModulo10("21000000000313947143000901"));
+			Assert.Equal("010001628", Util.getKodierzeilePostkontoNummer("01-162-8"));
+			Assert.True(Util.checkPostkontoNumber("01-162-8"));
+			Assert.False(Util.checkPostkontoNumber("01-162-9"));
+			Assert.False(Util.checkPostkontoPattern("1-162-8"));
+		}
+	}
+}
