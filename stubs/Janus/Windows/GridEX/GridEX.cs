@@ -37,6 +37,8 @@ namespace Janus.Windows.GridEX
 			RootTable = new GridEXTable(this);
 			Tables = new GridEXTableCollection(RootTable);
 			view.Dock = DockStyle.Fill;
+			// The grid keeps its own binding context: switching it later would bind the rows twice.
+			view.BindingContext = new BindingContext();
 			view.AutoGenerateColumns = false;
 			view.AllowUserToAddRows = false;
 			view.AllowUserToDeleteRows = false;
@@ -61,6 +63,13 @@ namespace Janus.Windows.GridEX
 			view.CurrentCellChanged += (s, e) => EndCustomEdit_();
 			view.KeyPress += (s, e) => { if (!view.IsCurrentCellInEditMode && !char.IsControl(e.KeyChar)) { pendingChar = e.KeyChar; } };
 			view.DataError += (s, e) => e.ThrowException = false;
+			view.RowsAdded += (s, e) =>
+			{
+				for (int i = e.RowIndex; i < e.RowIndex + e.RowCount && i < view.Rows.Count; i++)
+				{
+					ShowCheckState(RowAt(i));
+				}
+			};
 			Controls.Add(view);
 		}
 
@@ -259,15 +268,6 @@ namespace Janus.Windows.GridEX
 			Bind();
 		}
 
-		protected override void OnBindingContextChanged(EventArgs e)
-		{
-			base.OnBindingContextChanged(e);
-			if (view.BindingContext != BindingContext && BindingContext != null)
-			{
-				view.BindingContext = BindingContext;
-			}
-		}
-
 		private CurrencyManager CurrencyManager
 		{
 			get
@@ -287,7 +287,12 @@ namespace Janus.Windows.GridEX
 			{
 				return;
 			}
-			fields = dataSource == null ? null : ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+			fields = null;
+			if (dataSource != null)
+			{
+				var manager = view.BindingContext[dataSource, dataMember] as CurrencyManager;
+				fields = manager == null ? null : manager.GetItemProperties();
+			}
 			if (fields != null)
 			{
 				foreach (PropertyDescriptor field in fields)
@@ -340,10 +345,6 @@ namespace Janus.Windows.GridEX
 				}
 				if (dataSource != null)
 				{
-					if (view.BindingContext == null)
-					{
-						view.BindingContext = BindingContext ?? new BindingContext();
-					}
 					view.DataMember = dataMember;
 					view.DataSource = dataSource;
 					var manager = CurrencyManager;
@@ -401,6 +402,13 @@ namespace Janus.Windows.GridEX
 		private void BoundList_ListChanged(object sender, ListChangedEventArgs e)
 		{
 			formatGeneration++;
+			if (e.ListChangedType != ListChangedType.ItemChanged)
+			{
+				for (int i = 0; i < view.Rows.Count; i++)
+				{
+					ShowCheckState(RowAt(i));
+				}
+			}
 		}
 
 		/// <summary>Reads a cell value: from the bound item's field, else from the DataGridView cell.</summary>
@@ -575,8 +583,8 @@ namespace Janus.Windows.GridEX
 
 		private int FirstVisibleColumn()
 		{
-			DataGridViewColumn column = view.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-			return column == null ? -1 : column.Index;
+			GridEXColumn column = RootTable.Columns.FirstOrDefault(c => c.ViewColumn != null && c.ViewColumn.Visible);
+			return column == null ? -1 : column.ViewColumn.Index;
 		}
 
 		/// <summary>Makes the first row matching the condition current; true if one was found.</summary>
@@ -686,10 +694,22 @@ namespace Janus.Windows.GridEX
 				return;
 			}
 			row.CheckedState = value;
-			InvalidateRow(row);
+			ShowCheckState(row);
 			if (byUser)
 			{
 				rowCheckStateChanged?.Invoke(this, new RowCheckStateChangeEventArgs(row, value));
+			}
+		}
+
+		/// <summary>Puts the row's check state into its selector cell.</summary>
+		private void ShowCheckState(GridEXRow row)
+		{
+			DataGridViewColumn selector = autoSelector.DataGridView == view ? autoSelector
+				: RootTable.Columns.Where(c => c.ActAsSelector).Select(c => c.ViewColumn).FirstOrDefault();
+			int index = row.ViewRow.Index;
+			if (selector != null && selector.DataGridView == view && index >= 0 && index < view.Rows.Count)
+			{
+				view.Rows[index].Cells[selector.Index].Value = row.CheckedState;
 			}
 		}
 
@@ -704,8 +724,8 @@ namespace Janus.Windows.GridEX
 			foreach (GridEXRow row in all)
 			{
 				row.CheckedState = check;
+				ShowCheckState(row);
 			}
-			view.Invalidate();
 			rowCheckStateChanged?.Invoke(this, new RowCheckStateChangeEventArgs(null, check));
 		}
 
@@ -752,7 +772,13 @@ namespace Janus.Windows.GridEX
 			GridEXRow row = RowAt(e.RowIndex);
 			if (IsSelectorColumn(e.ColumnIndex))
 			{
+				// Rows of a bound DataGridView keep unbound cell values by index, so the check state
+				// is put back whenever a row is shown.
 				e.Value = row.CheckedState;
+				if (!Equals(view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, row.CheckedState))
+				{
+					view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = row.CheckedState;
+				}
 				return;
 			}
 			EnsureFormatted(row);
