@@ -287,6 +287,14 @@ namespace Janus.Windows.GridEX
 			{
 				return;
 			}
+			var pending = dataSource as ISupportInitializeNotification;
+			if (pending != null && !pending.IsInitialized)
+			{
+				// A DataSet adds its tables only at its own EndInit, which the designer calls later.
+				pending.Initialized -= DataSource_Initialized;
+				pending.Initialized += DataSource_Initialized;
+				return;
+			}
 			fields = null;
 			if (dataSource != null)
 			{
@@ -312,6 +320,15 @@ namespace Janus.Windows.GridEX
 				}
 			}
 			SyncColumns();
+		}
+
+		private void DataSource_Initialized(object sender, EventArgs e)
+		{
+			((ISupportInitializeNotification)sender).Initialized -= DataSource_Initialized;
+			if (sender == dataSource)
+			{
+				Bind();
+			}
 		}
 
 		/// <summary>Recreates the DataGridView columns from RootTable.Columns and rebinds the rows.</summary>
