@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace FIBUExport.Configuration.AccountFolder
 {
@@ -43,6 +44,18 @@ namespace FIBUExport.Configuration.AccountFolder
 		public List<Account> getAccountsByCurrency(string currency)
 		{
 			return Accounts.FindAll(a => a.Currency == currency);
+		}
+
+		/// <summary>True when a booking rule (or one of its detail or single rules) books on the account.</summary>
+		public bool IsAccountInRule(Account account)
+		{
+			return RuleUsage.AllSides().Any(side => account.Equals(side.Element1));
+		}
+
+		/// <summary>True when a VAT code names the account's number as its VAT account.</summary>
+		public bool IsAccountInVATCode(Account account)
+		{
+			return FibuSyncConfiguration.Instance.VATCodeStructure.VATCodes.Exists(v => v.AccountNo == account.AccountNo);
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using FIBUExport.Configuration.Export;
 
 namespace FIBUExport.Configuration.ItemLabelFolder
 {
@@ -25,6 +27,20 @@ namespace FIBUExport.Configuration.ItemLabelFolder
 			if (string.Equals(newName, oldName, StringComparison.CurrentCultureIgnoreCase))
 				return true;
 			return !ItemLabels.Exists(l => string.Equals(l.Name, newName, StringComparison.CurrentCultureIgnoreCase));
+		}
+
+		/// <summary>True when a booking rule carries the label.</summary>
+		public bool IsItemLabelInUse(ItemLabel itemLabel)
+		{
+			return RuleUsage.AllRules().Any(rule => itemLabel.Equals(rule.ItemLabel));
+		}
+
+		/// <summary>Removes the label, also from every rule that carries it.</summary>
+		public void Remove(ItemLabel itemLabel)
+		{
+			ItemLabels.Remove(itemLabel);
+			foreach (BookingRule rule in RuleUsage.AllRules().Where(r => itemLabel.Equals(r.ItemLabel)))
+				rule.ItemLabel = null;
 		}
 	}
 }

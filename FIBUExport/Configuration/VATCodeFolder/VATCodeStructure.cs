@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace FIBUExport.Configuration.VATCodeFolder
 {
@@ -35,6 +36,12 @@ namespace FIBUExport.Configuration.VATCodeFolder
 		public VATCode GetByGuid(System.Guid guid)
 		{
 			return VATCodes.Find(v => v.Guid == guid);
+		}
+
+		/// <summary>True when a booking rule (or one of its detail or single rules) uses the VAT code.</summary>
+		public bool IsVATCodeInRule(VATCode vatCode)
+		{
+			return RuleUsage.AllSides().Any(side => side.VATRequired && side.VATCodeGuid == vatCode.Guid);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace FIBUExport.Configuration.VoucherNumberFolder
@@ -35,6 +36,12 @@ namespace FIBUExport.Configuration.VoucherNumberFolder
 					return voucherNumber;
 			}
 			return null;
+		}
+
+		/// <summary>True when a booking rule takes its voucher numbers from this sequence.</summary>
+		public bool IsVoucherNumberInRule(VoucherNumber voucherNumber)
+		{
+			return RuleUsage.AllRules().Any(rule => voucherNumber.Equals(rule.VoucherNumber));
 		}
 	}
 }

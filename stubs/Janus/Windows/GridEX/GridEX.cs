@@ -280,11 +280,25 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		private void dataSourceInitialized(object sender, EventArgs e)
+		{
+			((ISupportInitializeNotification)sender).Initialized -= dataSourceInitialized;
+			Bind();
+		}
+
 		/// <summary>Binds the DataGridView: adds a column for each field the columns lack, then the rows.</summary>
 		private void Bind()
 		{
 			if (initializing)
 			{
+				return;
+			}
+			// A data set still initialising (its designer adds the tables in EndInit) is bound once it is done.
+			ISupportInitializeNotification pending = dataSource as ISupportInitializeNotification;
+			if (pending != null && !pending.IsInitialized)
+			{
+				pending.Initialized -= dataSourceInitialized;
+				pending.Initialized += dataSourceInitialized;
 				return;
 			}
 			fields = null;

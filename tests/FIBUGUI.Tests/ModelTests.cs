@@ -1,0 +1,388 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FIBUExport.Common;
+using FIBUExport.Configuration;
+using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.BusinessYearFolder;
+using FIBUExport.Configuration.ConnectivityFolder;
+using FIBUExport.Configuration.CurrencyFolder;
+using FIBUExport.Configuration.DataType;
+using FIBUExport.Configuration.Export.EFT;
+using FIBUExport.Configuration.ItemLabelFolder;
+using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Configuration.OrganizationFolder;
+using FIBUExport.Configuration.ProductFolder;
+using FIBUExport.Configuration.VATCodeFolder;
+using FIBUExport.Configuration.VoucherNumberFolder;
+using Xunit;
+
+namespace FIBUGUI.Tests
+{
+    /// <summary>
+    /// The configuration model: each pool through the dialog that edits it, the pools' rules, and the
+    /// round trip through the configuration files.
+    /// </summary>
+    [Collection("Config")]
+    public class ModelTests : IDisposable
+    {
+        private readonly FibuSyncConfiguration cfg;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "ModelTests_" + Guid.NewGuid().ToString("N"));
+
+        public ModelTests()
+        {
+            cfg = FibuSyncConfiguration.Instance.pushInstance();
+        }
+
+        public void Dispose()
+        {
+            FibuSyncConfiguration.Instance.popInstance();
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+        }
+
+        /// <summary>Writes the whole configuration into a folder and reads it back as the current one.</summary>
+        private FibuSyncConfiguration Reload()
+        {
+            cfg.serialize(folder);
+            FibuSyncConfiguration.Instance.popInstance();
+            FibuSyncConfiguration loaded = FibuSyncConfiguration.Instance.pushInstance();
+            loaded.deserialize(folder);
+            return loaded;
+        }
+
+        private static void Type(Form form, string box, string text)
+        {
+            FormDriver.Field<Control>(form, box).Text = text;
+        }
+
+        private static bool Enabled(Form form, string button)
+        {
+            return FormDriver.Field<Control>(form, button).Enabled;
+        }
+
+        [Fact]
+        public void AccountAddFormAddsAnAccountOncePerNumber()
+        {
+            FormDriver.Sta(() =>
+            {
+                using (var form = new FIBUGUI.GUI.Configuration.AccountManagement.AccountAddForm(new Account()))
+                {
+                    form.Show();
+                    Type(form, "accountNumberTextBox", "1020");
+                    Type(form, "descriptionTextBox", "Bank");
+                    Assert.True(Enabled(form, "okButton"));
+                    FormDriver.Call(form, "okButton_Click");
+                }
+                using (var second = new FIBUGUI.GUI.Configuration.AccountManagement.AccountAddForm(new Account()))
+                {
+                    second.Show();
+                    Type(second, "accountNumberTextBox", "1020");
+                    Type(second, "descriptionTextBox", "Other");
+                    Assert.False(Enabled(second, "okButton"));
+                }
+            });
+
+            Account account = Reload().AccountStructure.getAccountByAccountNo("1020");
+            Assert.Equal("Bank", account.Description);
+            Assert.Equal("CHF", account.Currency);
+        }
+
+        [Fact]
+        public void ItemLabelAddFormKeepsNamesUnique()
+        {
+            var label = new ItemLabel { Name = "Red", ItemLabelColor = System.Drawing.Color.Red };
+            cfg.ItemLabelPool.Add(label);
+            cfg.ItemLabelPool.Add(new ItemLabel { Name = "Blue" });
+            FormDriver.Sta(() =>
+            {
+                using (var form = new FIBUGUI.GUI.Configuration.ItemLabelManagement.ItemLabelAddForm(label))
+                {
+                    form.Show();
+                    Type(form, "nameTextBox", "red");
+                    Assert.True(Enabled(form, "okButton"));
+                    Type(form, "nameTextBox", "BLUE");
+                    Assert.False(Enabled(form, "okButton"));
+                }
+            });
+
+            ItemLabel loaded = Reload().ItemLabelPool.ItemLabels.Single(l => l.Name == "Red");
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), loaded.ItemLabelColor.ToArgb());
+            Assert.Equal(label, loaded);
+        }
+
+        [Fact]
+        public void CurrencyAddFormStoresOneEntryPerCode()
+        {
+            FormDriver.Sta(() =>
+            {
+                foreach (string rate in new[] { "1.1", "1.2" })
+                {
+                    using (var form = new FIBUGUI.GUI.Configuration.CurrencyManagement.CurrencyAddForm(new Currency()))
+                    {
+                        form.Show();
+                        var codes = FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(form, "currencyComboBox");
+                        codes.SelectedIndex = Enumerable.Range(0, codes.Items.Count).First(i => (string)codes.Items[i].Value == "EUR");
+                        Type(form, "rateTextBox", rate);
+                        Type(form, "baseRateTextBox", "1.0");
+                        Assert.True(Enabled(form, "okButton"));
+                        FormDriver.Call(form, "okButton_Click");
+                    }
+                }
+            });
+
+            Currency euro = Reload().CurrencyPool.getCurrencies().Single(c => c.Code == "EUR");
+            Assert.Equal(1.2, euro.ExchangeRate);
+            Assert.Contains("CHF", FibuSyncConfiguration.Instance.CurrencyPool.getCurrencyCodes());
+        }
+
+        [Fact]
+        public void ProductAddFormWritesTheProductFile()
+        {
+            MasterConfiguration.Instance.FibuPath.APP_PATH = folder;
+            string client = Util.CurrentClient;
+            Util.CurrentClient = "Client";
+            try
+            {
+                FormDriver.Sta(() =>
+                {
+                    using (var form = new FIBUGUI.GUI.Configuration.ProductManagement.ProductAddForm(new Product()))
+                    {
+                        form.Show();
+                        Type(form, "productIdTextBox", "42");
+                        Type(form, "acquirerNameTextBox", "Acquirer");
+                        Type(form, "brandTextBox", "Card");
+                        Type(form, "acquirerIdTextBox", "A1");
+                        Type(form, "cardtypeTextBox", "3");
+                        FormDriver.Call(form, "okButton_Click");
+                    }
+                });
+                string file = Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, "products.xml");
+                var pool = (ProductPool)new System.Xml.Serialization.XmlSerializer(typeof(ProductPool)).Deserialize(File.OpenText(file));
+                Product product = pool.getProductById(42);
+                Assert.Equal("Card", product.Brand);
+                Assert.Equal(3, product.CardType);
+            }
+            finally
+            {
+                Util.CurrentClient = client;
+                MasterConfiguration.Instance.FibuPath.APP_PATH = null;
+            }
+        }
+
+        [Fact]
+        public void BusinessYearAddFormRefusesOverlappingYears()
+        {
+            cfg.BusinessYearPool.AddBusinessYear(new BusinessYear { Identifier = "2024", StartDateTime = new DateTime(2024, 1, 1), EndDateTime = new DateTime(2024, 12, 31) });
+            FormDriver.Sta(() =>
+            {
+                var year = new BusinessYear();
+                using (var driver = new FormDriver().Answer(DialogResult.OK))
+                using (var form = new FIBUGUI.GUI.Configuration.BusinessYearManagement.BusinessYearAddForm(year, true))
+                {
+                    form.Show();
+                    Type(form, "identifierTextBox", "2024");
+                    Assert.False(Enabled(form, "okButton"));
+                    Type(form, "identifierTextBox", "2025");
+                    var start = FormDriver.Field<Janus.Windows.CalendarCombo.CalendarCombo>(form, "startCalendarCombo");
+                    var end = FormDriver.Field<Janus.Windows.CalendarCombo.CalendarCombo>(form, "endCalendarCombo");
+                    start.Value = new DateTime(2024, 7, 1);
+                    end.Value = new DateTime(2025, 6, 30);
+                    form.DialogResult = DialogResult.OK;
+                    var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    form.GetType().GetMethod("BusinessYearAddForm_FormClosing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { form, closing });
+                    Assert.True(closing.Cancel);
+                    Assert.Equal(0, driver.Pending);
+                }
+            });
+        }
+
+        [Fact]
+        public void VoucherNumberSelectFormResetsAnEditedSequence()
+        {
+            var sequence = new VoucherNumber { Name = "Bank", StartValue = "B-001", CurrentValue = "B-001" };
+            cfg.VoucherNumberPool.AddVoucherNumber(sequence);
+            Assert.Equal("B-001", sequence.getNextVoucherNumber());
+            Assert.Equal("B-002", sequence.CurrentValue);
+            FormDriver.Sta(() =>
+            {
+                using (var driver = new FormDriver().Then<FIBUGUI.GUI.Configuration.VoucherNumberManagement.VoucherNumberAddForm>(add =>
+                {
+                    FormDriver.Call(add, "resetButton_Click");
+                    add.DialogResult = DialogResult.OK;
+                }))
+                using (var form = new FIBUGUI.GUI.Configuration.VoucherNumberManagement.VoucherNumberSelectForm(sequence, false))
+                {
+                    form.Show();
+                    form.SelectedVoucherNumber = sequence;
+                    FormDriver.Call(form, "voucherNumberEditToolStripMenuItem_Click");
+                    Assert.Equal(0, driver.Pending);
+                }
+            });
+
+            Assert.Equal("B-001", Reload().VoucherNumberPool.GetByName("bank").CurrentValue);
+        }
+
+        [Fact]
+        public void BranchEditFormRefusesAnotherBranchsNumber()
+        {
+            var central = new CPCentral { CentralId = "C" };
+            var first = new CPBranch { LocationId = "L1", BranchId = "B1", FilialNummer = 1 };
+            var second = new CPBranch { LocationId = "L2", BranchId = "B2", FilialNummer = 2 };
+            central.CPBranches.Add(first);
+            central.CPBranches.Add(second);
+            cfg.OrganizationStructure.CPCentrals.Add(central);
+            FormDriver.Sta(() =>
+            {
+                using (var driver = new FormDriver().Answer(DialogResult.OK))
+                using (var form = new FIBUGUI.GUI.Configuration.BranchEditForm(second))
+                {
+                    form.Show();
+                    Type(form, "filialNummerTextBox", "1");
+                    form.DialogResult = DialogResult.OK;
+                    var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    form.GetType().GetMethod("BranchEditForm_FormClosing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { form, closing });
+                    Assert.True(closing.Cancel);
+                    Assert.Equal(0, driver.Pending);
+                }
+            });
+        }
+
+        [Fact]
+        public void AccountsInUseByARuleOrAVATCodeAreKnown()
+        {
+            var bank = new Account { AccountNo = "1020" };
+            var vat = new Account { AccountNo = "2200" };
+            cfg.AccountStructure.addAccount(bank);
+            cfg.AccountStructure.addAccount(vat);
+            cfg.VATCodeStructure.AddVATCode(new VATCode { Code = "V", AccountNo = "2200" });
+            cfg.EFTBookingStructure.AddBookingRule(new EFTBookingRule { Description = "R", SourceAccount = bank });
+
+            FibuSyncConfiguration loaded = Reload();
+            Account loadedBank = loaded.AccountStructure.getAccountByAccountNo("1020");
+            Account loadedVat = loaded.AccountStructure.getAccountByAccountNo("2200");
+            Assert.True(loaded.AccountStructure.IsAccountInRule(loadedBank));
+            Assert.False(loaded.AccountStructure.IsAccountInVATCode(loadedBank));
+            Assert.False(loaded.AccountStructure.IsAccountInRule(loadedVat));
+            Assert.True(loaded.AccountStructure.IsAccountInVATCode(loadedVat));
+        }
+
+        [Fact]
+        public void BusinessYearsMustNotOverlapOtherYears()
+        {
+            var year = new BusinessYear { Identifier = "2024", StartDateTime = new DateTime(2024, 1, 1), EndDateTime = new DateTime(2024, 12, 31) };
+            cfg.BusinessYearPool.AddBusinessYear(year);
+            Assert.False(cfg.BusinessYearPool.IsOverlappingExistingBusinessYears(year));
+            Assert.True(cfg.BusinessYearPool.IsBusinessYearNameInUse(" 2024 "));
+            var next = new BusinessYear { StartDateTime = new DateTime(2024, 12, 31), EndDateTime = new DateTime(2025, 12, 30) };
+            Assert.True(cfg.BusinessYearPool.IsOverlappingExistingBusinessYears(next));
+            next.StartDateTime = new DateTime(2025, 1, 1);
+            Assert.False(cfg.BusinessYearPool.IsOverlappingExistingBusinessYears(next));
+        }
+
+        [Fact]
+        public void RemovingAnItemLabelTakesItOffTheRules()
+        {
+            var label = new ItemLabel { Name = "Check" };
+            var voucher = new VoucherNumber { Name = "V" };
+            cfg.ItemLabelPool.Add(label);
+            cfg.VoucherNumberPool.AddVoucherNumber(voucher);
+            var rule = new EFTBookingRule { Description = "R", ItemLabel = label, VoucherNumber = voucher };
+            cfg.EFTBookingStructure.AddBookingRule(rule);
+            Assert.True(cfg.ItemLabelPool.IsItemLabelInUse(label));
+            Assert.True(cfg.VoucherNumberPool.IsVoucherNumberInRule(voucher));
+
+            cfg.ItemLabelPool.Remove(label);
+            Assert.Null(rule.ItemLabel);
+            Assert.Empty(cfg.ItemLabelPool.ItemLabels);
+        }
+
+        [Fact]
+        public void StructureFileMarksNewExistingAndVanishedBranches()
+        {
+            string file = Path.Combine(folder, "Structure_01_1.xml");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(file, "<MerchantStructure><Central Id='C'><Branch LocationId='L1' BranchId='B1' Name='One'><Terminal Id='T1'/></Branch>"
+                + "<Branch LocationId='L2' Name='Two'/></Central></MerchantStructure>");
+            List<MessageObject> first = cfg.OrganizationStructure.Update(file);
+            Assert.Equal(2, first.Count);
+            Assert.Equal(CPState.NEW, cfg.OrganizationStructure.getCPBranch("L1").CPState);
+            Assert.Equal(Abrantix.EFTConnect.EndpointPMS.Topas, cfg.OrganizationStructure.getCPCentrals()[0].EndpointPMS);
+
+            cfg.OrganizationStructure.getCPBranch("L1").CommonName = "Renamed";
+            File.WriteAllText(file, "<MerchantStructure><Central Id='C'><Branch LocationId='L1' Name='One'/></Central></MerchantStructure>");
+            List<MessageObject> second = cfg.OrganizationStructure.Update(file);
+            CPBranch kept = cfg.OrganizationStructure.getCPBranch("L1");
+            Assert.Single(second);
+            Assert.Equal(CPState.EXISTING, kept.CPState);
+            Assert.Equal("Renamed", kept.CommonName);
+            Assert.Equal(CPState.INEXISTING, kept.Terminals[0].CPState);
+            Assert.Equal(CPState.INEXISTING, cfg.OrganizationStructure.getCPBranch("L2").CPState);
+            CPBranch loaded = Reload().OrganizationStructure.getCPBranch("L1");
+            Assert.Equal("Renamed", loaded.CommonName);
+            Assert.Equal("C", loaded.CPCentral.CentralId);
+        }
+
+        [Fact]
+        public void SettingsKeepEveryValueThroughTheSettingsFile()
+        {
+            cfg.Settings.LeadCurrency = "EUR";
+            cfg.Settings.ESRSettings.ESRType = ESRType.ESR_Plus;
+            cfg.Settings.ESRSettings.InternalUserNo = "123456";
+            cfg.Settings.IntegritySettings.RequiredProducts.Add(new Product { ProductId = 7 });
+            cfg.Settings.MufelExportSettings.CoordinatesHeader.setCoordinates("B", 2, "F", 9);
+            cfg.Settings.ServerSettings.Add(new ServerSettings { ServerId = "S", LastFileDate = new DateTime(2024, 5, 1) });
+            cfg.Settings.ConnectorSettings.SetPassword("secret");
+            cfg.Settings.AutosaveInterval = 0;
+
+            Settings loaded = Reload().Settings;
+            Assert.Equal("EUR", loaded.LeadCurrency);
+            Assert.Equal(ESRType.ESR_Plus, loaded.ESRSettings.ESRType);
+            Assert.Equal("123456", loaded.ESRSettings.InternalUserNo);
+            Assert.True(loaded.IntegritySettings.requiresProduct(7));
+            Assert.Equal(9, loaded.MufelExportSettings.CoordinatesHeader.EndRow);
+            Assert.Equal(new DateTime(2024, 5, 1), loaded.ServerSettings.Single().LastFileDate);
+            Assert.False(loaded.IsAutosaveEnabled);
+            Assert.True(loaded.ConnectorSettings.ValidatePassword("secret"));
+            Assert.False(loaded.ConnectorSettings.ValidatePassword("Secret"));
+        }
+
+        [Fact]
+        public void APasswordChangeKeepsTheProtectedSecret()
+        {
+            var protector = new PasswordProtector();
+            protector.SetPassword("old1");
+            string secret;
+            Assert.True(protector.DecodePassword("old1", out secret));
+            Assert.False(protector.ChangePassword("wrong", "new1"));
+            Assert.True(protector.ChangePassword("old1", "new1"));
+            string after;
+            Assert.True(protector.DecodePassword("new1", out after));
+            Assert.Equal(secret, after);
+            Assert.True(protector.ResetPassword());
+            Assert.False(protector.HasPassword);
+        }
+
+        [Fact]
+        public void DataTypesFindAndConvertValuesWrittenInTheirPattern()
+        {
+            CultureInfo culture = new CultureInfo("de-CH");
+            var amount = new DataTypeAmount();
+            string regex = RegExHelper.GetRegExPattern(amount, "#'###.##", culture);
+            string found = System.Text.RegularExpressions.Regex.Match("Total 1'234.50 CHF", regex).Value;
+            Assert.Equal(1234.50m, amount.Convert(found, "#'###.##", culture));
+            var date = new DataTypeDate();
+            string day = System.Text.RegularExpressions.Regex.Match("am 05.03.2024 bezahlt", RegExHelper.GetRegExPattern(date, "dd.MM.yyyy", culture)).Value;
+            Assert.Equal(new DateTime(2024, 3, 5), date.Convert(day, "dd.MM.yyyy", culture));
+            Assert.Null(date.Convert("31.02.2024", "dd.MM.yyyy", culture));
+            Operator regexOperator = OperatorHelper.Instance.getOperatorInstance("7C1E5E77-AE48-4ecc-B08D-556C0FBA2855");
+            Assert.True(regexOperator.Evaluate("INV-2024-17", @"^INV-\d+"));
+            Assert.False(RegExHelper.IsValid("(unclosed"));
+        }
+    }
+}
