@@ -106,7 +106,7 @@ namespace FIBUGUI.GUI.Export
             {
                 case TransformationType.EFT: text = HelpText.EFT; break;
                 case TransformationType.ESR: text = HelpText.ESR; break;
-                case TransformationType.SWIFT: text = HelpText.SWIFT; break;
+                case TransformationType.Swift: text = HelpText.SWIFT; break;
             }
 
             return text;

@@ -830,7 +830,7 @@ namespace FIBUGUI.GUI.Export.EFT
                     // New branches are only counted when EFT booking rules exist. Without rules,
                     // nothing is asked.
                     if (FibuSyncConfiguration.Instance.EFTBookingStructure.BookingRules.Count > 0)
-                        newBranchesCount = FibuSyncConfiguration.Instance.OrganizationStructure.getBranchesByState(CPState.New).Length;
+                        newBranchesCount = FibuSyncConfiguration.Instance.OrganizationStructure.getBranchesByState(CPState.NEW).Length;
 
                     if (newBranchesCount > 0)
                     {
