@@ -1,34 +1,6 @@
 namespace FIBUGUI.GUI.Configuration
 {
-    using FIBUExport.Configuration;
-    using FIBUExport.Configuration.Connectivity;
-    using FIBUExport.Configuration.Csv;
-    using FIBUExport.Configuration.ElectronicPaymentTransactions;
-    using FIBUExport.Configuration.OrganizationFolder;
-    using FIBUExport.Configuration.ReferenceNumber;
-    using FIBUExport.Configuration.Rules;
-    using FIBUExport.Configuration.Swift;
-    using FIBUExport.Configuration.VAT;
-    using FIBUExport.Configuration.Voucher;
-    using FIBUExport.Export.Csv;
-    using FIBUExport.Export.Csv.Mapping;
-    using FIBUExport.Export.Esr;
-    using FIBUGUI.AppUtils.Csv;
-    using FIBUGUI.AppUtils.Esr;
-    using FIBUGUI.AppUtils.Template;
-    using FIBUGUI.CustomControls;
-    using FIBUGUI.Helper;
-    using FIBUGUI.Helper.Common;
-    using FIBUGUI.Model.Configuration;
-    using FIBUGUI.Model.Configuration.CurrencyConversionRules;
-    using FIBUGUI.Model.Configuration.LabelSets;
-    using FIBUGUI.Model.Navigation;
-    using FIBUGUI.Properties;
-    using Janus.Windows.GridEX;
-    using Janus.Windows.GridEX.EditControls;
-    using log4net;
     using System.Windows.Forms;
-    using SearchCondition = FIBUGUI.UIElements.SearchCondition;
 
     public partial class ConfigurationForm : Form
     {
@@ -46,8 +18,8 @@ namespace FIBUGUI.GUI.Configuration
             CSV,
             ACCOUNT,
             RULE,
-            DEBIT_ACCOUNT,
-            CREDIT_ACCOUNT,
+            ACCOUNT_DEBIT,
+            ACCOUNT_CREDIT,
             CPBRANCH_INEXISTING,
             CPBRANCH_NEW,
             CPCENTRAL,
@@ -62,8 +34,8 @@ namespace FIBUGUI.GUI.Configuration
             RULE_CHILD,
             RULE_CHILD_MULTI,
             MONEY,
-            TERMINAL,
-            TERMINAL_INEXISTING,
+            CPTERMINAL,
+            CPTERMINAL_INEXISTING,
             DATABASE
         };
 
