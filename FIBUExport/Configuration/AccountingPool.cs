@@ -33,11 +33,11 @@ namespace FIBUExport.Configuration
 		/// <summary>
 		/// The export formats the program reads (none for null).
 		/// </summary>
-		public List<Export> GetExportsByAccountingProgram(AccountingProgram program)
+		public List<FIBUExport.Transformation.Export.Export> GetExportsByAccountingProgram(AccountingProgram program)
 		{
 			if (program == null)
 			{
-				return new List<Export>();
+				return new List<FIBUExport.Transformation.Export.Export>();
 			}
 			return ExportHelper.Instance.getVisibleExportImplementations()
 				.Where(x => program.ExportGuids.Any(g => string.Equals(g, x.Guid, StringComparison.OrdinalIgnoreCase)))

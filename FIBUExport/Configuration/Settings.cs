@@ -108,6 +108,8 @@ namespace FIBUExport.Configuration
 			MufelExportSettings = new MufelExportSettings();
 			ConnectorSettings = new PasswordProtector();
 			ServerSettings = new List<ServerSettings>();
+			ExportFormat = "";
+			EftSequenceNumbers = new List<FIBUExport.Common.EftSequenceNumber>();
 		}
 
 		public string ClientId { get; set; }
@@ -221,8 +223,8 @@ namespace FIBUExport.Configuration
 		public DateTime ActivationDate { get; set; }
 		public DateTime DeactivationDate { get; set; }
 
-		/// <summary>Guid of the export format (FIBUExport.Transformation.Export.Export.Guid).</summary>
-		public Guid ExportFormat { get; set; }
+		/// <summary>Guid of the export format (FIBUExport.Transformation.Export.Export.Guid), "" = none chosen.</summary>
+		public string ExportFormat { get; set; }
 
 		public long AbacusViPortNo { get; set; }
 
@@ -252,6 +254,9 @@ namespace FIBUExport.Configuration
 
 		/// <summary>Bit set of the active EFT endpoints: bit n for endpoint (int)n.</summary>
 		public int ActivePMSFlags { get; set; }
+
+		/// <summary>Last EFT sequence number received per endpoint and client (see EftPMS).</summary>
+		public List<FIBUExport.Common.EftSequenceNumber> EftSequenceNumbers { get; set; }
 
 		/// <summary>EFT2CSVRecordType flags of the records the EFT to CSV conversion writes.</summary>
 		public int EFT2CSVRecordFlags { get; set; }

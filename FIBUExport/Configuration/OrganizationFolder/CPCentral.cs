@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Abrantix.EFTConnect;
 
 namespace FIBUExport.Configuration.OrganizationFolder
 {
@@ -13,6 +14,9 @@ namespace FIBUExport.Configuration.OrganizationFolder
 		}
 
 		public string CentralId { get; set; }
+
+		/// <summary>The card-payment server (PMS) the central's data comes from.</summary>
+		public EndpointPMS EndpointPMS { get; set; }
 
 		/// <summary>The branches; each knows this central as its CPCentral.</summary>
 		public List<CPBranch> CPBranches

@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
+using Abrantix.EFTConnect;
+using FIBUExport.Common;
+using FIBUExport.Resources;
 
 namespace FIBUExport.Configuration.OrganizationFolder
 {
@@ -51,6 +56,89 @@ namespace FIBUExport.Configuration.OrganizationFolder
 		{
 			foreach (CPCentral central in CPCentrals)
 				central.CPBranches.RemoveAll(b => ReferenceEquals(b, branch));
+		}
+
+		/// <summary>
+		/// Brings the structure in line with a structure file (layout in the README: Structure >
+		/// Central > Branch > Terminal). A branch of the file not yet known is added as NEW; a known
+		/// branch becomes EXISTING, or Extended when the file brings it new terminals; a known branch
+		/// or terminal the file lacks becomes INEXISTING. Branches the user deleted or deactivated keep
+		/// their state. Returns one message per new, extended and inexisting branch (none when
+		/// nothing changed).
+		/// </summary>
+		public List<MessageObject> Update(string structureFile)
+		{
+			List<MessageObject> messages = new List<MessageObject>();
+			XElement root = XDocument.Load(structureFile).Root;
+			HashSet<string> seen = new HashSet<string>();
+			foreach (XElement centralElement in root.Elements("Central"))
+			{
+				string centralId = (string)centralElement.Attribute("Id") ?? "";
+				CPCentral central = CPCentrals.FirstOrDefault(c => c.CentralId == centralId);
+				if (central == null)
+				{
+					central = new CPCentral { CentralId = centralId };
+					CPCentrals.Add(central);
+				}
+				EndpointPMS pms;
+				if (Enum.TryParse((string)centralElement.Attribute("EndpointPMS") ?? "", out pms))
+					central.EndpointPMS = pms;
+				foreach (XElement branchElement in centralElement.Elements("Branch"))
+				{
+					string locationId = (string)branchElement.Attribute("LocationId") ?? "";
+					seen.Add(locationId);
+					CPBranch branch = getCPBranch(locationId);
+					bool isNew = branch == null;
+					if (isNew)
+					{
+						long number;
+						branch = new CPBranch
+						{
+							LocationId = locationId,
+							BranchId = (string)branchElement.Attribute("BranchId") ?? "",
+							CommonName = (string)branchElement.Attribute("Name") ?? "",
+							Street = (string)branchElement.Attribute("Street") ?? "",
+							PostalCode = (string)branchElement.Attribute("PostalCode") ?? "",
+							City = (string)branchElement.Attribute("City") ?? "",
+							FilialNummer = long.TryParse((string)branchElement.Attribute("BranchNumber"), out number)
+								? number : AllBranches.Select(b => b.FilialNummer).DefaultIfEmpty(0).Max() + 1
+						};
+						central.CPBranches.Add(branch);
+					}
+					bool extended = false;
+					HashSet<string> terminals = new HashSet<string>();
+					foreach (XElement terminalElement in branchElement.Elements("Terminal"))
+					{
+						string terminalId = (string)terminalElement.Attribute("Id") ?? "";
+						terminals.Add(terminalId);
+						CPTerminal terminal = branch.GetTerminal(terminalId);
+						if (terminal == null)
+						{
+							branch.Terminals.Add(new CPTerminal { TerminalId = terminalId, CPState = CPState.NEW });
+							extended = true;
+						}
+						else if (terminal.CPState != CPState.Deleted)
+						{
+							terminal.CPState = CPState.EXISTING;
+						}
+					}
+					foreach (CPTerminal terminal in branch.Terminals.Where(t => !terminals.Contains(t.TerminalId) && t.CPState != CPState.Deleted))
+						terminal.CPState = CPState.INEXISTING;
+					if (branch.CPState == CPState.Deleted || branch.CPState == CPState.DEACTIVATE)
+						continue;
+					branch.CPState = isNew ? CPState.NEW : extended ? CPState.Extended : CPState.EXISTING;
+					if (branch.CPState != CPState.EXISTING)
+						messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(branch.CPState), branch.Description));
+				}
+			}
+			foreach (CPBranch branch in AllBranches.Where(b => !seen.Contains(b.LocationId)).ToList())
+			{
+				if (branch.CPState == CPState.Deleted || branch.CPState == CPState.DEACTIVATE || branch.CPState == CPState.INEXISTING)
+					continue;
+				branch.CPState = CPState.INEXISTING;
+				messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(branch.CPState), branch.Description));
+			}
+			return messages;
 		}
 	}
 }

@@ -287,7 +287,7 @@ namespace FIBUExport.Transformation.Import
 
 		/// <summary>
 		/// Writes the data and the bookings as CSV (';'), one line per record of the types the
-		/// settings enable (Util.IsRecordFlagEnabled): 100 start (file, creation date, record
+		/// Settings.EFT2CSVRecordFlags enables: 100 start (file, creation date, record
 		/// count), 200 one per record, 300 one per booking, 400 card data of a record, 700 one per
 		/// record with a debit (chargeback), 999 end (number of lines written before it).
 		/// </summary>
@@ -295,28 +295,28 @@ namespace FIBUExport.Transformation.Import
 		{
 			List<string> lines = new List<string>();
 			IEnumerable<EFTRecord> records = Data != null ? Data.Records : new List<EFTRecord>();
-			if (Util.IsRecordFlagEnabled(EFT2CSVRecordType.Start))
+			if (IsEnabled(EFT2CSVRecordType.Start))
 			{
 				lines.Add(Line("100", Data != null ? Path.GetFileName(Data.FileName) : "", Data != null ? Data.FileCreationDate.ToString("yyyy-MM-dd HH:mm:ss") : "", records.Count().ToString()));
 			}
 			foreach (EFTRecord r in records)
 			{
-				if (Util.IsRecordFlagEnabled(EFT2CSVRecordType.Details))
+				if (IsEnabled(EFT2CSVRecordType.Details))
 				{
 					lines.Add(Line("200", r.Seq.ToString(), r.Kind, r.Client, r.LocationId, r.TerminalId, r.ProductId.ToString(),
 						r.Date.ToString("yyyy-MM-dd"), r.PostingDate.ToString("yyyy-MM-dd"), r.PaymentDate.ToString("yyyy-MM-dd"),
 						Amount(r.Amount), r.Currency, Amount(r.Commission), Amount(r.Fee), Amount(r.Payment), r.ReimbursementNo));
 				}
-				if (Util.IsRecordFlagEnabled(EFT2CSVRecordType.DetailsEMV) && r.Card.Length > 0)
+				if (IsEnabled(EFT2CSVRecordType.DetailsEMV) && r.Card.Length > 0)
 				{
 					lines.Add(Line("400", r.Seq.ToString(), r.TerminalId, r.Card, r.AID));
 				}
-				if (Util.IsRecordFlagEnabled(EFT2CSVRecordType.Chargebacks) && r.Debit != 0)
+				if (IsEnabled(EFT2CSVRecordType.Chargebacks) && r.Debit != 0)
 				{
 					lines.Add(Line("700", r.Seq.ToString(), r.LocationId, r.ProductId.ToString(), r.Date.ToString("yyyy-MM-dd"), Amount(r.Debit), r.Currency));
 				}
 			}
-			if (Util.IsRecordFlagEnabled(EFT2CSVRecordType.BookingReferences))
+			if (IsEnabled(EFT2CSVRecordType.BookingReferences))
 			{
 				foreach (EFTBooking b in Bookings)
 				{
@@ -325,11 +325,16 @@ namespace FIBUExport.Transformation.Import
 						string.Join(",", b.Records.Select(x => x.Seq.ToString()))));
 				}
 			}
-			if (Util.IsRecordFlagEnabled(EFT2CSVRecordType.End))
+			if (IsEnabled(EFT2CSVRecordType.End))
 			{
 				lines.Add(Line("999", lines.Count.ToString()));
 			}
 			File.WriteAllLines(file, lines, Encoding.UTF8);
+		}
+
+		private static bool IsEnabled(EFT2CSVRecordType type)
+		{
+			return (FibuSyncConfiguration.Instance.Settings.EFT2CSVRecordFlags & (int)type) != 0;
 		}
 
 		private static string Amount(decimal value)

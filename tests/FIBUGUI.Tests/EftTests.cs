@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using FIBUExport.Common;
+using FIBUExport.Configuration;
+using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.Export;
+using FIBUExport.Configuration.Export.EFT;
+using FIBUExport.Configuration.OrganizationFolder;
+using FIBUExport.Configuration.ProductFolder;
+using FIBUExport.Transformation.Export;
+using FIBUExport.Transformation.Import;
+using Xunit;
+
+namespace FIBUGUI.Tests
+{
+	[Collection("Config")]
+	public class EftTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		private readonly FibuSyncConfiguration saved = FibuSyncConfiguration.Instance;
+		private readonly FibuSyncConfiguration config = new FibuSyncConfiguration();
+
+		public EftTests()
+		{
+			Directory.CreateDirectory(dir);
+			FibuSyncConfiguration.Instance = config;
+			config.Settings.ActivationDate = new DateTime(2024, 1, 1);
+			config.Settings.ExportFormat = new FIBUExport.Transformation.Export.GenericXMLExport.GenericXMLExport().Guid;
+			config.ProductPool.addProduct(new Product { ProductId = 1, Brand = "Visa", Active = true });
+			config.ProductPool.addProduct(new Product { ProductId = 2, Brand = "Maestro", Active = true });
+			config.OrganizationStructure.Update(DataFile("Structure_*.xml"));
+		}
+
+		public void Dispose()
+		{
+			FibuSyncConfiguration.Instance = saved;
+			Directory.Delete(dir, true);
+		}
+
+		internal static string DataFile(string pattern)
+		{
+			DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "eft")))
+				folder = folder.Parent;
+			return Directory.GetFiles(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "eft"), pattern).Single();
+		}
+
+		private EFTBookingRule AddRule(string name, EFTSourceType source, AmountSourceType amount, string debit, string credit, params string[] locations)
+		{
+			EFTBookingRule rule = new EFTBookingRule { Description = name, EFTSource = source, AmountSource = amount };
+			rule.Element1 = new Account { AccountNo = debit, Currency = "CHF" };
+			foreach (string location in locations)
+				rule.addBranch(config.OrganizationStructure.getCPBranch(location));
+			foreach (Product product in config.ProductPool.Products)
+				rule.addProduct(product);
+			EFTDetailRule detail = new EFTDetailRule("%p %i %d");
+			detail.Element1 = new Account { AccountNo = credit, Currency = "CHF" };
+			rule.addDetailRule(detail);
+			config.EFTBookingStructure.AddBookingRule(rule);
+			return rule;
+		}
+
+		private List<MessageObject> messages = new List<MessageObject>();
+
+		private ImportEFT Import()
+		{
+			return new ImportEFT(new ImportEFTData(DataFile("Financial_*.xml")), config.EFTBookingStructure, ref messages);
+		}
+
+		[Fact]
+		public void SingleRuleExportsOneBookingPerTransactionAndReportsUnmatched()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1");
+			ImportEFT import = Import();
+			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
+			export.ImportStrategy = import;
+			string file = Path.Combine(dir, "out.xml");
+			export.run(file, false, messages);
+
+			List<XElement> bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
+			Assert.Equal(new[] { "120.50", "79.50" }, bookings.Select(b => (string)b.Element("Amount")));
+			Assert.All(bookings, b => Assert.Equal("1100", (string)b.Element("Debit").Element("E1")));
+			Assert.All(bookings, b => Assert.Equal("3200", (string)b.Element("Credit").Element("E1")));
+			Assert.Equal("Visa L1 01.03.2024", (string)bookings[0].Element("Text"));
+			// L2 has no rule, L9 is unknown: reported, not exported; settlements no rule takes either
+			Assert.Equal(new[] { "L2", "L9", "L1", "L2" }, import.UnprocessedBookings.Select(b => b.Records[0].LocationId));
+			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void GroupedRuleSumsPerBranchAndInvertsOnCreditSide()
+		{
+			EFTBookingRule rule = AddRule("Payout", EFTSourceType.ACQUIRER_SETTLEMENT, AmountSourceType.COMMISSION, "6800", "1100", "L1", "L2");
+			rule.Posting = PostingType.aggregated_WITHOUT_branch;
+			rule.GroupProducts = true;
+			rule.InverseAmount = true;
+			rule.DCFlag = DCFlagType.CREDIT;
+			rule.PostingDateLevel = EFTPostingLevel.PaymentTransactionDate;
+			ImportEFT import = Import();
+
+			Assert.Equal(new[] { -4.00m, -0.68m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.All(import.Bookings, b => Assert.Equal("1100", b.Element1.AccountNo));
+			Assert.All(import.Bookings, b => Assert.Equal("6800", b.DetailBooking.Element1.AccountNo));
+			Assert.All(import.Bookings, b => Assert.Equal(new DateTime(2024, 3, 5), b.BookingDate));
+		}
+
+		[Fact]
+		public void RecordsBeforeActivationDateAreCountedNotBooked()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
+			config.Settings.ActivationDate = new DateTime(2024, 3, 2);
+			ImportEFT import = Import();
+			Assert.Equal(6, import.IgnoredByActivationDate);
+			Assert.Empty(import.Bookings);
+		}
+
+		[Fact]
+		public void RuleWithoutAccountGivesWarning()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1").Element1 = null;
+			Import();
+			Assert.Equal(new[] { Classification.Warning, Classification.Warning }, messages.Select(m => m.Classification).ToArray());
+		}
+
+		[Fact]
+		public void UpdateMarksNewExtendedAndInexistingBranches()
+		{
+			Assert.Equal(2, config.OrganizationStructure.getBranchesByState(CPState.NEW).Length);
+			config.OrganizationStructure.getCPBranch("L1").Terminals.RemoveAll(t => t.TerminalId == "T12");
+			config.OrganizationStructure.getCPCentrals()[0].CPBranches.Add(new CPBranch { LocationId = "L7", CPState = CPState.EXISTING });
+
+			List<MessageObject> feedback = config.OrganizationStructure.Update(DataFile("Structure_*.xml"));
+
+			Assert.Equal(CPState.Extended, config.OrganizationStructure.getCPBranch("L1").CPState);
+			Assert.Equal(CPState.EXISTING, config.OrganizationStructure.getCPBranch("L2").CPState);
+			Assert.Equal(CPState.INEXISTING, config.OrganizationStructure.getCPBranch("L7").CPState);
+			Assert.Equal(2, feedback.Count);
+		}
+
+		[Fact]
+		public void SaveToCSVWritesEnabledRecordTypes()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1");
+			config.Settings.EFT2CSVRecordFlags = (int)(EFT2CSVRecordType.Details | EFT2CSVRecordType.BookingReferences | EFT2CSVRecordType.End);
+			string file = Path.Combine(dir, "out.csv");
+			Import().SaveToCSV(file);
+			string[] types = File.ReadAllLines(file).Select(l => l.Split(';')[0]).ToArray();
+			Assert.Equal(Enumerable.Repeat("200", 6).Concat(new[] { "300", "300", "999" }), types);
+		}
+	}
+}
