@@ -126,17 +126,20 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
-		public void UpdateMarksNewExtendedAndInexistingBranches()
+		public void UpdateMarksNewAndInexistingBranchesAndTerminals()
 		{
 			Assert.Equal(2, config.OrganizationStructure.getBranchesByState(CPState.NEW).Length);
 			config.OrganizationStructure.getCPBranch("L1").Terminals.RemoveAll(t => t.TerminalId == "T12");
-			config.OrganizationStructure.getCPCentrals()[0].CPBranches.Add(new CPBranch { LocationId = "L7", CPState = CPState.EXISTING });
+			List<CPBranch> branches = config.OrganizationStructure.getCPCentrals()[0].CPBranches;
+			branches.Add(new CPBranch { LocationId = "L7", CPState = CPState.EXISTING });
+			branches.Add(new CPBranch { LocationId = "L8", CPState = CPState.Extended });
 
 			List<MessageObject> feedback = config.OrganizationStructure.Update(DataFile("Structure_*.xml"));
 
-			Assert.Equal(CPState.Extended, config.OrganizationStructure.getCPBranch("L1").CPState);
-			Assert.Equal(CPState.EXISTING, config.OrganizationStructure.getCPBranch("L2").CPState);
+			Assert.Equal(CPState.EXISTING, config.OrganizationStructure.getCPBranch("L1").CPState);
+			Assert.Equal(CPState.NEW, config.OrganizationStructure.getCPBranch("L1").GetTerminal("T12").CPState);
 			Assert.Equal(CPState.INEXISTING, config.OrganizationStructure.getCPBranch("L7").CPState);
+			Assert.Equal(CPState.Extended, config.OrganizationStructure.getCPBranch("L8").CPState);
 			Assert.Equal(2, feedback.Count);
 		}
 

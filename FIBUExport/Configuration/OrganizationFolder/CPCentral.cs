@@ -15,7 +15,7 @@ namespace FIBUExport.Configuration.OrganizationFolder
 
 		public string CentralId { get; set; }
 
-		/// <summary>The card-payment server (PMS) the central's data comes from.</summary>
+		/// <summary>The card-payment server (PMS) the central's structure came from.</summary>
 		public EndpointPMS EndpointPMS { get; set; }
 
 		/// <summary>The branches; each knows this central as its CPCentral.</summary>

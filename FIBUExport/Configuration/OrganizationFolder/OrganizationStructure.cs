@@ -59,17 +59,18 @@ namespace FIBUExport.Configuration.OrganizationFolder
 		}
 
 		/// <summary>
-		/// Brings the structure in line with a structure file (layout in the README: Structure >
-		/// Central > Branch > Terminal). A branch of the file not yet known is added as NEW; a known
-		/// branch becomes EXISTING, or Extended when the file brings it new terminals; a known branch
-		/// or terminal the file lacks becomes INEXISTING. Branches the user deleted or deactivated keep
-		/// their state. Returns one message per new, extended and inexisting branch (none when
-		/// nothing changed).
+		/// Brings the structure in line with a structure file (layout in the README: centrals,
+		/// branches, terminals; the endpoint comes from the file name). A branch or terminal of the
+		/// file not yet known is added as NEW; a known one listed again is EXISTING; a known one the
+		/// file lacks becomes INEXISTING. Branches added by hand (Extended), deactivated or deleted
+		/// keep their state. Returns one message per branch or terminal that became NEW or
+		/// INEXISTING (none when nothing changed).
 		/// </summary>
 		public List<MessageObject> Update(string structureFile)
 		{
 			List<MessageObject> messages = new List<MessageObject>();
 			XElement root = XDocument.Load(structureFile).Root;
+			EndpointPMS pms = Utils.GetEndpointPMS(structureFile);
 			HashSet<string> seen = new HashSet<string>();
 			foreach (XElement centralElement in root.Elements("Central"))
 			{
@@ -80,16 +81,13 @@ namespace FIBUExport.Configuration.OrganizationFolder
 					central = new CPCentral { CentralId = centralId };
 					CPCentrals.Add(central);
 				}
-				EndpointPMS pms;
-				if (Enum.TryParse((string)centralElement.Attribute("EndpointPMS") ?? "", out pms))
-					central.EndpointPMS = pms;
+				central.EndpointPMS = pms;
 				foreach (XElement branchElement in centralElement.Elements("Branch"))
 				{
 					string locationId = (string)branchElement.Attribute("LocationId") ?? "";
 					seen.Add(locationId);
 					CPBranch branch = getCPBranch(locationId);
-					bool isNew = branch == null;
-					if (isNew)
+					if (branch == null)
 					{
 						long number;
 						branch = new CPBranch
@@ -104,8 +102,12 @@ namespace FIBUExport.Configuration.OrganizationFolder
 								? number : AllBranches.Select(b => b.FilialNummer).DefaultIfEmpty(0).Max() + 1
 						};
 						central.CPBranches.Add(branch);
+						report(messages, branch.Description, CPState.NEW);
 					}
-					bool extended = false;
+					else if (branch.CPState == CPState.EXISTING || branch.CPState == CPState.NEW || branch.CPState == CPState.INEXISTING)
+					{
+						branch.CPState = CPState.EXISTING;
+					}
 					HashSet<string> terminals = new HashSet<string>();
 					foreach (XElement terminalElement in branchElement.Elements("Terminal"))
 					{
@@ -115,30 +117,33 @@ namespace FIBUExport.Configuration.OrganizationFolder
 						if (terminal == null)
 						{
 							branch.Terminals.Add(new CPTerminal { TerminalId = terminalId, CPState = CPState.NEW });
-							extended = true;
+							report(messages, branch.Description + " " + terminalId, CPState.NEW);
 						}
 						else if (terminal.CPState != CPState.Deleted)
 						{
 							terminal.CPState = CPState.EXISTING;
 						}
 					}
-					foreach (CPTerminal terminal in branch.Terminals.Where(t => !terminals.Contains(t.TerminalId) && t.CPState != CPState.Deleted))
+					foreach (CPTerminal terminal in branch.Terminals.Where(t => !terminals.Contains(t.TerminalId)
+						&& (t.CPState == CPState.EXISTING || t.CPState == CPState.NEW)))
+					{
 						terminal.CPState = CPState.INEXISTING;
-					if (branch.CPState == CPState.Deleted || branch.CPState == CPState.DEACTIVATE)
-						continue;
-					branch.CPState = isNew ? CPState.NEW : extended ? CPState.Extended : CPState.EXISTING;
-					if (branch.CPState != CPState.EXISTING)
-						messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(branch.CPState), branch.Description));
+						report(messages, branch.Description + " " + terminal.TerminalId, CPState.INEXISTING);
+					}
 				}
 			}
-			foreach (CPBranch branch in AllBranches.Where(b => !seen.Contains(b.LocationId)).ToList())
+			foreach (CPBranch branch in AllBranches.Where(b => !seen.Contains(b.LocationId)
+				&& (b.CPState == CPState.EXISTING || b.CPState == CPState.NEW)).ToList())
 			{
-				if (branch.CPState == CPState.Deleted || branch.CPState == CPState.DEACTIVATE || branch.CPState == CPState.INEXISTING)
-					continue;
 				branch.CPState = CPState.INEXISTING;
-				messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(branch.CPState), branch.Description));
+				report(messages, branch.Description, CPState.INEXISTING);
 			}
 			return messages;
+		}
+
+		private static void report(List<MessageObject> messages, string what, CPState state)
+		{
+			messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(state), what));
 		}
 	}
 }
