@@ -20,13 +20,13 @@ namespace FIBUGUI.Tests
 	public class EftTests : IDisposable
 	{
 		private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		private readonly FibuSyncConfiguration saved = FibuSyncConfiguration.Instance;
-		private readonly FibuSyncConfiguration config = new FibuSyncConfiguration();
+		private readonly FibuSyncConfiguration config;
 
 		public EftTests()
 		{
 			Directory.CreateDirectory(dir);
-			FibuSyncConfiguration.Instance = config;
+			FibuSyncConfiguration.Instance.pushInstance();
+			config = FibuSyncConfiguration.Instance;
 			config.Settings.ActivationDate = new DateTime(2024, 1, 1);
 			config.Settings.ExportFormat = new FIBUExport.Transformation.Export.GenericXMLExport.GenericXMLExport().Guid;
 			config.ProductPool.addProduct(new Product { ProductId = 1, Brand = "Visa", Active = true });
@@ -36,7 +36,7 @@ namespace FIBUGUI.Tests
 
 		public void Dispose()
 		{
-			FibuSyncConfiguration.Instance = saved;
+			FibuSyncConfiguration.Instance.popInstance();
 			Directory.Delete(dir, true);
 		}
 
