@@ -92,6 +92,40 @@ namespace FIBUGUI.Tests
         }
 
         [Fact]
+        public void VATCodeAddFormRefusesAnotherCodesNameAndTheCallerStoresTheCode()
+        {
+            var stored = new VATCode { Code = "V1", Description = "Standard", Rate = 7.7m };
+            cfg.VATCodeStructure.AddVATCode(stored);
+            FormDriver.Sta(() =>
+            {
+                var vatCode = new VATCode();
+                using (var form = new FIBUGUI.GUI.Configuration.VATCodeManagement.VATCodeAddForm(vatCode))
+                {
+                    form.Show();
+                    Type(form, "vatCodeTextBox", "v1");
+                    Type(form, "descriptionTextBox", "Reduced");
+                    Type(form, "rateTextBox", "2.5");
+                    Type(form, "coefficientTextBox", "1");
+                    Assert.False(Enabled(form, "okButton"));
+                    Type(form, "vatCodeTextBox", "V2");
+                    Assert.True(Enabled(form, "okButton"));
+                    vatCode.Code = form.Code;
+                    vatCode.Description = form.Description;
+                    vatCode.Rate = form.Rate;
+                    vatCode.Coefficient = form.Coefficient;
+                    vatCode.VATType = form.VATType;
+                }
+                cfg.VATCodeStructure.AddVATCode(vatCode);
+                cfg.VATCodeStructure.AddVATCode(vatCode);
+            });
+
+            VATCodeStructure loaded = Reload().VATCodeStructure;
+            Assert.Equal(2, loaded.VATCodes.Count);
+            Assert.Equal(2.5m, loaded.GetByVATCode("V2").Rate);
+            Assert.Equal(stored.Guid, loaded.GetByVATCode("v1").Guid);
+        }
+
+        [Fact]
         public void ItemLabelAddFormKeepsNamesUnique()
         {
             var label = new ItemLabel { Name = "Red", ItemLabelColor = System.Drawing.Color.Red };
@@ -310,7 +344,7 @@ namespace FIBUGUI.Tests
             File.WriteAllText(file, "<MerchantStructure><Central Id='C'><Branch LocationId='L1' BranchId='B1' Name='One'><Terminal Id='T1'/></Branch>"
                 + "<Branch LocationId='L2' Name='Two'/></Central></MerchantStructure>");
             List<MessageObject> first = cfg.OrganizationStructure.Update(file);
-            Assert.Equal(2, first.Count);
+            Assert.Equal(3, first.Count);
             Assert.Equal(CPState.NEW, cfg.OrganizationStructure.getCPBranch("L1").CPState);
             Assert.Equal(Abrantix.EFTConnect.EndpointPMS.Topas, cfg.OrganizationStructure.getCPCentrals()[0].EndpointPMS);
 
@@ -318,7 +352,7 @@ namespace FIBUGUI.Tests
             File.WriteAllText(file, "<MerchantStructure><Central Id='C'><Branch LocationId='L1' Name='One'/></Central></MerchantStructure>");
             List<MessageObject> second = cfg.OrganizationStructure.Update(file);
             CPBranch kept = cfg.OrganizationStructure.getCPBranch("L1");
-            Assert.Single(second);
+            Assert.Equal(2, second.Count);
             Assert.Equal(CPState.EXISTING, kept.CPState);
             Assert.Equal("Renamed", kept.CommonName);
             Assert.Equal(CPState.INEXISTING, kept.Terminals[0].CPState);

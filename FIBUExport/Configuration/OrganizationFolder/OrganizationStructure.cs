@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -57,40 +58,39 @@ namespace FIBUExport.Configuration.OrganizationFolder
 			foreach (CPCentral central in CPCentrals)
 				central.CPBranches.RemoveAll(b => ReferenceEquals(b, branch));
 		}
-	
+
 		/// <summary>
-		/// Reads the structure file of the EFT server (README, "Organisation structure file") and brings the
-		/// organisation up to date: unknown branches and terminals come in as NEW, known ones listed again
-		/// become EXISTING (their names and addresses are kept), known ones no longer listed become INEXISTING.
-		/// Branches added by hand, deactivated or deleted keep their state. Returns one message per new or
-		/// vanished branch.
+		/// Brings the structure in line with a structure file (layout in the README: centrals,
+		/// branches, terminals; the endpoint comes from the file name). A branch or terminal of the
+		/// file not yet known is added as NEW; a known one listed again is EXISTING; a known one the
+		/// file lacks becomes INEXISTING. Branches added by hand (Extended), deactivated or deleted
+		/// keep their state. Returns one message per branch or terminal that became NEW or
+		/// INEXISTING (none when nothing changed).
 		/// </summary>
 		public List<MessageObject> Update(string structureFile)
 		{
-			List<MessageObject> feedback = new List<MessageObject>();
+			List<MessageObject> messages = new List<MessageObject>();
 			XElement root = XDocument.Load(structureFile).Root;
 			EndpointPMS pms = Utils.GetEndpointPMS(structureFile);
-			HashSet<string> listedBranches = new HashSet<string>();
-			HashSet<string> listedTerminals = new HashSet<string>();
-
+			HashSet<string> seen = new HashSet<string>();
 			foreach (XElement centralElement in root.Elements("Central"))
 			{
 				string centralId = (string)centralElement.Attribute("Id") ?? "";
-				CPCentral central = CPCentrals.Find(c => c.CentralId == centralId);
+				CPCentral central = CPCentrals.FirstOrDefault(c => c.CentralId == centralId);
 				if (central == null)
 				{
 					central = new CPCentral { CentralId = centralId };
 					CPCentrals.Add(central);
 				}
 				central.EndpointPMS = pms;
-
 				foreach (XElement branchElement in centralElement.Elements("Branch"))
 				{
 					string locationId = (string)branchElement.Attribute("LocationId") ?? "";
-					listedBranches.Add(locationId);
+					seen.Add(locationId);
 					CPBranch branch = getCPBranch(locationId);
 					if (branch == null)
 					{
+						long number;
 						branch = new CPBranch
 						{
 							LocationId = locationId,
@@ -99,45 +99,52 @@ namespace FIBUExport.Configuration.OrganizationFolder
 							Street = (string)branchElement.Attribute("Street") ?? "",
 							PostalCode = (string)branchElement.Attribute("PostalCode") ?? "",
 							City = (string)branchElement.Attribute("City") ?? "",
-							CPState = CPState.NEW
+							FilialNummer = long.TryParse((string)branchElement.Attribute("BranchNumber"), out number)
+								? number : AllBranches.Select(b => b.FilialNummer).DefaultIfEmpty(0).Max() + 1
 						};
 						central.CPBranches.Add(branch);
-						feedback.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(CPState.NEW), branch.Description));
+						report(messages, branch.Description, CPState.NEW);
 					}
-					else if (branch.CPState == CPState.NEW || branch.CPState == CPState.EXISTING || branch.CPState == CPState.INEXISTING)
+					else if (branch.CPState == CPState.EXISTING || branch.CPState == CPState.NEW || branch.CPState == CPState.INEXISTING)
 					{
 						branch.CPState = CPState.EXISTING;
 					}
-
+					HashSet<string> terminals = new HashSet<string>();
 					foreach (XElement terminalElement in branchElement.Elements("Terminal"))
 					{
 						string terminalId = (string)terminalElement.Attribute("Id") ?? "";
-						listedTerminals.Add(terminalId);
+						terminals.Add(terminalId);
 						CPTerminal terminal = branch.GetTerminal(terminalId);
 						if (terminal == null)
+						{
 							branch.Terminals.Add(new CPTerminal { TerminalId = terminalId, CPState = CPState.NEW });
-						else if (terminal.CPState != CPState.Deleted && terminal.CPState != CPState.DEACTIVATE)
+							report(messages, branch.Description + " " + terminalId, CPState.NEW);
+						}
+						else if (terminal.CPState != CPState.Deleted)
+						{
 							terminal.CPState = CPState.EXISTING;
+						}
+					}
+					foreach (CPTerminal terminal in branch.Terminals.Where(t => !terminals.Contains(t.TerminalId)
+						&& (t.CPState == CPState.EXISTING || t.CPState == CPState.NEW)))
+					{
+						terminal.CPState = CPState.INEXISTING;
+						report(messages, branch.Description + " " + terminal.TerminalId, CPState.INEXISTING);
 					}
 				}
 			}
-
-			foreach (CPBranch branch in AllBranches)
+			foreach (CPBranch branch in AllBranches.Where(b => !seen.Contains(b.LocationId)
+				&& (b.CPState == CPState.EXISTING || b.CPState == CPState.NEW)).ToList())
 			{
-				bool automatic = branch.CPState == CPState.NEW || branch.CPState == CPState.EXISTING;
-				if (automatic && !listedBranches.Contains(branch.LocationId))
-				{
-					branch.CPState = CPState.INEXISTING;
-					feedback.Add(new InfoMessage(Classification.Warning, Resource.GetEnumString(CPState.INEXISTING), branch.Description));
-				}
-				foreach (CPTerminal terminal in branch.Terminals)
-				{
-					bool known = terminal.CPState == CPState.NEW || terminal.CPState == CPState.EXISTING;
-					if (known && !listedTerminals.Contains(terminal.TerminalId))
-						terminal.CPState = CPState.INEXISTING;
-				}
+				branch.CPState = CPState.INEXISTING;
+				report(messages, branch.Description, CPState.INEXISTING);
 			}
-			return feedback;
+			return messages;
+		}
+
+		private static void report(List<MessageObject> messages, string what, CPState state)
+		{
+			messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(state), what));
 		}
 
 		/// <summary>
