@@ -11,6 +11,11 @@ using System.Threading;
 using System.Xml.Linq;
 using FIBUExport.Configuration;
 using FIBULicence;
+using log4net;
+using log4net.Appender;
+using log4net.Config;
+using log4net.Layout;
+using log4net.Repository;
 using SevenZip;
 
 namespace FIBUExport.Common
@@ -23,6 +28,8 @@ namespace FIBUExport.Common
 	{
 		private const string LOG_PREFIX = "fibulog_";
 		private static readonly object logLock = new object();
+		private static readonly ILoggerRepository trafficRepository = LogManager.CreateRepository("FIBUExport.Traffic");
+		private static string trafficFolder;
 		// ESR recursive modulo 10 carry table.
 		private static readonly int[] modulo10Table = { 0, 9, 4, 6, 8, 2, 7, 1, 3, 5 };
 
@@ -164,22 +171,39 @@ namespace FIBUExport.Common
 			return new CollectionMessage(Classification.Information, fileName, file, messages);
 		}
 
-		/// <summary>Traffic with the card-payment server, appended to LOG_PATH\xmlnet_yyyyMMdd.log.</summary>
+		/// <summary>
+		/// Traffic with the card-payment server, written (only with Settings.AdvancedLogging) through
+		/// log4net to LOG_PATH\xmlnet.log, one file per day.
+		/// </summary>
 		public static void LogXmlNetTraffic(string traffic)
 		{
-			try
+			if (!FibuSyncConfiguration.Instance.Settings.AdvancedLogging)
 			{
-				lock (logLock)
+				return;
+			}
+			lock (logLock)
+			{
+				string folder = LogFolder;
+				if (trafficFolder != folder)
 				{
-					Directory.CreateDirectory(LogFolder);
-					File.AppendAllText(Path.Combine(LogFolder, "xmlnet_" + DateTime.Now.ToString("yyyyMMdd") + ".log"),
-						DateTime.Now.ToString("s") + Environment.NewLine + traffic + Environment.NewLine);
+					PatternLayout layout = new PatternLayout("%date %message%newline");
+					layout.ActivateOptions();
+					RollingFileAppender appender = new RollingFileAppender
+					{
+						File = Path.Combine(folder, "xmlnet.log"),
+						AppendToFile = true,
+						RollingStyle = RollingFileAppender.RollingMode.Date,
+						DatePattern = "_yyyyMMdd",
+						LockingModel = new FileAppender.MinimalLock(),
+						Layout = layout
+					};
+					appender.ActivateOptions();
+					trafficRepository.ResetConfiguration();
+					BasicConfigurator.Configure(trafficRepository, appender);
+					trafficFolder = folder;
 				}
 			}
-			catch (Exception ex)
-			{
-				System.Diagnostics.Trace.WriteLine("Traffic not logged: " + ex.Message);
-			}
+			LogManager.GetLogger(trafficRepository.Name, "XmlNetTraffic").Info(traffic);
 		}
 
 		#endregion

@@ -123,6 +123,17 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void ServerTrafficIsLoggedOnlyWithAdvancedLogging()
+		{
+			string log = Path.Combine(MasterConfiguration.Instance.FibuPath.LOG_PATH, "xmlnet.log");
+			Util.LogXmlNetTraffic("<a/>");
+			Assert.False(File.Exists(log));
+			FibuSyncConfiguration.Instance.Settings.AdvancedLogging = true;
+			Util.LogXmlNetTraffic("<b/>");
+			Assert.Contains("<b/>", File.ReadAllText(log));
+		}
+
+		[Fact]
 		public void EsrCheckDigitsAndPostAccounts()
 		{
 			Assert.Equal(7, Util.calcModulo10("21000000000313947143000901"));
