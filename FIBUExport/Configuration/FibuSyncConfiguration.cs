@@ -68,6 +68,8 @@ namespace FIBUExport.Configuration
 			add("csvrules.xml", () => CSVBookingStructure, v => CSVBookingStructure = (CSVBookingStructure)v);
 			add("eftwizard.xml", () => EFTLightWizardStructure, v => EFTLightWizardStructure = (EFTLightWizardStructure)v);
 			add(Migration.FILE_NAME, () => MigrationState, v => MigrationState = (MigrationState)v);
+			add("servers.xml", () => ServerPool, v => ServerPool = (ServerPool)v);
+			AccountingPool = new AccountingPool();
 			foreach (Part part in parts)
 			{
 				part.Set(Activator.CreateInstance(part.Type));
@@ -102,6 +104,11 @@ namespace FIBUExport.Configuration
 		public SwiftBookingStructure SwiftBookingStructure { get; set; }
 		public CSVBookingStructure CSVBookingStructure { get; set; }
 		public EFTLightWizardStructure EFTLightWizardStructure { get; set; }
+		public ServerPool ServerPool { get; set; }
+
+		/// <summary>The accounting programs and their export formats (fixed, not stored).</summary>
+		[XmlIgnore]
+		public AccountingPool AccountingPool { get; private set; }
 
 		/// <summary>The migration tasks done on this configuration.</summary>
 		public MigrationState MigrationState { get; set; }

@@ -280,6 +280,12 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		private void dataSourceInitialized(object sender, EventArgs e)
+		{
+			((ISupportInitializeNotification)sender).Initialized -= dataSourceInitialized;
+			Bind();
+		}
+
 		/// <summary>Binds the DataGridView: adds a column for each field the columns lack, then the rows.</summary>
 		private void Bind()
 		{
@@ -287,12 +293,12 @@ namespace Janus.Windows.GridEX
 			{
 				return;
 			}
-			var pending = dataSource as ISupportInitializeNotification;
+			// A data set still initialising (its designer adds the tables in EndInit) is bound once it is done.
+			ISupportInitializeNotification pending = dataSource as ISupportInitializeNotification;
 			if (pending != null && !pending.IsInitialized)
 			{
-				// A DataSet adds its tables only at its own EndInit, which the designer calls later.
-				pending.Initialized -= DataSource_Initialized;
-				pending.Initialized += DataSource_Initialized;
+				pending.Initialized -= dataSourceInitialized;
+				pending.Initialized += dataSourceInitialized;
 				return;
 			}
 			fields = null;
@@ -320,15 +326,6 @@ namespace Janus.Windows.GridEX
 				}
 			}
 			SyncColumns();
-		}
-
-		private void DataSource_Initialized(object sender, EventArgs e)
-		{
-			((ISupportInitializeNotification)sender).Initialized -= DataSource_Initialized;
-			if (sender == dataSource)
-			{
-				Bind();
-			}
 		}
 
 		/// <summary>Recreates the DataGridView columns from RootTable.Columns and rebinds the rows.</summary>
