@@ -283,13 +283,13 @@ namespace FIBUExport.Common
 			return rest.IndexOf('[') < 0 && rest.IndexOf(']') < 0;
 		}
 
-		/// <summary>SHA-1 of a file as upper-case hex.</summary>
+		/// <summary>SHA-1 of a file as lower-case hex (as sha1sum writes it).</summary>
 		public static string GetSHA1Hash(string fileName)
 		{
 			using (SHA1 sha1 = SHA1.Create())
 			using (FileStream stream = File.OpenRead(fileName))
 			{
-				return BitConverter.ToString(sha1.ComputeHash(stream)).Replace("-", string.Empty);
+				return BitConverter.ToString(sha1.ComputeHash(stream)).Replace("-", string.Empty).ToLowerInvariant();
 			}
 		}
 

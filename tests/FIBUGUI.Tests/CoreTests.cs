@@ -77,6 +77,22 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void AutosaveIsRestoredAndCleared()
+		{
+			FibuPath paths = MasterConfiguration.Instance.FibuPath;
+			FibuSyncConfiguration.Instance.serialize();
+			FibuSyncConfiguration.Instance.Settings.ClientId = "edited";
+			FibuSyncConfiguration.Instance.serialize(paths.CONFIG_AUTOSAVE_PATH);
+
+			FibuSyncConfiguration.Instance.deserialize();
+			Assert.Equal("", FibuSyncConfiguration.Instance.Settings.ClientId);
+			FibuSyncConfiguration.Instance.deserialize(paths.CONFIG_AUTOSAVE_PATH);
+			Assert.Equal("edited", FibuSyncConfiguration.Instance.Settings.ClientId);
+			MasterConfiguration.Instance.clearAutosave();
+			Assert.False(Directory.Exists(paths.CONFIG_AUTOSAVE_PATH));
+		}
+
+		[Fact]
 		public void IntegrityFollowsTheSwitchedOnChecks()
 		{
 			FibuSyncConfiguration config = FibuSyncConfiguration.Instance;
