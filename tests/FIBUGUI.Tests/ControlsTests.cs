@@ -99,7 +99,10 @@ namespace FIBUGUI.Tests
 						row.Cells["Ignore"].Value = true;
 					}
 					GridEXRow date = grid.GetRows()[0];
-					date.Cells["DataType"].Value = FIBUExport.Configuration.DataType.DataTypeHelper.Instance.GetDataTypes().First().Guid.ToString();
+					var dataType = FIBUExport.Configuration.DataType.DataTypeHelper.Instance.GetDataTypes().First();
+					date.Cells["DataType"].Value = dataType.Guid.ToString();
+					// The cell shows the name from the data type drop-down.
+					Assert.Equal(dataType.Name, date.Cells["DataType"].Text);
 					handler(form, "fieldGridEX_CellEdited", grid, new ColumnActionEventArgs(grid.RootTable.Columns["DataType"]));
 					Assert.True(wizard.NextEnabled);
 

@@ -36,6 +36,7 @@ namespace Janus.Windows.GridEX
 		{
 			RootTable = new GridEXTable(this);
 			Tables = new GridEXTableCollection(RootTable);
+			DropDowns = new GridEXDropDownCollection(this);
 			view.Dock = DockStyle.Fill;
 			// The grid keeps its own binding context: switching it later would bind the rows twice.
 			view.BindingContext = new BindingContext();
@@ -118,7 +119,7 @@ namespace Janus.Windows.GridEX
 
 		public GridEXTableCollection Tables { get; }
 
-		public GridEXDropDownCollection DropDowns { get; } = new GridEXDropDownCollection();
+		public GridEXDropDownCollection DropDowns { get; }
 
 		public GridEXLayout DesignTimeLayout { get; set; }
 
@@ -326,6 +327,44 @@ namespace Janus.Windows.GridEX
 				}
 			}
 			SyncColumns();
+			var dropDown = this as GridEXDropDown;
+			if (dropDown != null && dropDown.Owner != null)
+			{
+				dropDown.Owner.SyncColumns();
+			}
+		}
+
+		internal IList BoundList
+		{
+			get { return CurrencyManager?.List; }
+		}
+
+		internal PropertyDescriptorCollection Fields
+		{
+			get { return fields; }
+		}
+
+		/// <summary>
+		/// The bound drop-down that lists a column's choices. The layout naming it is not available,
+		/// so a drop-down belongs to the column its key names ("dataTypeDropDown": DataType, or a
+		/// column whose key ends so, like DebitVATCode for "vatCodeDropDown").
+		/// </summary>
+		private GridEXDropDown DropDownOf(GridEXColumn column)
+		{
+			foreach (GridEXDropDown dropDown in DropDowns)
+			{
+				string name = dropDown.Key ?? string.Empty;
+				if (name.EndsWith("DropDown", StringComparison.OrdinalIgnoreCase))
+				{
+					name = name.Substring(0, name.Length - "DropDown".Length);
+				}
+				if (name.Length > 0 && dropDown.BoundList != null && dropDown.Fields != null && dropDown.Fields.Count > 0
+					&& column.Key.EndsWith(name, StringComparison.OrdinalIgnoreCase))
+				{
+					return dropDown;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>Recreates the DataGridView columns from RootTable.Columns and rebinds the rows.</summary>
@@ -361,6 +400,11 @@ namespace Janus.Windows.GridEX
 				{
 					view.DataMember = dataMember;
 					view.DataSource = dataSource;
+					if (view.DataMember != dataMember)
+					{
+						// Mono's DataGridView forgets the member when the source is set again.
+						view.DataMember = dataMember;
+					}
 					var manager = CurrencyManager;
 					boundList = manager == null ? null : manager.List as IBindingList;
 					if (boundList != null)
@@ -383,13 +427,29 @@ namespace Janus.Windows.GridEX
 		private DataGridViewColumn CreateViewColumn(GridEXColumn column)
 		{
 			DataGridViewColumn viewColumn;
+			column.Lookup = null;
 			if (column.IsCheckBox)
 			{
 				viewColumn = new DataGridViewCheckBoxColumn();
 			}
-			else if (column.ColumnType == ColumnType.Link)
+			else if (column.ColumnType == ColumnType.Link || (column.Placeholder && LinkClicked != null))
 			{
+				// A column the data lacks, on a grid that handles link clicks, is that grid's link column.
 				viewColumn = new DataGridViewLinkColumn();
+			}
+			else if (DropDownOf(column) != null)
+			{
+				GridEXDropDown dropDown = DropDownOf(column);
+				PropertyDescriptor value = dropDown.ValueField;
+				PropertyDescriptor display = dropDown.DisplayField;
+				var combo = new DataGridViewComboBoxColumn();
+				combo.DataSource = dropDown.BoundList;
+				combo.ValueMember = value.Name;
+				combo.DisplayMember = display.Name;
+				column.Lookup = stored => dropDown.BoundList.Cast<object>()
+					.Where(item => string.Equals(Convert.ToString(value.GetValue(item)), Convert.ToString(stored)))
+					.Select(item => Convert.ToString(display.GetValue(item))).FirstOrDefault();
+				viewColumn = combo;
 			}
 			else if (column.HasValueList)
 			{
@@ -831,7 +891,7 @@ namespace Janus.Windows.GridEX
 				return;
 			}
 			GridEXColumn column = RootTable.Columns.FirstOrDefault(c => c.ViewColumn == view.Columns[e.ColumnIndex]);
-			if (column != null && column.ColumnType == ColumnType.Link)
+			if (column != null && column.ViewColumn is DataGridViewLinkColumn)
 			{
 				LinkClicked?.Invoke(this, new ColumnActionEventArgs(column));
 			}

@@ -30,6 +30,9 @@ namespace Janus.Windows.GridEX
 		/// <summary>The DataGridView column that shows this column while it is in a grid.</summary>
 		internal DataGridViewColumn ViewColumn { get; set; }
 
+		/// <summary>Display text of a stored value from the column's drop-down list, or null.</summary>
+		internal Func<object, string> Lookup { get; set; }
+
 		/// <summary>True for a column that was asked for by key before (or without) the data having it.</summary>
 		internal bool Placeholder { get; set; }
 
@@ -128,6 +131,11 @@ namespace Janus.Windows.GridEX
 			if (value == null || value is DBNull)
 			{
 				return string.Empty;
+			}
+			string looked = Lookup?.Invoke(value);
+			if (looked != null)
+			{
+				return looked;
 			}
 			if (HasValueList)
 			{

@@ -10,6 +10,13 @@ namespace Janus.Windows.GridEX
 		private readonly Dictionary<string, GridEXDropDown> dropDowns =
 			new Dictionary<string, GridEXDropDown>(StringComparer.OrdinalIgnoreCase);
 
+		private readonly GridEX owner;
+
+		internal GridEXDropDownCollection(GridEX owner)
+		{
+			this.owner = owner;
+		}
+
 		/// <summary>The drop-down with this key; one the layout would define is made on first use.</summary>
 		public GridEXDropDown this[string key]
 		{
@@ -18,7 +25,7 @@ namespace Janus.Windows.GridEX
 				GridEXDropDown dropDown;
 				if (!dropDowns.TryGetValue(key, out dropDown))
 				{
-					dropDown = new GridEXDropDown { Key = key };
+					dropDown = new GridEXDropDown { Key = key, Owner = owner };
 					dropDowns.Add(key, dropDown);
 				}
 				return dropDown;
