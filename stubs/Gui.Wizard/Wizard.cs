@@ -19,7 +19,6 @@ namespace Gui.Wizard
 		{
 			Pages = new PageCollection(this);
 			Dock = DockStyle.Fill;
-			buttonPanel.Dock = DockStyle.Bottom;
 			buttonPanel.Height = 40;
 			backButton.Text = "< Back";
 			nextButton.Text = "Next >";
@@ -33,9 +32,8 @@ namespace Gui.Wizard
 			backButton.Click += (s, e) => Back();
 			nextButton.Click += (s, e) => Next();
 			cancelButton.Click += (s, e) => Cancel();
-			buttonPanel.Resize += (s, e) => PlaceButtons();
 			Controls.Add(buttonPanel);
-			PlaceButtons();
+			PlaceControls();
 		}
 
 		public PageCollection Pages { get; }
@@ -166,7 +164,7 @@ namespace Gui.Wizard
 				Controls.Add(page);
 			}
 			page.Visible = page == activePage;
-			buttonPanel.SendToBack();
+			PlaceControls();
 			UpdateButtons();
 		}
 
@@ -217,9 +215,22 @@ namespace Gui.Wizard
 			nextButton.Text = activePage != null && IsFinish(activePage) ? "Finish" : "Next >";
 		}
 
-		private void PlaceButtons()
+		protected override void OnLayout(LayoutEventArgs e)
 		{
-			int right = buttonPanel.ClientSize.Width - 8;
+			base.OnLayout(e);
+			PlaceControls();
+		}
+
+		/// <summary>Every page, shown or not, fills the area above the buttons.</summary>
+		private void PlaceControls()
+		{
+			Size area = ClientSize;
+			buttonPanel.Bounds = new Rectangle(0, Math.Max(area.Height - 40, 0), area.Width, 40);
+			foreach (WizardPage page in Pages)
+			{
+				page.Bounds = new Rectangle(0, 0, area.Width, Math.Max(area.Height - 40, 0));
+			}
+			int right = area.Width - 8;
 			cancelButton.Location = new Point(right - 80, 8);
 			nextButton.Location = new Point(right - 176, 8);
 			backButton.Location = new Point(right - 260, 8);

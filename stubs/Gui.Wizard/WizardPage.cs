@@ -6,11 +6,6 @@ namespace Gui.Wizard
 {
 	public class WizardPage : Panel
 	{
-		public WizardPage()
-		{
-			Dock = DockStyle.Fill;
-		}
-
 		/// <summary>Next on this page finishes the wizard.</summary>
 		public bool IsFinishPage { get; set; }
 

@@ -32,6 +32,12 @@ namespace FIBUGUI.Tests
 			Directory.Delete(root, true);
 		}
 
+		/// <summary>Constructors whose arguments have no usable default value.</summary>
+		private static readonly Dictionary<Type, object[]> arguments = new Dictionary<Type, object[]>
+		{
+			{ typeof(FIBUGUI.GUI.Export.CSV.CSVConfigLoadForm), new object[] { 1252, 2055, ';' } },
+		};
+
 		private static object argumentFor(Type type)
 		{
 			if (type == typeof(string))
@@ -67,7 +73,10 @@ namespace FIBUGUI.Tests
 					.OrderBy(c => c.GetParameters().Length).First();
 				try
 				{
-					using (Control control = (Control)ctor.Invoke(ctor.GetParameters().Select(p => argumentFor(p.ParameterType)).ToArray()))
+					object[] args;
+					if (!arguments.TryGetValue(type, out args))
+						args = ctor.GetParameters().Select(p => argumentFor(p.ParameterType)).ToArray();
+					using (Control control = (Control)ctor.Invoke(args))
 					{
 						failures.AddRange(outOfView(control).Select(name => type.Name + ": " + name));
 					}
