@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
@@ -32,8 +34,13 @@ namespace FIBUGUI.Tests
 			Directory.Delete(root, true);
 		}
 
-		private static object argumentFor(Type type)
+		private static object argumentFor(ParameterInfo parameter)
 		{
+			Type type = parameter.ParameterType;
+			if (parameter.Name == "cultureInfo")
+				return CultureInfo.CurrentCulture.LCID;
+			if (parameter.Name == "encodingCodePage")
+				return Encoding.UTF8.CodePage;
 			if (type == typeof(string))
 				return "";
 			if (type.IsValueType)
@@ -42,13 +49,13 @@ namespace FIBUGUI.Tests
 			return ctor == null ? null : ctor.Invoke(null);
 		}
 
-		/// <summary>Names the controls of which less than half lies in their parent's client area.</summary>
+		/// <summary>Names the designed (named) controls of which less than half lies in their parent's client area.</summary>
 		private static IEnumerable<string> outOfView(Control parent)
 		{
 			foreach (Control child in parent.Controls)
 			{
 				Rectangle seen = Rectangle.Intersect(parent.ClientRectangle, child.Bounds);
-				if (2 * seen.Width * seen.Height < child.Width * child.Height)
+				if (child.Name.Length > 0 && 2 * seen.Width * seen.Height < child.Width * child.Height)
 					yield return child.Name + " in " + parent.Name;
 				foreach (string name in outOfView(child))
 					yield return name;
@@ -67,7 +74,7 @@ namespace FIBUGUI.Tests
 					.OrderBy(c => c.GetParameters().Length).First();
 				try
 				{
-					using (Control control = (Control)ctor.Invoke(ctor.GetParameters().Select(p => argumentFor(p.ParameterType)).ToArray()))
+					using (Control control = (Control)ctor.Invoke(ctor.GetParameters().Select(p => argumentFor(p)).ToArray()))
 					{
 						failures.AddRange(outOfView(control).Select(name => type.Name + ": " + name));
 					}
