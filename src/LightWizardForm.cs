@@ -10,26 +10,17 @@ using System.Security.Permissions;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Reflection;
-using FIBUExport.Transformation.Log.HostLog;
 using FIBUGUI.CustomControls;
 using FIBUExport.Transformation.Export;
-using FIBUExport.Transformation.Export.BookingAdapters;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
 using FIBUExport.Configuration.Export;
-using FIBUExport.Transformation.Export.EBICS;
 using FIBUExport.Transformation;
 using FIBUExport.Configuration.Export.EFT;
-using FIBUGUI.CustomDialog;
 using Janus.Windows.GridEX;
-using FIBUGUI.Connection;
-using FIBUExport.Transformation.Import.EFTImport.ImportWrapper;
 using Janus.Windows.UI.CommandBars;
 using FIBUExport.Transformation.Import;
-using FIBUExport.Service;
 using FIBUExport.Configuration.OrganizationFolder;
-using FIBUExport.Transformation.Import.Parser.FileParser;
-using FIBUExport.Transformation.Export.EFT;
 
 namespace FIBUGUI
 {

@@ -141,6 +141,16 @@ namespace FIBUExport.Configuration.OrganizationFolder
 			return messages;
 		}
 
+		/// <summary>
+		/// Adds to messages what the EFT integrity check (Settings.IntegritySettings) finds wrong
+		/// between the branches and the EFT booking rules.
+		/// </summary>
+		public void checkIntegrity(ref List<MessageObject> messages)
+		{
+			FibuSyncConfiguration configuration = FibuSyncConfiguration.Instance;
+			messages.AddRange(configuration.EFTBookingStructure.checkIntegrity(configuration.Settings.IntegritySettings, this));
+		}
+
 		private static void report(List<MessageObject> messages, string what, CPState state)
 		{
 			messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(state), what));

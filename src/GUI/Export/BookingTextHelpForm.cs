@@ -235,9 +235,9 @@ namespace FIBUGUI.GUI.Export
                     int count = 0;
 
                     // user defined patterns header
-                    foreach (TemplateFolder.PatternTemplate template in FibuSyncConfiguration.Instance.TemplatePool.PatternTemplates)
+                    foreach (FIBUExport.Configuration.TemplateFolder.PatternTemplate template in FibuSyncConfiguration.Instance.TemplatePool.PatternTemplates)
                     {
-                        foreach (TemplateFolder.PatternDataField dataField in template.DataFieldPool.DataFields)
+                        foreach (FIBUExport.Configuration.TemplateFolder.PatternDataField dataField in template.DataFieldPool.DataFields)
                         {
                             // Only an exactly empty PlaceHolder is skipped; a null one is not
                             // equal to "" and still gets a row.
