@@ -108,7 +108,7 @@ namespace FIBUExport.Configuration
 			MufelExportSettings = new MufelExportSettings();
 			ConnectorSettings = new PasswordProtector();
 			ServerSettings = new List<ServerSettings>();
-			ExportFormat = "";
+			ExportFormat = FIBUExport.Transformation.Export.GenericXMLExport.GenericXMLExport.GUID;
 			EftSequenceNumbers = new List<FIBUExport.Common.EftSequenceNumber>();
 		}
 

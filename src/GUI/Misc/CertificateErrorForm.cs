@@ -19,7 +19,7 @@ namespace FIBUGUI.GUI.Misc
 			MinimizeBox = false;
 			ClientSize = new Size(460, 230);
 			Text = errors.ToString();
-			string details = certificate == null ? string.Empty
+			string details = certificate == null || certificate.Handle == System.IntPtr.Zero ? string.Empty
 				: certificate.Subject + "\r\n" + certificate.Issuer + "\r\n" + certificate.GetEffectiveDateString() + " - " + certificate.GetExpirationDateString();
 			Controls.Add(new Label { Text = message, Location = new Point(12, 10), Size = new Size(436, 40) });
 			Controls.Add(new TextBox { Text = details, Multiline = true, ReadOnly = true, Location = new Point(12, 55), Size = new Size(436, 125) });

@@ -14,6 +14,9 @@ namespace FIBUExport.Transformation.Export.GenericXMLExport
 	/// </summary>
 	public class GenericXMLExport : Export
 	{
+		/// <summary>The format's Guid; also the export format of a new client (Settings).</summary>
+		public const string GUID = "0F5B2E0A-8C1D-4B7A-A0E2-7C4D9B3E6F21";
+
 		public GenericXMLExport()
 		{
 			for (int i = 1; i <= 5; i++)
@@ -24,7 +27,7 @@ namespace FIBUExport.Transformation.Export.GenericXMLExport
 
 		public override string Guid
 		{
-			get { return "0F5B2E0A-8C1D-4B7A-A0E2-7C4D9B3E6F21"; }
+			get { return GUID; }
 		}
 
 		public override string FileNameExtension
