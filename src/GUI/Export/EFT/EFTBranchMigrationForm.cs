@@ -498,7 +498,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 String accountNo = row.Cells["E1"].Value.ToString();
                 if (accountNo != "#")
                 {
-                    EntryAccount eAccount = FibuSyncConfiguration.Instance.AccountStructure.getAccountByAccountNo(accountNo);
+                    FIBUExport.Configuration.AccountFolder.Account eAccount = FibuSyncConfiguration.Instance.AccountStructure.getAccountByAccountNo(accountNo);
                     if (eAccount == null)
                     {
                         row.Cells["E1"].FormatStyle = formatStyle;
