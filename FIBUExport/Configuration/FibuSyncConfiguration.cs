@@ -171,6 +171,10 @@ namespace FIBUExport.Configuration
 			{
 				parts[i].Set(read[i]);
 			}
+			// The rules were read with their own copies of accounts, VAT codes, labels, branches...; point them at the pools'.
+			Export.RuleReferences.Relink(AccountStructure, VATCodeStructure, ItemLabelPool, VoucherNumberPool, OrganizationStructure,
+				ProductPool, EFTBookingStructure.BookingRules, ESRBookingStructure.BookingRules, SwiftBookingStructure.BookingRules,
+				SwiftBookingStructure.RuleChildren, CSVBookingStructure.BookingRules);
 			IsConfigFullyLoaded = true;
 		}
 

@@ -301,6 +301,7 @@ namespace FIBUGUI.Tests
             Account loadedBank = loaded.AccountStructure.getAccountByAccountNo("1020");
             Account loadedVat = loaded.AccountStructure.getAccountByAccountNo("2200");
             Assert.True(loaded.AccountStructure.IsAccountInRule(loadedBank));
+            Assert.Same(loadedBank, loaded.EFTBookingStructure.BookingRules[0].SourceAccount);
             Assert.False(loaded.AccountStructure.IsAccountInVATCode(loadedBank));
             Assert.False(loaded.AccountStructure.IsAccountInRule(loadedVat));
             Assert.True(loaded.AccountStructure.IsAccountInVATCode(loadedVat));

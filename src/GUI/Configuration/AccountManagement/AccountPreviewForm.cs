@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.IO;
 
 using FIBULicence;
-using FIBUExport;
+using Common = FIBUExport.Common;
 using FIBUExport.Resources;
 using FIBUExport.Configuration;
 using FIBUExport.Transformation.Import;
