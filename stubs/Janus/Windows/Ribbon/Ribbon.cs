@@ -103,17 +103,18 @@ namespace Janus.Windows.Ribbon
 				tab.Changed -= Part_Changed;
 				tab.Changed += Part_Changed;
 				var page = new TabPage(tab.Text ?? tab.Key);
-				var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+				var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
 				foreach (RibbonGroup group in tab.Groups)
 				{
 					group.Changed -= Part_Changed;
 					group.Changed += Part_Changed;
-					var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, AutoSize = true, CanOverflow = false };
+					var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false };
 					foreach (CommandBase command in group.Commands)
 					{
 						strip.Items.Add(command.CreateItem(true));
 					}
-					var box = new GroupBox { Text = group.Text ?? group.Key, Visible = group.Visible, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+					var box = new GroupBox { Text = group.Text ?? group.Key, Visible = group.Visible, Height = 84 };
+					box.Width = Math.Max(80, strip.PreferredSize.Width + 16);
 					box.Controls.Add(strip);
 					group.Box = box;
 					flow.Controls.Add(box);
