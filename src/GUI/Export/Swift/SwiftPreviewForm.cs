@@ -6,10 +6,8 @@ using System.IO;
 using System.Text;
 
 
-using FIBUExport.Classes;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
-using FIBUExport.Extensions;
 using FIBUExport.Resources;
 using FIBUExport.Transformation.Import;
 

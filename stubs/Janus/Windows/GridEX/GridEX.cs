@@ -280,11 +280,25 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		private void DataSourceInitialized(object sender, EventArgs e)
+		{
+			((ISupportInitializeNotification)sender).Initialized -= DataSourceInitialized;
+			Bind();
+		}
+
 		/// <summary>Binds the DataGridView: adds a column for each field the columns lack, then the rows.</summary>
 		private void Bind()
 		{
 			if (initializing)
 			{
+				return;
+			}
+			// a DataSet still initializing adds its tables only at its EndInit: bind then
+			ISupportInitializeNotification pending = dataSource as ISupportInitializeNotification;
+			if (pending != null && !pending.IsInitialized)
+			{
+				pending.Initialized -= DataSourceInitialized;
+				pending.Initialized += DataSourceInitialized;
 				return;
 			}
 			fields = null;
