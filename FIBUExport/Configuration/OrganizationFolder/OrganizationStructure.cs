@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Abrantix.EFTConnect;
 using FIBUExport.Common;
+using FIBUExport.Configuration.Export.EFT;
 using FIBUExport.Resources;
 
 namespace FIBUExport.Configuration.OrganizationFolder
@@ -144,6 +145,33 @@ namespace FIBUExport.Configuration.OrganizationFolder
 		private static void report(List<MessageObject> messages, string what, CPState state)
 		{
 			messages.Add(new InfoMessage(Classification.Information, Resource.GetEnumString(state), what));
+		}
+
+		/// <summary>
+		/// Adds a message for every branch number used by two active branches and, when the integrity
+		/// settings ask for it (TestBranches), for every active branch no EFT booking rule books.
+		/// </summary>
+		public void checkIntegrity(ref List<MessageObject> messages)
+		{
+			List<CPBranch> active = AllBranches.Where(b => b.CPState == CPState.NEW || b.CPState == CPState.EXISTING
+				|| b.CPState == CPState.Extended).ToList();
+
+			foreach (IGrouping<long, CPBranch> group in active.Where(b => b.FilialNummer != 0).GroupBy(b => b.FilialNummer))
+			{
+				if (group.Count() > 1)
+					messages.Add(new InfoMessage(Classification.Warning, Resource.GetString("S052"),
+						group.Key + ": " + string.Join(", ", group.Select(b => b.Description))));
+			}
+
+			FibuSyncConfiguration cfg = FibuSyncConfiguration.Instance;
+			if (cfg.Settings.IntegritySettings.TestBranches)
+			{
+				foreach (CPBranch branch in active)
+				{
+					if (!cfg.EFTBookingStructure.BookingRules.Any(r => r.containsBranch(branch.LocationId)))
+						messages.Add(new InfoMessage(Classification.Warning, Resource.GetEnumString(branch.CPState), branch.Description));
+				}
+			}
 		}
 	}
 }

@@ -280,9 +280,9 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		private void DataSourceInitialized(object sender, EventArgs e)
+		private void dataSourceInitialized(object sender, EventArgs e)
 		{
-			((ISupportInitializeNotification)sender).Initialized -= DataSourceInitialized;
+			((ISupportInitializeNotification)sender).Initialized -= dataSourceInitialized;
 			Bind();
 		}
 
@@ -293,12 +293,12 @@ namespace Janus.Windows.GridEX
 			{
 				return;
 			}
-			// a DataSet still initializing adds its tables only at its EndInit: bind then
+			// A data set still initialising (its designer adds the tables in EndInit) is bound once it is done.
 			ISupportInitializeNotification pending = dataSource as ISupportInitializeNotification;
 			if (pending != null && !pending.IsInitialized)
 			{
-				pending.Initialized -= DataSourceInitialized;
-				pending.Initialized += DataSourceInitialized;
+				pending.Initialized -= dataSourceInitialized;
+				pending.Initialized += dataSourceInitialized;
 				return;
 			}
 			fields = null;
