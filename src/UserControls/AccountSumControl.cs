@@ -67,7 +67,7 @@ namespace FIBUGUI.UserControls
                                   account.AccountNo,
                                   account.FormattedAmount,
                                   account.Currency,
-                                  account.Valuta.ToString("dd.MM.yyyy")
+                                  account.Valuta
                               };
                 this.Accounts.Rows.Add(row);
             }
@@ -86,7 +86,7 @@ namespace FIBUGUI.UserControls
             var currentRow = ((DataRowView)this.gridEX.CurrentRow.DataRow).Row;
             var account =
                 FIBUExport.Connectivity.AccountInfo.AccountBalancePool.Instance.Accounts
-                .FirstOrDefault(x => (object)x.AccountNo == currentRow.ItemArray[1]);
+                .FirstOrDefault(x => x.AccountNo == currentRow.ItemArray[1] as string);
             if (account != null)
             {
                 account.Address = currentRow.ItemArray[0] as string;

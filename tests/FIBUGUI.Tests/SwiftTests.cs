@@ -6,6 +6,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
+using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.Export.Swift;
+using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
 using FIBUGUI.GUI.Export.Swift;
 using Xunit;
@@ -23,6 +27,27 @@ namespace FIBUGUI.Tests
 			Directory.CreateDirectory(dir);
 			FibuSyncConfiguration.Instance.pushInstance();
 			config = FibuSyncConfiguration.Instance;
+			config.Settings.ExportFormat = new DelimitedExport().Guid;
+			config.Settings.SwiftExportPath = dir;
+			foreach (string no in new[] { "1020", "1100", "6000", "6900" })
+				config.AccountStructure.addAccount(new Account { AccountNo = no, Currency = "CHF" });
+		}
+
+		private const string Contains = "2B7F0C41-5E1A-4A52-9D1E-6A0C3F1B7E05";
+		private const string Equal = "2B7F0C41-5E1A-4A52-9D1E-6A0C3F1B7E01";
+
+		/// <summary>A rule whose side is debit (or credit) account 'own', the detail rule the other side.</summary>
+		private SwiftBookingRule AddRule(string name, int priority, DCFlagType flag, string own, string other, string text, params string[] filters)
+		{
+			SwiftBookingRule rule = new SwiftBookingRule { Description = name, Priority = priority, DCFlag = flag };
+			rule.Element1 = config.AccountStructure.getAccountByAccountNo(own);
+			SwiftDetailRule detail = new SwiftDetailRule(text);
+			detail.Element1 = config.AccountStructure.getAccountByAccountNo(other);
+			rule.addDetailRule(detail);
+			for (int i = 0; i < filters.Length; i += 3)
+				rule.SwiftBookingFilters.Add(new SwiftBookingFilter { PropertyName = filters[i], Operator = filters[i + 1], Value = filters[i + 2] });
+			config.SwiftBookingStructure.AddBookingRule(rule);
+			return rule;
 		}
 
 		public void Dispose()
@@ -110,6 +135,58 @@ namespace FIBUGUI.Tests
 			Assert.Equal(4, lines.Length);
 			Assert.StartsWith("\"MessageReference\";\"AccountId\"", lines[0]);
 			Assert.Contains("\"-250.50\"", lines[2]);
+		}
+	
+		[Fact]
+		public void TransformationExportsReviewedBookingsAndReportsTheUnmatchedLine()
+		{
+			AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "%r %i", "DebitCredit", Equal, "C");
+			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
+			string output = null;
+			List<string> messages = null;
+			FormDriver.Sta(() =>
+			{
+				using (FormDriver driver = new FormDriver())
+				using (SwiftTransForm form = new SwiftTransForm())
+				{
+					driver.Then<SwiftTransEditForm>(edit =>
+					{
+						DataTable bookings = FormDriver.Field<DataTable>(edit, "swiftBookingTable");
+						bookings.Rows[1]["Buchungstext"] = "Rent March";
+						FormDriver.Call(edit, "okButton_Click");
+					});
+					FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
+					output = FormDriver.Field<TextBox>(form, "outputFileTextBox").Text;
+					form.Show();
+					FormDriver.Call(form, "controlButton_Click");
+					Assert.Equal(0, driver.Pending);
+					DataTable table = FormDriver.Field<DataTable>(FormDriver.Field<MessageControl.MessageControl>(form, "messageControl"), "messagesDataTable");
+					messages = table.Rows.Cast<DataRow>().Select(r => Enum.ToObject(typeof(Classification), r["Classification"]) + " " + r["Message"]).ToList();
+				}
+			});
+			Assert.Equal(Path.Combine(dir, "FIBU_" + DateTime.Today.ToString("yyyyMMdd") + ".csv"), output);
+			string[] lines = File.ReadAllLines(output);
+			Assert.Equal(3, lines.Length);
+			Assert.Equal("2024-03-04;1500.00;CHF;1020;;;;;1100;;;;;;;INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", lines[1]);
+			Assert.Equal("2024-03-04;-250.50;CHF;6000;;;;;1020;;;;;;;Rent March", lines[2]);
+			Assert.Contains(messages, m => m.StartsWith("Warning 05.03.2024 -12.40 Kontofuehrungsgebuehr"));
+			Assert.Contains(messages, m => m.StartsWith("Success"));
+		}
+
+		[Fact]
+		public void SmallestPriorityWinsAmongRulesWhoseFiltersAllHold()
+		{
+			AddRule("Catch all", 999, DCFlagType.DEBIT, "1020", "6900", "%a");
+			AddRule("Big credits", 20, DCFlagType.DEBIT, "1020", "1100", "%a", "DebitCredit", Equal, "C", "Amount", "2B7F0C41-5E1A-4A52-9D1E-6A0C3F1B7E04", "1000");
+			SwiftBookingRule fees = AddRule("Fees", 1, DCFlagType.CREDIT, "1020", "6900", "%t", "TransactionType", Equal, "NCHG");
+			fees.InverseAmount = true;
+			AddRule("Unknown", 30, DCFlagType.DEBIT, "1020", "6900", "%a", "AccountId", "no such operator", "x").Invisible = false;
+			ImportSwift import = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+
+			Assert.Equal(new[] { "Big credits", "Catch all", "Fees", "Catch all", "Catch all" }, import.Bookings.Select(b => b.Rulename));
+			Assert.Equal(12.40m, import.Bookings[2].DecimalAmount);
+			Assert.Equal("NCHG", import.Bookings[2].BookingText);
+			Assert.Empty(import.Unmatched);
 		}
 	}
 }

@@ -5,7 +5,6 @@ using FIBUExport.Transformation;
 using System.Xml;
 using System.Xml.Xsl;
 using System.IO;
-using FIBUExport.Log;
 
 namespace FIBUGUI.GUI.Export
 {

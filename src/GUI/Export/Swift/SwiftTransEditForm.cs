@@ -13,6 +13,7 @@ using System.Xml;
 using System.Linq;
 using FIBUExport.Resources;
 using System.Collections.Generic;
+using AccountFolder = FIBUExport.Configuration.AccountFolder;
 
 namespace FIBUGUI.GUI.Export.Swift
 {
