@@ -25,6 +25,7 @@ namespace FIBUGUI.Tests
 			MasterConfiguration.Instance.deserialize();
 			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo"));
 			Util.CurrentClient = "Demo";
+			MasterConfiguration.Instance.FibuPath.createClientDirectories();
 			FibuSyncConfiguration.Instance.deserialize();
 		}
 
@@ -43,6 +44,8 @@ namespace FIBUGUI.Tests
 				return Encoding.UTF8.CodePage;
 			if (type == typeof(string))
 				return "";
+			if (type == typeof(CollectionMessage))
+				return new CollectionMessage(Classification.Information, "", "", new List<MessageObject>());
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			ConstructorInfo ctor = type.IsAbstract ? null : type.GetConstructor(Type.EmptyTypes);
