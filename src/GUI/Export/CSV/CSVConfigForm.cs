@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.DataType;
+using FIBUGUI.GUI.Configuration;
 using FIBUExport.Configuration.Export.CSV;
 using FIBUExport.Resources;
 using FIBUGUI.CustomControls;

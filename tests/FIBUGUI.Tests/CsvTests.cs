@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using FIBUExport.Common;
+using FIBUExport.Configuration;
+using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.DataType;
+using FIBUExport.Configuration.Export.CSV;
+using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Transformation.Import.CSVGenericImport;
+using Xunit;
+
+namespace FIBUGUI.Tests
+{
+	[Collection("Config")]
+	public class CsvTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		private readonly FibuSyncConfiguration config;
+		private readonly CSVConfig layout;
+		private List<MessageObject> messages = new List<MessageObject>();
+
+		public CsvTests()
+		{
+			Directory.CreateDirectory(dir);
+			config = FibuSyncConfiguration.Instance.pushInstance();
+			config.Settings.ExportFormat = new FIBUExport.Transformation.Export.GenericXMLExport.GenericXMLExport().Guid;
+			config.AccountStructure.addAccount(new Account { AccountNo = "1020", Description = "Bank", Currency = "CHF" });
+			config.AccountStructure.addAccount(new Account { AccountNo = "3200", Description = "Sales", Currency = "CHF" });
+			// Swiss layout: header row, date dd.MM.yyyy, amount with ' groups, text, account column.
+			layout = new CSVConfig { ImportName = "Bank", FieldSeperator = ';', StringChar = '"', StartRow = 2, CultureInfo = 2055, EncodingCodePage = 1252 };
+			Field(1, "Date", new DataTypeDate(), "dd.MM.yyyy");
+			Field(2, "Amount", new DataTypeAmount(), "#'###.##");
+			Field(3, "Text", new DataTypeText(), "");
+			Field(4, "Account", new DataTypeNumeric(), "");
+			config.CSVConfigPool.AddCSVConfig(layout);
+		}
+
+		public void Dispose()
+		{
+			FibuSyncConfiguration.Instance.popInstance();
+			Directory.Delete(dir, true);
+		}
+
+		private DataField Field(int id, string alias, DataTypeStrategy type, string pattern)
+		{
+			DataField field = new DataField(type, Guid.NewGuid()) { Id = id, Alias = alias, Pattern = pattern };
+			layout.DataFieldPool.AddDataField(field);
+			return field;
+		}
+
+		private DataField FieldOf(string alias)
+		{
+			return layout.DataFieldPool.DataFields.Single(f => f.Alias == alias);
+		}
+
+		/// <summary>A rule booking the amount on a fixed debit account and the credit account of column 4.</summary>
+		private CSVBookingRule AddRule(string name, int priority, params CSVBookingFilter[] filters)
+		{
+			CSVBookingRule rule = new CSVBookingRule { Description = name, CsvConfigGuid = layout.Guid, Priority = priority };
+			rule.AmountField = FieldOf("Amount").Guid;
+			rule.BookingDateField = FieldOf("Date").Guid;
+			rule.Element1 = config.AccountStructure.getAccountByAccountNo("1020");
+			CSVDetailRule detail = new CSVDetailRule(name + " %3 #");
+			detail.Element1FieldId = FieldOf("Account").Guid.ToString();
+			rule.addDetailRule(detail);
+			rule.BookingFilter.AddRange(filters);
+			config.CSVBookingStructure.AddBookingRule(rule);
+			return rule;
+		}
+
+		private static CSVBookingFilter Filter(DataField field, string op, string value)
+		{
+			return new CSVBookingFilter(field.Guid, new Guid(OperatorHelper.Instance.getSupportedOperatorImplementations().Single(o => o.DisplayName == op).Guid), value);
+		}
+
+		private ImportCSV Import(string text)
+		{
+			string file = Path.Combine(dir, "in.csv");
+			File.WriteAllText(file, text, Encoding.GetEncoding(1252));
+			return new ImportCSV(file, layout, config.CSVBookingStructure, ref messages);
+		}
+
+		[Fact]
+		public void LayoutReadsFromStartRowWithQuotesCultureAndPatterns()
+		{
+			AddRule("Sales", 999);
+			ImportCSV import = Import("Date;Amount;Text;Account\r\n"
+				+ "01.03.2024;1'234.50;\"Coffee; \"\"large\"\"\";3200\r\n"
+				+ "\r\n"
+				+ "02.03.2024;-7.25;\"two\nlines\";3200\r\n");
+
+			Assert.True(import.IsValid);
+			Assert.Equal(new[] { 1234.50m, -7.25m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.Equal(new DateTime(2024, 3, 1), import.Bookings[0].BookingDate);
+			Assert.Equal("Sales Coffee; \"large\" 2", import.Bookings[0].BookingText);
+			Assert.Equal("Sales two\nlines 4", import.Bookings[1].BookingText);
+			Assert.Equal(new[] { "1020", "3200" }, new[] { import.Bookings[0].GetElement(1), import.Bookings[0].DetailBooking.GetElement(1) });
+			Assert.Equal("CHF", import.Bookings[0].Currency);
+		}
+
+		[Fact]
+		public void AWrongFileForTheLayoutIsReportedAndNotValid()
+		{
+			AddRule("Sales", 999);
+			ImportCSV import = Import("Date;Amount;Text;Account\r\n2024-03-01;12.00;Tea;3200\r\n01.03.2024;5.00;short\r\n");
+
+			Assert.False(import.IsValid);
+			Assert.Equal(2, messages.Count(m => m.Classification == Classification.Error));
+		}
+
+		[Fact]
+		public void RulesApplyByPriorityAndFiltersAndMultiBooking()
+		{
+			CSVBookingRule coffee = AddRule("Coffee", 10, Filter(FieldOf("Text"), "x*", "coff"), Filter(FieldOf("Amount"), ">", "5"));
+			AddRule("Other", 20);
+			CSVBookingRule hidden = AddRule("Hidden", 5, Filter(FieldOf("Text"), "=", "skip"));
+			hidden.Ignore = hidden.Invisible = true;
+			ImportCSV import = Import("Date;Amount;Text;Account\r\n01.03.2024;8.00;Coffee;3200\r\n01.03.2024;3.00;Coffee;3200\r\n01.03.2024;9.00;skip;3200\r\n");
+
+			Assert.Equal(new[] { "Coffee", "Other" }, import.Bookings.Select(b => b.Rulename));
+			Assert.Empty(import.UnprocessedLines);
+
+			coffee.MultiBookingAllowd = true;
+			messages.Clear();
+			import = Import("Date;Amount;Text;Account\r\n01.03.2024;8.00;Coffee;3200\r\n");
+			Assert.Equal(new[] { "Coffee", "Other" }, import.Bookings.Select(b => b.Rulename));
+		}
+
+		[Fact]
+		public void ConsolidationSumsLinesOfOneDayAndInverseTurnsTheSign()
+		{
+			CSVBookingRule rule = AddRule("Sales", 1);
+			rule.ConsolidateBooking = true;
+			rule.InverseAmount = true;
+			ImportCSV import = Import("h\r\n01.03.2024;8.00;a;3200\r\n01.03.2024;2.00;b;3200\r\n02.03.2024;1.00;c;3200\r\n");
+
+			Assert.Equal(new[] { -10m, -1m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.Equal(2, import.Bookings[0].Lines.Count);
+		}
+
+		[Fact]
+		public void UnknownAccountsAreCollectedForTheMissingAccountsMessage()
+		{
+			AddRule("Sales", 1);
+			ImportCSV import = Import("h\r\n01.03.2024;8.00;a;4400\r\n01.03.2024;2.00;b;4400\r\n");
+
+			Assert.False(import.IsValid);
+			Assert.Empty(import.Bookings);
+			CreateMessage create = messages.OfType<CreateMessage>().Single();
+			Assert.Equal(new[] { "4400" }, create.MissingAccounts.Keys);
+			Assert.Equal("CHF", create.MissingAccounts["4400"].Currency);
+		}
+	}
+}
