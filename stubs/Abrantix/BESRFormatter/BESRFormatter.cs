@@ -33,27 +33,30 @@ namespace Abrantix.BESRFormatter
 
 		public void CreatePDF(Stream rendered, string pdfPath)
 		{
-			List<string> lines = new List<string>();
+			List<List<string>> pages = new List<List<string>> { new List<string>() };
 			using (StreamReader reader = new StreamReader(rendered, Encoding.UTF8, true, 4096, true))
 			{
 				for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
-					lines.Add(line);
+				{
+					if (pages[pages.Count - 1].Count == LinesPerPage)
+						pages.Add(new List<string>());
+					pages[pages.Count - 1].Add(line);
+				}
 			}
-			int pageCount = System.Math.Max(1, (lines.Count + LinesPerPage - 1) / LinesPerPage);
 			// Objects: 1 catalog, 2 page tree, 3 font, then per page its page object and its content.
 			List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Courier /Encoding /WinAnsiEncoding >>" };
 			StringBuilder kids = new StringBuilder();
-			for (int page = 0; page < pageCount; page++)
+			foreach (List<string> page in pages)
 			{
 				StringBuilder content = new StringBuilder("BT /F1 10 Tf 12 TL 40 800 Td\n");
-				for (int i = page * LinesPerPage; i < lines.Count && i < (page + 1) * LinesPerPage; i++)
-					content.Append('(').Append(lines[i].Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\t", "    ")).Append(") Tj T*\n");
+				foreach (string line in page)
+					content.Append('(').Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\t", "    ")).Append(") Tj T*\n");
 				content.Append("ET");
 				kids.Append(objects.Count + 1).Append(" 0 R ");
 				objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count + 2) + " 0 R >>");
 				objects.Add("<< /Length " + latin1.GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
 			}
-			objects[1] = "<< /Type /Pages /Kids [" + kids + "] /Count " + pageCount + " >>";
+			objects[1] = "<< /Type /Pages /Kids [" + kids + "] /Count " + pages.Count + " >>";
 			using (FileStream file = new FileStream(pdfPath, FileMode.Create, FileAccess.Write))
 			{
 				List<long> offsets = new List<long>();
