@@ -18,6 +18,7 @@ namespace FIBUExport.Configuration.Export.CSV
 			VATCodeFieldId = string.Empty;
 			VoucherNumberFieldId = string.Empty;
 			ConsolidationLevel = ConsolidationLevel.NO_COMPOUNDING;
+			Priority = 999;
 		}
 
 		/// <summary>Copy with a new Id; filters and detail rules copied.</summary>
