@@ -67,7 +67,8 @@ namespace FIBUGUI.Tests
 		{
 			List<string> failures = new List<string>();
 			IEnumerable<Type> types = typeof(FIBUGUI.CustomControls.AppButton).Assembly.GetTypes()
-				.Where(t => !t.IsAbstract && (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t)));
+				.Where(t => !t.IsAbstract && typeof(Control).IsAssignableFrom(t)
+					&& t.GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) != null);
 			foreach (Type type in types)
 			{
 				ConstructorInfo ctor = type.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
