@@ -10,6 +10,7 @@ using FIBUExport.Configuration.DataType;
 using FIBUExport.Configuration.Export.CSV;
 using FIBUExport.Configuration.OperatorFolder;
 using FIBUExport.Transformation.Import.CSVGenericImport;
+using FIBUGUI.GUI.Export.CSV;
 using Xunit;
 
 namespace FIBUGUI.Tests
@@ -25,7 +26,9 @@ namespace FIBUGUI.Tests
 		public CsvTests()
 		{
 			Directory.CreateDirectory(dir);
+			MasterConfiguration.Instance.FibuRootPath = dir;
 			config = FibuSyncConfiguration.Instance.pushInstance();
+			config.Settings.ExportPath = dir;
 			config.Settings.ExportFormat = new FIBUExport.Transformation.Export.GenericXMLExport.GenericXMLExport().Guid;
 			config.AccountStructure.addAccount(new Account { AccountNo = "1020", Description = "Bank", Currency = "CHF" });
 			config.AccountStructure.addAccount(new Account { AccountNo = "3200", Description = "Sales", Currency = "CHF" });
@@ -152,6 +155,73 @@ namespace FIBUGUI.Tests
 			CreateMessage create = messages.OfType<CreateMessage>().Single();
 			Assert.Equal(new[] { "4400" }, create.MissingAccounts.Keys);
 			Assert.Equal("CHF", create.MissingAccounts["4400"].Currency);
+		}
+	
+		/// <summary>Starts CSVTransForm on the file; the review dialog is confirmed with OK.</summary>
+		private string RunTransForm(string text, Action<CSVTransForm> more = null)
+		{
+			string file = Path.Combine(dir, "bank.csv");
+			File.WriteAllText(file, text, Encoding.GetEncoding(1252));
+			string written = null;
+			FormDriver.Sta(() =>
+			{
+				using (var driver = new FormDriver().Then<CSVTransEditForm>(edit => FormDriver.Call(edit, "buttonOk_Click")))
+				using (var form = new CSVTransForm(file))
+				{
+					form.Show();
+					written = FormDriver.Field<System.Windows.Forms.TextBox>(form, "outputFileTextBox").Text;
+					Assert.True(FormDriver.Field<System.Windows.Forms.Button>(form, "startButton").Enabled);
+					FormDriver.Call(form, "startButton_Click");
+					if (more != null)
+						more(form);
+				}
+			});
+			return written;
+		}
+
+		[Fact]
+		public void CSVTransFormReviewsTheBookingsAndWritesTheExportFile()
+		{
+			AddRule("Sales", 1);
+			string written = RunTransForm("Date;Amount;Text;Account\r\n01.03.2024;1'234.50;Coffee;3200\r\n02.03.2024;7.25;Tea;3200\r\n");
+
+			var bookings = System.Xml.Linq.XDocument.Load(written).Root.Elements("Booking").ToList();
+			Assert.Equal(new[] { "1234.50", "7.25" }, bookings.Select(b => (string)b.Element("Amount")));
+			Assert.Equal("3200", (string)bookings[1].Element("Credit").Element("E1"));
+		}
+
+		[Fact]
+		public void CSVTransFormOffersMissingAccountsAndExportsOnceTheyAreAdded()
+		{
+			AddRule("Sales", 1);
+			string written = RunTransForm("h\r\n01.03.2024;8.00;a;4400\r\n", form =>
+			{
+				Assert.Empty(Directory.GetFiles(dir, "*.xml"));
+				var grid = FormDriver.Field<Janus.Windows.GridEX.GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
+				CreateMessage create = grid.GetRows().Select(r => ((System.Data.DataRowView)r.DataRow)["MessageObject"]).OfType<CreateMessage>().Single();
+				using (new FormDriver().Then<CSVMissingAccountsForm>(missing =>
+				{
+					FormDriver.Field<System.Data.DataTable>(missing, "Accounts").Rows[0]["Description"] = "Fees";
+					FormDriver.Call(missing, "okButton_Click");
+					missing.DialogResult = System.Windows.Forms.DialogResult.OK;
+				}))
+				{
+					form.GetType().GetMethod("messageControl_DetailButtonClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(form, new object[] { form, new FIBUGUI.MessageControl.DetailEventArgs(create) });
+				}
+				Assert.Equal("Fees", config.AccountStructure.getAccountByAccountNo("4400").Description);
+				using (new FormDriver().Then<CSVTransEditForm>(edit => FormDriver.Call(edit, "buttonOk_Click")))
+					FormDriver.Call(form, "startButton_Click");
+			});
+			Assert.True(File.Exists(written));
+		}
+
+		[Fact]
+		public void CSVTransFormReportsAWrongFileAndWritesNothing()
+		{
+			AddRule("Sales", 1);
+			string written = RunTransForm("Date,Amount,Text,Account\r\n2024-03-01,8.00,a,3200\r\n");
+			Assert.False(File.Exists(written));
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace FIBUGUI.Tests
 		{
 			MasterConfiguration.Instance.FibuRootPath = root;
 			MasterConfiguration.Instance.deserialize();
-			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo"));
+			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo", "Log"));
 			Util.CurrentClient = "Demo";
 			FibuSyncConfiguration.Instance.deserialize();
 		}
@@ -43,6 +43,8 @@ namespace FIBUGUI.Tests
 				return Encoding.UTF8.CodePage;
 			if (type == typeof(string))
 				return "";
+			if (type == typeof(CollectionMessage))
+				return new CollectionMessage(Classification.Information, "", "");
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			ConstructorInfo ctor = type.IsAbstract ? null : type.GetConstructor(Type.EmptyTypes);
