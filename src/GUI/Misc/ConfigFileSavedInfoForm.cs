@@ -59,8 +59,8 @@ namespace FIBUGUI.GUI.Misc
 		private void button1_Click(object sender, EventArgs e)
 		{
 			System.IO.FileInfo fileInfo = new System.IO.FileInfo(pathTextBox.Text);
-			// Quoting keeps a folder path with spaces as one argument.
-			System.Diagnostics.Process.Start("explorer", "\"" + fileInfo.DirectoryName + "\"");
+			// The shell opens the folder with the host's file manager (explorer exists on Windows only).
+			System.Diagnostics.Process.Start(fileInfo.DirectoryName);
 		}
 	}
 }

@@ -10,6 +10,8 @@ namespace FIBUGUI.GUI.Misc
 		public SHA1FileForm()
 		{
 			InitializeComponent();
+			// CancelButton closes only modal dialogs, and the form is shown modeless.
+			closeButton.Click += (sender, e) => Close();
 		}
 
 		/// <summary>
