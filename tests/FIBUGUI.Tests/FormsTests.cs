@@ -26,6 +26,7 @@ namespace FIBUGUI.Tests
 			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo"));
 			Util.CurrentClient = "Demo";
 			FibuSyncConfiguration.Instance.deserialize();
+			MasterConfiguration.Instance.FibuPath.createClientDirectories();
 		}
 
 		public void Dispose()
@@ -43,6 +44,8 @@ namespace FIBUGUI.Tests
 				return Encoding.UTF8.CodePage;
 			if (type == typeof(string))
 				return "";
+			if (type == typeof(CollectionMessage))
+				return Util.GetLog();
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			ConstructorInfo ctor = type.IsAbstract ? null : type.GetConstructor(Type.EmptyTypes);
