@@ -23,9 +23,10 @@ namespace FIBUGUI.Tests
 		{
 			MasterConfiguration.Instance.FibuRootPath = root;
 			MasterConfiguration.Instance.deserialize();
-			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo", "Log"));
+			Directory.CreateDirectory(Path.Combine(MasterConfiguration.Instance.FibuPath.APP_PATH, "Demo"));
 			Util.CurrentClient = "Demo";
 			FibuSyncConfiguration.Instance.deserialize();
+			MasterConfiguration.Instance.FibuPath.createClientDirectories();
 		}
 
 		public void Dispose()
@@ -44,7 +45,7 @@ namespace FIBUGUI.Tests
 			if (type == typeof(string))
 				return "";
 			if (type == typeof(CollectionMessage))
-				return new CollectionMessage(Classification.Information, "", "");
+				return Util.GetLog();
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			ConstructorInfo ctor = type.IsAbstract ? null : type.GetConstructor(Type.EmptyTypes);
