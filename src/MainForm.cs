@@ -81,6 +81,7 @@ namespace FIBUGUI
         private ButtonCommand buttonCmdEbics;
         private ButtonCommand buttonCmdEpa2CSV;
         private ButtonCommand buttonPdfConverter;
+        private ButtonCommand buttonCmdDTA;
 
         [DllImport("User32", EntryPoint = "OpenIcon")]
         private static extern bool OpenIcon(IntPtr hwnd);
@@ -1017,6 +1018,7 @@ namespace FIBUGUI
             this.buttonCmdEvgCSV = new ButtonCommand();
             this.buttonCmdEpa2CSV = new ButtonCommand();
             this.buttonPdfConverter = new ButtonCommand();
+            this.buttonCmdDTA = new ButtonCommand();
             this.ribbonTabAdmin = new RibbonTab();
             this.ribbonGroupApplication = new RibbonGroup();
             this.buttonCmdConfigPath = new ButtonCommand();
@@ -1254,7 +1256,8 @@ namespace FIBUGUI
             this.buttonCmdMrxCSV,
             this.buttonCmdEvgCSV,
             this.buttonCmdEpa2CSV,
-            this.buttonPdfConverter});
+            this.buttonPdfConverter,
+            this.buttonCmdDTA});
             this.ribbonGroupConverter.DialogButtonSuperTipSettings.ImageListProvider = this.ribbonGroupConverter;
             resources.ApplyResources(this.ribbonGroupConverter, "ribbonGroupConverter");
             this.ribbonGroupConverter.Key = "ribbonGroupConverter";
@@ -1299,6 +1302,12 @@ namespace FIBUGUI
             this.buttonPdfConverter.SizeStyle = CommandSizeStyle.Medium;
             resources.ApplyResources(this.buttonPdfConverter, "buttonPdfConverter");
             this.buttonPdfConverter.Click += new CommandEventHandler(this.PdfConverterButton_Click);
+            // 
+            // buttonCmdDTA
+            // 
+            resources.ApplyResources(this.buttonCmdDTA, "buttonCmdDTA");
+            this.buttonCmdDTA.SizeStyle = CommandSizeStyle.Medium;
+            this.buttonCmdDTA.Click += new CommandEventHandler(this.transformDTAButton_Click);
             // 
             // ribbonTabAdmin
             // 

@@ -211,8 +211,10 @@ namespace FIBUGUI.Tests
 					{
 						form.Show();
 						FormDriver.Call(form, "controlButton_Click");
+						Button close = FormDriver.Field<Button>(form, "closeButton");
+						Assert.False(close.Enabled);
 						DateTime end = DateTime.Now.AddSeconds(20);
-						while (Directory.GetFiles(inbox).Length > 0 || FormDriver.Field<ProgressBar>(form, "progressBar").Value < 3)
+						while (!close.Enabled)
 						{
 							Assert.True(DateTime.Now < end);
 							Application.DoEvents();

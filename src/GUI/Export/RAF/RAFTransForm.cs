@@ -43,6 +43,12 @@ namespace FIBUGUI.GUI.Export.RAF
         #region Events
         private void controlButton_Click(object sender, EventArgs e)
         {
+            // While a run is active (Close disabled) the button is its Stop button.
+            if (!closeButton.Enabled)
+            {
+                cancellationTokenSource.Cancel();
+                return;
+            }
             try
             {
                 ControlStartStop(true);
@@ -57,14 +63,12 @@ namespace FIBUGUI.GUI.Export.RAF
                 task.ContinueWith(b =>
                 {
                     bool taskFailed = task.IsFaulted;
+                    ControlStartStop(false);
                 });
             }
             catch (Exception ex)
             {
                 AppendMessage(new MessageObject(Classification.Error, "RAF-Kollektor", ex.Message));
-            }
-            finally
-            {
                 ControlStartStop(false);
             }
         }
