@@ -108,17 +108,17 @@ namespace FIBUExport.Transformation.Export
 		}
 
 		/// <summary>
-		/// A file name is valid when it has this format's extension and no character the file
-		/// system refuses. errorMsg names what is expected.
+		/// A file name is valid when it has a name and no character the file system refuses (the
+		/// extension is free: the EFT dialog also writes CSV files). errorMsg lists the refused
+		/// characters the name holds.
 		/// </summary>
 		public virtual bool validateFilename(string filename, out string errorMsg)
 		{
 			errorMsg = string.Empty;
-			if (string.IsNullOrEmpty(filename) || filename.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0
-				|| !filename.EndsWith(FileNameExtension, StringComparison.OrdinalIgnoreCase)
-				|| filename.Length == FileNameExtension.Length)
+			if (string.IsNullOrEmpty(Path.GetFileNameWithoutExtension(filename ?? string.Empty))
+				|| filename.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
 			{
-				errorMsg = "*" + FileNameExtension;
+				errorMsg = new string((filename ?? string.Empty).Where(c => Path.GetInvalidFileNameChars().Contains(c)).ToArray());
 				return false;
 			}
 			return true;
