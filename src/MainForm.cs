@@ -67,6 +67,7 @@ namespace FIBUGUI
         private RibbonGroup ribbonGroupApplication;
         private RibbonGroup ribbonGroupInfo;
         private ButtonCommand buttonCmdRegex;
+        private ButtonCommand buttonCmdSha1;
         private ButtonCommand buttonCmdEftEasy;
         private ButtonCommand buttonCmdConfigPath;
         private ButtonCommand buttonCmdConfig;
@@ -800,7 +801,9 @@ namespace FIBUGUI
         {
             SaveFileDialog saveDialog = new SaveFileDialog();
             string fileName = string.Empty;
-            saveDialog.Filter = Resource.GetString("S474");
+            // The filter is hidden text (its key comes back), which a file dialog refuses unless it is a filter.
+            if (Resource.GetString("S474").Contains("|"))
+                saveDialog.Filter = Resource.GetString("S474");
             saveDialog.FileName = "FibuSyncConfig_" + Util.CurrentClient + ".zip";
             if (saveDialog.ShowDialog() == DialogResult.OK)
             {
@@ -1033,6 +1036,7 @@ namespace FIBUGUI
             this.buttonCmdSendSupport = new ButtonCommand();
             this.ribbonGroupTools = new RibbonGroup();
             this.buttonCmdRegex = new ButtonCommand();
+            this.buttonCmdSha1 = new ButtonCommand();
             this.buttonCmdEftEasy = new ButtonCommand();
             this.labelHeader = new AppLabel();
             this.messageControl = new MessageControl.MessageControl();
@@ -1426,6 +1430,7 @@ namespace FIBUGUI
             // 
             this.ribbonGroupTools.Commands.AddRange(new CommandBase[] {
             this.buttonCmdRegex,
+            this.buttonCmdSha1,
             this.buttonCmdEftEasy});
             this.ribbonGroupTools.DialogButtonSuperTipSettings.ImageListProvider = this.ribbonGroupTools;
             resources.ApplyResources(this.ribbonGroupTools, "ribbonGroupTools");
@@ -1439,6 +1444,12 @@ namespace FIBUGUI
             this.buttonCmdRegex.Name = "buttonCmdRegex";
             this.buttonCmdRegex.SizeStyle = CommandSizeStyle.Medium;
             this.buttonCmdRegex.Click += new CommandEventHandler(this.regExAnalyzerToolStripMenuItem_Click);
+            // 
+            // buttonCmdSha1
+            // 
+            resources.ApplyResources(this.buttonCmdSha1, "buttonCmdSha1");
+            this.buttonCmdSha1.SizeStyle = CommandSizeStyle.Medium;
+            this.buttonCmdSha1.Click += new CommandEventHandler(this.sHA1ToolToolStripMenuItem_Click);
             // 
             // buttonCmdEftEasy
             // 

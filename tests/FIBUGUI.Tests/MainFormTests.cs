@@ -1,20 +1,24 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
+using FIBUGUI.GUI.Configuration;
 using FIBUGUI.GUI.Configuration.ClientManagement;
+using FIBUGUI.GUI.Configuration.Language;
 using FIBUGUI.GUI.Misc;
 using Janus.Windows.GridEX;
+using Janus.Windows.Ribbon;
 using Xunit;
 
 namespace FIBUGUI.Tests
 {
-	/// <summary>The main window's own jobs: clients, language, support, tools.</summary>
+	/// <summary>The main window's own jobs (clients, language, support, tools), behind the licence.</summary>
 	[Collection("Config")]
 	public class MainFormTests : IDisposable
 	{
@@ -30,95 +34,304 @@ namespace FIBUGUI.Tests
 		public void Dispose()
 		{
 			Util.CurrentClient = null;
+			Environment.SetEnvironmentVariable(Win32Mapi.Mapi.OutboxVariable, null);
 			Directory.Delete(root, true);
 		}
 
-		/// <summary>Answers the next file dialog with path (Mono's dialogs are forms of their own).</summary>
-		private static FormDriver chooseFile(FileDialog dialog, string path)
+		/// <summary>A main window with the client loaded, as after the licence check.</summary>
+		private static MainForm mainWith(string client)
 		{
-			return new FormDriver().Then<Form>(f =>
+			MainForm form = new MainForm();
+			form.createNewClient(client);
+			Assert.Equal(client, Util.CurrentClient);
+			return form;
+		}
+
+		/// <summary>Calls a ribbon command's handler of MainForm.</summary>
+		private static void command(MainForm form, string handler)
+		{
+			try
+			{
+				typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, null });
+			}
+			catch (TargetInvocationException ex)
+			{
+				throw new Exception(handler + " failed", ex.InnerException);
+			}
+		}
+
+		/// <summary>Clicks the ribbon's item of the command, as a user does.</summary>
+		private static void click(MainForm form, string commandField)
+		{
+			string text = FormDriver.Field<ButtonCommand>(form, commandField).Text;
+			ToolStripItem item = FormDriver.Field<Ribbon>(form, "mainRibbon").Controls.Cast<Control>()
+				.SelectMany(descendants).OfType<ToolStrip>().SelectMany(strip => strip.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+			item.PerformClick();
+		}
+
+		private static Control[] descendants(Control control)
+		{
+			return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(descendants)).ToArray();
+		}
+
+		private static T opened<T>() where T : Form
+		{
+			return Application.OpenForms.OfType<T>().Single();
+		}
+
+		/// <summary>Answers the next file dialog with path: Mono shows it as a form of its own, which knows its dialog.</summary>
+		private static FormDriver chooseFile(FormDriver driver, string path)
+		{
+			return driver.Then<Form>(f =>
 			{
 				BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+				object dialog = f.GetType().GetField("owner", flags).GetValue(f);
 				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
 				((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
 			});
 		}
 
+		private static FormDriver selectClient(FormDriver driver, string client)
+		{
+			return driver.Then<ClientSelectForm>(f =>
+			{
+				FormDriver.Field<ListBox>(f, "clientListBox").SelectedItem = client;
+				FormDriver.Call(f, "okButton_Click");
+			});
+		}
+
 		[Fact]
-		public void ClientAddFormRefusesAnEmptyName()
+		public void SecondClientAndSwitchingLoadEachOnesConfiguration()
 		{
 			FormDriver.Sta(() =>
 			{
-				using (ClientAddForm form = new ClientAddForm())
+				using (MainForm form = mainWith("Alpha"))
 				{
-					FormDriver.Call(form, "okButton_Click");
-					Assert.Equal(DialogResult.None, form.DialogResult);
-					Assert.Equal(Color.MistyRose, FormDriver.Field<TextBox>(form, "nameTextBox").BackColor);
-					FormDriver.Field<TextBox>(form, "nameTextBox").Text = " Beta ";
-					FormDriver.Call(form, "okButton_Click");
-					Assert.Equal(DialogResult.OK, form.DialogResult);
-					Assert.Equal("Beta", form.NewClientName);
+					FibuSyncConfiguration.Instance.Settings.BookingTextDefaultEFT = "alpha text";
+					FibuSyncConfiguration.Instance.serialize();
+					using (FormDriver driver = new FormDriver().Then<ClientAddForm>(f =>
+					{
+						FormDriver.Field<TextBox>(f, "nameTextBox").Text = "Beta";
+						FormDriver.Call(f, "okButton_Click");
+					}))
+					{
+						command(form, "newClientmenuItem_Click");
+					}
+					Assert.Equal("Beta", Util.CurrentClient);
+					Assert.EndsWith(" - Beta", form.Text);
+					Assert.NotEqual("alpha text", FibuSyncConfiguration.Instance.Settings.BookingTextDefaultEFT);
+
+					// Switching saves the current client first.
+					FibuSyncConfiguration.Instance.Settings.BookingTextDefaultEFT = "beta text";
+					using (FormDriver driver = selectClient(new FormDriver(), "Alpha"))
+					{
+						command(form, "chooseClientmenuItem_Click");
+					}
+					Assert.Equal("Alpha", Util.CurrentClient);
+					Assert.Equal("alpha text", FibuSyncConfiguration.Instance.Settings.BookingTextDefaultEFT);
+					using (FormDriver driver = selectClient(new FormDriver(), "Beta"))
+					{
+						command(form, "chooseClientmenuItem_Click");
+					}
+					Assert.Equal("beta text", FibuSyncConfiguration.Instance.Settings.BookingTextDefaultEFT);
 				}
 			});
 		}
 
 		[Fact]
-		public void Sha1ToolShowsTheHashOfTheChosenFile()
+		public void AnEmptyClientNameIsRefused()
 		{
-			string file = Path.Combine(root, "data.txt");
-			File.WriteAllText(file, "abc");
 			FormDriver.Sta(() =>
 			{
-				using (SHA1FileForm form = new SHA1FileForm())
-				using (chooseFile(FormDriver.Field<OpenFileDialog>(form, "openFileDialog1"), file))
+				using (MainForm form = mainWith("Alpha"))
+				using (FormDriver driver = new FormDriver().Then<ClientAddForm>(f =>
 				{
-					FormDriver.Call(form, "fileChooseButton_Click");
-					Assert.Equal(file, FormDriver.Field<TextBox>(form, "fileNameTextBox").Text);
-					Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", FormDriver.Field<TextBox>(form, "sha1TextBox").Text);
+					FormDriver.Field<TextBox>(f, "nameTextBox").Text = "  ";
+					FormDriver.Call(f, "okButton_Click");
+					Assert.Equal(Color.MistyRose, FormDriver.Field<TextBox>(f, "nameTextBox").BackColor);
+					Assert.True(f.Visible);
+					f.DialogResult = DialogResult.Cancel;
+				}))
+				{
+					command(form, "newClientmenuItem_Click");
+					Assert.Equal(0, driver.Pending);
 				}
 			});
+			Assert.Equal(new[] { "Alpha" }, MasterConfiguration.Instance.ClientDirectories.Select(d => d.Name));
+			Assert.Equal("Alpha", Util.CurrentClient);
+		}
+
+		private static string[] entries(string zip)
+		{
+			using (ZipArchive archive = ZipFile.OpenRead(zip))
+			{
+				return archive.Entries.Select(e => e.FullName).OrderBy(n => n).ToArray();
+			}
+		}
+
+		/// <summary>The client's configuration files and logs, named relative to the client's folder.</summary>
+		private static string[] clientFiles()
+		{
+			string client = MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH + Path.DirectorySeparatorChar;
+			return Directory.GetFiles(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, "*.xml")
+				.Concat(Directory.GetFiles(MasterConfiguration.Instance.FibuPath.LOG_PATH, "*", SearchOption.AllDirectories))
+				.Select(f => f.Substring(client.Length)).OrderBy(n => n).ToArray();
+		}
+
+		[Fact]
+		public void SavedConfigurationZipHoldsConfigFilesAndLogsUnderRelativeNames()
+		{
+			string zip = Path.Combine(root, "saved.zip");
+			string[] expected = null;
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = mainWith("Alpha"))
+				using (FormDriver driver = chooseFile(new FormDriver(), zip).Then<ConfigFileSavedInfoForm>(f => FormDriver.Call(f, "closeButton_Click")))
+				{
+					command(form, "configSaveMenuItem_Click");
+					Assert.Equal(0, driver.Pending);
+					expected = clientFiles();
+				}
+			});
+			Assert.Contains(Path.Combine("Config", "settings.xml"), expected);
+			Assert.Contains(Path.Combine("Log", "fibulog_" + DateTime.Now.ToString("yyyyMM") + ".xml"), expected);
+			Assert.Equal(expected, entries(zip));
+		}
+
+		[Fact]
+		public void SupportMailLandsInTheOutboxWithTheZip()
+		{
+			string outbox = Path.Combine(root, "outbox");
+			Environment.SetEnvironmentVariable(Win32Mapi.Mapi.OutboxVariable, outbox);
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = mainWith("Alpha"))
+				{
+					command(form, "supportMailMenuItem_Click");
+				}
+			});
+			string message = Directory.GetDirectories(outbox).Single();
+			string text = File.ReadAllText(Path.Combine(message, "message.txt"));
+			Assert.StartsWith("S469", text);
+			Assert.Contains("S467: Alpha", text);
+			Assert.Contains(Path.Combine("Config", "settings.xml"), entries(Path.Combine(message, "FibuSyncConfig_Alpha.zip")));
 		}
 
 		[Fact]
 		public void EventViewerListsTheLogEntriesOfTheRun()
 		{
-			Util.CurrentClient = "Demo";
-			FibuSyncConfiguration.Instance.deserialize();
-			Util.LogMessage(new LogMessage(Classification.Warning, "first", "one"));
-			Util.LogMessage(new LogMessage(Classification.Error, "second", "two"));
 			FormDriver.Sta(() =>
 			{
-				using (EventViewerForm form = new EventViewerForm("viewer", "log", Util.GetLog()))
+				using (MainForm form = mainWith("Alpha"))
 				{
-					GridEX grid = FormDriver.Field<GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
-					Assert.Equal(new[] { "second", "first" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
+					Util.LogMessage(new LogMessage(Classification.Warning, "typed", "by the test"));
+					command(form, "eventLogMenuItem_Click");
+					using (EventViewerForm viewer = opened<EventViewerForm>())
+					{
+						GridEX grid = FormDriver.Field<GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(viewer, "messageControl"), "gridEX");
+						string[] titles = grid.GetRows().Select(r => r.Cells["Title"].Text).ToArray();
+						// Newest first: the test's entry, then the migrations of the new client's first load.
+						Assert.Equal("typed", titles[0]);
+						Assert.Contains("S1011", titles);
+					}
 				}
 			});
 		}
 
 		[Fact]
-		public void RegExAnalyzerHighlightsTheMatchesOfATypedPattern()
+		public void RibbonToolsOpenTheirFormsAndGroupsFollowTheLicence()
+		{
+			string file = Path.Combine(root, "data.txt");
+			File.WriteAllText(file, "abc");
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = mainWith("Alpha"))
+				{
+					// The licence stand-in enables nothing: transformations stay off, administration and support on.
+					Assert.False(FormDriver.Field<RibbonGroup>(form, "ribbonGroupEFT").Enabled);
+					Assert.False(FormDriver.Field<RibbonGroup>(form, "ribbonGroupESR").Visible);
+					Assert.True(FormDriver.Field<RibbonGroup>(form, "ribbonGroupClientAdmin").Enabled);
+					Assert.True(FormDriver.Field<RibbonGroup>(form, "ribbonGroupSupport").Enabled);
+
+					click(form, "buttonCmdSha1");
+					using (SHA1FileForm sha1 = opened<SHA1FileForm>())
+					using (FormDriver driver = chooseFile(new FormDriver(), file))
+					{
+						FormDriver.Call(sha1, "fileChooseButton_Click");
+						Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", FormDriver.Field<TextBox>(sha1, "sha1TextBox").Text);
+						FormDriver.Field<Button>(sha1, "closeButton").PerformClick();
+						Assert.False(sha1.Visible);
+					}
+
+					click(form, "buttonCmdRegex");
+					using (RegExAnalyzer regex = opened<RegExAnalyzer>())
+					{
+						RichTextBox text = FormDriver.Field<RichTextBox>(regex, "richTextBoxInput");
+						text.Text = "ab12cd345";
+						FormDriver.Field<TextBox>(regex, "patternTextBox").Text = "[0-9]+";
+						Thread worker = FormDriver.Field<Thread>(regex, "transformThread");
+						while (worker.IsAlive)
+							Application.DoEvents();
+						Application.DoEvents();
+						// Each match is selected and coloured in turn (Mono's RichTextBox keeps no back
+						// colour), so the last match stays selected.
+						Assert.Equal("345", text.SelectedText);
+						Assert.Equal(6, text.SelectionStart);
+						FormDriver.Field<TextBox>(regex, "patternTextBox").Text = "[0-9";
+						Assert.Equal(Color.MistyRose, FormDriver.Field<TextBox>(regex, "patternTextBox").BackColor);
+					}
+				}
+			});
+		}
+
+		[Fact]
+		public void ChosenLanguageIsStoredForTheNextStart()
 		{
 			FormDriver.Sta(() =>
 			{
-				using (RegExAnalyzer form = new RegExAnalyzer())
+				using (MainForm form = mainWith("Alpha"))
+				using (FormDriver driver = new FormDriver().Then<LanguageSelectForm>(f =>
 				{
-					form.Show();
-					RichTextBox text = FormDriver.Field<RichTextBox>(form, "richTextBoxInput");
-					text.Text = "ab12cd345";
-					FormDriver.Field<TextBox>(form, "patternTextBox").Text = "[0-9]+";
-					Thread worker = FormDriver.Field<Thread>(form, "transformThread");
-					while (worker.IsAlive)
-						Application.DoEvents();
-					Application.DoEvents();
-					// Each match is selected and coloured in turn (Mono's RichTextBox keeps no back
-					// colour), so the last match stays selected.
-					Assert.Equal("345", text.SelectedText);
-					Assert.Equal(6, text.SelectionStart);
-					FormDriver.Field<TextBox>(form, "patternTextBox").Text = "[0-9";
-					Assert.Equal(Color.MistyRose, FormDriver.Field<TextBox>(form, "patternTextBox").BackColor);
+					ComboBox box = FormDriver.Field<ComboBox>(f, "languageComboBox");
+					box.SelectedItem = box.Items.Cast<System.Globalization.CultureInfo>().Single(c => c.Name == "fr-CH");
+					f.DialogResult = DialogResult.OK;
+				}).Answer(DialogResult.Cancel))
+				{
+					command(form, "languageToolStripMenuItem_Click");
+					Assert.Equal(0, driver.Pending);
 				}
 			});
+			MasterConfiguration.Instance.deserialize();
+			Assert.Equal("fr-CH", MasterConfiguration.Instance.Language);
+		}
+
+		[Fact]
+		public void ConfigurationPathChangeMovesTheClientListToTheNewFolder()
+		{
+			string clients = Path.Combine(root, "other");
+			Directory.CreateDirectory(clients);
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = mainWith("Alpha"))
+				using (FormDriver driver = new FormDriver().Then<ConfigurationPathForm>(f =>
+				{
+					FormDriver.Field<TextBox>(f, "configurationPathTextBox").Text = clients;
+					FormDriver.Field<Button>(f, "buttonOk").PerformClick();
+				}).Then<ClientAddForm>(f =>
+				{
+					// The new folder holds no client yet, so one is created there.
+					FormDriver.Field<TextBox>(f, "nameTextBox").Text = "Gamma";
+					FormDriver.Call(f, "okButton_Click");
+				}))
+				{
+					command(form, "configurationPathEditToolStripMenuItem_Click");
+					Assert.Equal(0, driver.Pending);
+				}
+			});
+			MasterConfiguration.Instance.deserialize();
+			Assert.Equal(clients, MasterConfiguration.Instance.FibuPath.APP_PATH);
+			Assert.Equal(new[] { "Gamma" }, MasterConfiguration.Instance.ClientDirectories.Select(d => d.Name));
+			Assert.True(File.Exists(Path.Combine(clients, "Gamma", "Config", "settings.xml")));
 		}
 	}
 }

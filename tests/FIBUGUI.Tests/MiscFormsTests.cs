@@ -1,0 +1,124 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FIBUExport.Common;
+using FIBUExport.Configuration;
+using FIBUGUI.GUI.Configuration.ClientManagement;
+using FIBUGUI.GUI.Misc;
+using Janus.Windows.GridEX;
+using Xunit;
+
+namespace FIBUGUI.Tests
+{
+	/// <summary>The main window's tools on their own, until MainForm is in the build (then MainFormTests covers them).</summary>
+	[Collection("Config")]
+	public class MiscFormsTests : IDisposable
+	{
+		private readonly string root = Path.Combine(Path.GetTempPath(), "mainjobs-" + Path.GetRandomFileName());
+
+		public MiscFormsTests()
+		{
+			MasterConfiguration.Instance.FibuRootPath = root;
+			MasterConfiguration.Instance.deserialize();
+			Util.CurrentClient = null;
+		}
+
+		public void Dispose()
+		{
+			Util.CurrentClient = null;
+			Directory.Delete(root, true);
+		}
+
+		/// <summary>Answers the next file dialog with path (Mono's dialogs are forms of their own).</summary>
+		private static FormDriver chooseFile(FileDialog dialog, string path)
+		{
+			return new FormDriver().Then<Form>(f =>
+			{
+				BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+				((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+			});
+		}
+
+		[Fact]
+		public void ClientAddFormRefusesAnEmptyName()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (ClientAddForm form = new ClientAddForm())
+				{
+					FormDriver.Call(form, "okButton_Click");
+					Assert.Equal(DialogResult.None, form.DialogResult);
+					Assert.Equal(Color.MistyRose, FormDriver.Field<TextBox>(form, "nameTextBox").BackColor);
+					FormDriver.Field<TextBox>(form, "nameTextBox").Text = " Beta ";
+					FormDriver.Call(form, "okButton_Click");
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+					Assert.Equal("Beta", form.NewClientName);
+				}
+			});
+		}
+
+		[Fact]
+		public void Sha1ToolShowsTheHashOfTheChosenFile()
+		{
+			string file = Path.Combine(root, "data.txt");
+			File.WriteAllText(file, "abc");
+			FormDriver.Sta(() =>
+			{
+				using (SHA1FileForm form = new SHA1FileForm())
+				using (chooseFile(FormDriver.Field<OpenFileDialog>(form, "openFileDialog1"), file))
+				{
+					FormDriver.Call(form, "fileChooseButton_Click");
+					Assert.Equal(file, FormDriver.Field<TextBox>(form, "fileNameTextBox").Text);
+					Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", FormDriver.Field<TextBox>(form, "sha1TextBox").Text);
+				}
+			});
+		}
+
+		[Fact]
+		public void EventViewerListsTheLogEntriesOfTheRun()
+		{
+			Util.CurrentClient = "Demo";
+			FibuSyncConfiguration.Instance.deserialize();
+			Util.LogMessage(new LogMessage(Classification.Warning, "first", "one"));
+			Util.LogMessage(new LogMessage(Classification.Error, "second", "two"));
+			FormDriver.Sta(() =>
+			{
+				using (EventViewerForm form = new EventViewerForm("viewer", "log", Util.GetLog()))
+				{
+					GridEX grid = FormDriver.Field<GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
+					Assert.Equal(new[] { "second", "first" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
+				}
+			});
+		}
+
+		[Fact]
+		public void RegExAnalyzerHighlightsTheMatchesOfATypedPattern()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (RegExAnalyzer form = new RegExAnalyzer())
+				{
+					form.Show();
+					RichTextBox text = FormDriver.Field<RichTextBox>(form, "richTextBoxInput");
+					text.Text = "ab12cd345";
+					FormDriver.Field<TextBox>(form, "patternTextBox").Text = "[0-9]+";
+					Thread worker = FormDriver.Field<Thread>(form, "transformThread");
+					while (worker.IsAlive)
+						Application.DoEvents();
+					Application.DoEvents();
+					// Each match is selected and coloured in turn (Mono's RichTextBox keeps no back
+					// colour), so the last match stays selected.
+					Assert.Equal("345", text.SelectedText);
+					Assert.Equal(6, text.SelectionStart);
+					FormDriver.Field<TextBox>(form, "patternTextBox").Text = "[0-9";
+					Assert.Equal(Color.MistyRose, FormDriver.Field<TextBox>(form, "patternTextBox").BackColor);
+				}
+			});
+		}
+	}
+}
