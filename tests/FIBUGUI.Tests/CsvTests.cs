@@ -223,5 +223,53 @@ namespace FIBUGUI.Tests
 			string written = RunTransForm("Date,Amount,Text,Account\r\n2024-03-01,8.00,a,3200\r\n");
 			Assert.False(File.Exists(written));
 		}
+	
+		private static string DataFile(string name)
+		{
+			DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "csv")))
+				folder = folder.Parent;
+			return Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "csv", name);
+		}
+
+		[Theory]
+		[InlineData(typeof(FIBUGUI.GUI.Export.MRX.MRXCSVTransForm), "example.mrx")]
+		[InlineData(typeof(FIBUGUI.GUI.Export.EVG.EVGCSVTransForm), "example.evg")]
+		[InlineData(typeof(FIBUGUI.GUI.Export.EPA.EPACSVTransForm), "example.epa")]
+		public void ConverterWritesACSVFileTheCSVTransformationReads(Type formType, string example)
+		{
+			config.Settings.Evr03 = config.Settings.Evr04 = true;
+			string input = Path.Combine(dir, example);
+			File.Copy(DataFile(example), input);
+			FormDriver.Sta(() =>
+			{
+				using (var form = (System.Windows.Forms.Form)Activator.CreateInstance(formType))
+				{
+					form.Show();
+					var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+					var baseForm = typeof(FIBUGUI.GUI.Export.ConvertToCSVForm);
+					((System.Windows.Forms.TextBox)baseForm.GetField("inputFileTextBox", flags).GetValue(form)).Text = input;
+					baseForm.GetMethod("startButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+				}
+			});
+
+			// The converted file: header row, then Date;Amount;...;Account;Text (EVG: the record type first).
+			layout.DataFieldPool.Clear();
+			int first = example.EndsWith("evg") ? 2 : 1;
+			Field(first, "Date", new DataTypeDate(), "dd.MM.yyyy");
+			Field(first + 1, "Amount", new DataTypeAmount(), "#'###.##");
+			Field(4, "Account", new DataTypeNumeric(), "");
+			Field(5, "Text", new DataTypeText(), "");
+			layout.CultureInfo = System.Globalization.CultureInfo.InvariantCulture.LCID;
+			layout.EncodingCodePage = Encoding.UTF8.CodePage;
+			AddRule("Sales", 1);
+			string csv = Path.ChangeExtension(input, ".csv");
+			ImportCSV import = new ImportCSV(csv, layout, config.CSVBookingStructure, ref messages);
+
+			Assert.True(import.IsValid);
+			Assert.Equal(new[] { 120.50m, -8m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.Equal(new DateTime(2024, 3, 2), import.Bookings[1].BookingDate);
+			Assert.Equal("Refund; coffee", import.Bookings[1].Lines[0].GetText(FieldOf("Text")));
+		}
 	}
 }
