@@ -7,10 +7,14 @@ using System.Threading;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.ConnectivityFolder;
+using FIBUExport.Connectivity.AccountInfo;
+using FIBUExport.Connectivity.PaymentInfo;
 using FIBUExport.Configuration.Export.Swift;
 using FIBUExport.Configuration.OperatorFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
+using FIBUGUI.GUI.Configuration.ConnectivityManagement;
 using FIBUGUI.GUI.Export.Swift;
 using Xunit;
 
@@ -187,6 +191,54 @@ namespace FIBUGUI.Tests
 			Assert.Equal(12.40m, import.Bookings[2].DecimalAmount);
 			Assert.Equal("NCHG", import.Bookings[2].BookingText);
 			Assert.Empty(import.Unmatched);
+		}
+	
+		[Fact]
+		public void DataExchangeDownloadsStatementsUpdatesBalancesAndUploadsAPaymentFile()
+		{
+			string bank = Path.Combine(dir, "bank");
+			Directory.CreateDirectory(Path.Combine(bank, "Statements"));
+			foreach (string statement in Statements)
+				File.Copy(statement, Path.Combine(bank, "Statements", Path.GetFileName(statement)));
+			string dta = Path.Combine(dir, "payments.dta");
+			File.WriteAllText(dta, "01000000            00000240304TEST1\r\n");
+			Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, bank);
+			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
+			MasterConfiguration.Instance.deserialize();
+			FIBUExport.Common.Util.CurrentClient = "Swift";
+			Connector connector = new Connector { Name = "Bank", FilePrefix = "stmt", FileExtension = "sta", DestFolder = Path.Combine(dir, "in") };
+			config.ConnectorPool.Add(connector);
+			AccountBalancePool.Reload();
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (FormDriver driver = new FormDriver())
+					using (SwiftDataExchangeForm form = new SwiftDataExchangeForm())
+					{
+						// no password is set: an empty one opens, and is asked again for the upload
+						driver.Then<ConnectorPwdEntryForm>(pwd => FormDriver.Call(pwd, "okButton_Click"))
+							.Then<ConnectorPwdEntryForm>(pwd => FormDriver.Call(pwd, "okButton_Click"));
+						RunWorker(form, "controlButton_Click");
+						FormDriver.Field<TabControl>(form, "tabControl").SelectedIndex = 1;
+						form.GetType().GetField("filesToUpload", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, new List<string> { dta });
+						RunWorker(form, "controlButton_Click");
+						Assert.Equal(0, driver.Pending);
+					}
+				});
+				string received = Directory.GetFiles(connector.DestFolder).Single();
+				Assert.Equal(3, new ImportSWIFTData(new[] { received }).SwiftMessages.Count);
+				Assert.Equal(new[] { 11557.10m, -575m }, AccountBalancePool.Instance.Accounts.Select(a => a.Amount));
+				Assert.Empty(Directory.GetFiles(Path.Combine(bank, "Statements")));
+				PaymentFileInfo upload = PaymentFileInfoPool.Instance.PaymentFileInfos.Single();
+				Assert.Same(connector, upload.Connector);
+				Assert.True(File.Exists(Path.Combine(bank, "Uploads", upload.ReferenceId, "payments.dta")));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, null);
+				FIBUExport.Common.Util.CurrentClient = null;
+			}
 		}
 	}
 }

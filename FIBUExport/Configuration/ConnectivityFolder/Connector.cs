@@ -5,6 +5,7 @@ using System.Net;
 using System.Text;
 using System.Xml.Serialization;
 using FIBUExport.Common;
+using FIBUExport.Connectivity;
 
 namespace FIBUExport.Configuration.ConnectivityFolder
 {
@@ -103,6 +104,42 @@ namespace FIBUExport.Configuration.ConnectivityFolder
 			html.AppendLine("</table>");
 			return html.ToString();
 		}
+
+		/// <summary>The link to the bank (FIBUExport.Connectivity.BankConnection) the operations below use.</summary>
+		[XmlIgnore]
+		public IConnector IConnector
+		{
+			get { return iConnector ?? (iConnector = new BankConnection(this)); }
+		}
+
+		private IConnector iConnector;
+
+		[XmlIgnore]
+		public SupportedFunction SupportedFunctions { get { return IConnector.SupportedFunctions; } }
+
+		public bool Supports(FunctionGroup group)
+		{
+			SupportedFunction wanted = group == FunctionGroup.UploadFunctions ? SupportedFunction.Upload
+				: SupportedFunction.ReceiveMt940 | SupportedFunction.ReceiveEsr | SupportedFunction.ReceiveEdoc;
+			return (SupportedFunctions & wanted) != 0;
+		}
+
+		[XmlIgnore]
+		public string LastMessage { get { return IConnector.LastMessage; } }
+
+		public Result ReceiveMT940File(string password, ReceivingOptions options, ref string file) { return IConnector.ReceiveMT940File(password, options, ref file); }
+
+		public Result ReceiveESR(string password, ref string file) { return IConnector.ReceiveESR(password, ref file); }
+
+		public Result ReceiveEDocuments(string password, ref EDocuments documents) { return IConnector.ReceiveEDocuments(password, ref documents); }
+
+		public object UploadDtaFile(string password, string file) { return IConnector.UploadDtaFile(password, file); }
+
+		public object GetUploadFileInfo(string password, string referenceId) { return IConnector.GetUploadFileInfo(password, referenceId); }
+
+		public void AbortProcess() { IConnector.AbortProcess(); }
+
+		public void CloseConnection() { IConnector.CloseConnection(); }
 
 		public int CompareTo(object obj)
 		{

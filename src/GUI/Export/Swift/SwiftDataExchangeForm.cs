@@ -603,10 +603,10 @@ namespace FIBUGUI.GUI.Export.Swift
                                         "999"
                                       + BCNr
                                       + "999999999999999999999999999"
-                                      + j_Fr.ToString().FixedLength(12, '0')
-                                      + j_Lines.ToString().FixedLength(12, '0')
+                                      + j_Fr.ToString().FixedLength(12, '0', false)
+                                      + j_Lines.ToString().FixedLength(12, '0', false)
                                       + KID
-                                      + j_NS.ToString().FixedLength(9, '0')
+                                      + j_NS.ToString().FixedLength(9, '0', false)
                                       + "000000000"
                                     );
                                     sb.AppendLine("ENDOFFILE");
@@ -643,10 +643,10 @@ namespace FIBUGUI.GUI.Export.Swift
                                         "999"
                                       + BCNr
                                       + "999999999999999999999999999"
-                                      + j_Fr.ToString().FixedLength(12, '0')
-                                      + j_Lines.ToString().FixedLength(12, '0')
+                                      + j_Fr.ToString().FixedLength(12, '0', false)
+                                      + j_Lines.ToString().FixedLength(12, '0', false)
                                       + KID
-                                      + j_NS.ToString().FixedLength(9, '0')
+                                      + j_NS.ToString().FixedLength(9, '0', false)
                                       + "000000000");
 
                                     sb.AppendLine("ENDOFFILE");

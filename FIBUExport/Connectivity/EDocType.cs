@@ -1,0 +1,8 @@
+namespace FIBUExport.Connectivity
+{
+	public enum EDocType
+	{
+		Receipt,
+		BankDocument
+	}
+}
