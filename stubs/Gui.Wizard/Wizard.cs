@@ -93,6 +93,8 @@ namespace Gui.Wizard
 			}
 			page.BringToFront();
 			activePage = page;
+			// As in the library, every page starts with Next enabled; its ShowFromNext may close it.
+			nextEnabled = true;
 			UpdateButtons();
 		}
 

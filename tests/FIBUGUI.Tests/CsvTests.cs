@@ -179,14 +179,73 @@ namespace FIBUGUI.Tests
 			return written;
 		}
 
-		[Fact]
-		public void CSVTransFormReviewsTheBookingsAndWritesTheExportFile()
+		private static T F<T>(object form, string name)
 		{
-			AddRule("Sales", 1);
-			string written = RunTransForm("Date;Amount;Text;Account\r\n01.03.2024;1'234.50;Coffee;3200\r\n02.03.2024;7.25;Tea;3200\r\n");
+			return FormDriver.Field<T>(form, name);
+		}
 
+		[Fact]
+		public void LayoutAndRuleMadeInTheirFormsTurnTheFileIntoTheExportFile()
+		{
+			config.CSVConfigPool.RemoveCSVConfig(layout);
+			FormDriver.Sta(() =>
+			{
+				using (var form = new CSVConfigForm(config.CSVConfigPool))
+				{
+					form.Show();
+					var wizard = F<Gui.Wizard.Wizard>(form, "wizardCSVConfig");
+					wizard.Next();
+					F<System.Windows.Forms.TextBox>(form, "textBoxImportName").Text = "Shop";
+					F<System.Windows.Forms.TextBox>(form, "textBoxStartRow").Text = "2";
+					F<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxCulture").Text = new System.Globalization.CultureInfo(2055).DisplayName;
+					wizard.Next();
+					foreach (var column in new[] { new[] { "1", "Date", "Date", "dd.MM.yyyy" }, new[] { "2", "Amount", "Amount", "#'###.##" },
+						new[] { "3", "Text", "Text", "" }, new[] { "D", "Account", "Numeric", "" } })
+					{
+						F<System.Windows.Forms.TextBox>(form, "textBoxColumn").Text = column[0];
+						FormDriver.Call(form, "textBoxColumn_Leave", F<System.Windows.Forms.TextBox>(form, "textBoxColumn"));
+						F<System.Windows.Forms.TextBox>(form, "textBoxAlias").Text = column[1];
+						F<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxDataType").Text = column[2];
+						if (column[3].Length > 0)
+							F<System.Windows.Forms.TextBox>(form, "textBoxPattern").Text = column[3];
+						FormDriver.Call(form, "buttonAdd_Click");
+					}
+					wizard.Next();
+					wizard.Next();
+				}
+			});
+			CSVConfig shop = config.CSVConfigPool.CSVConfigs.Single();
+			Assert.Equal(new[] { 1, 2, 3, 4 }, shop.DataFieldPool.DataFields.Select(f => f.Id).OrderBy(i => i));
+			Assert.Equal(2055, shop.CultureInfo);
+
+			FormDriver.Sta(() =>
+			{
+				using (var form = new CSVRuleForm(config.CSVConfigPool, shop))
+				{
+					form.Show();
+					var wizard = F<Gui.Wizard.Wizard>(form, "wizardCSVRule");
+					wizard.Next();
+					F<System.Windows.Forms.TextBox>(form, "textBoxRuleName").Text = "Sales";
+					F<System.Windows.Forms.TextBox>(form, "textBoxBookingText").Text = "%3";
+					F<FIBUGUI.GUI.UserControls.RuleForm.ElementsUserControl>(form, "elementsDebit").AccountTextBox.Text = "1020";
+					F<FIBUGUI.GUI.UserControls.RuleForm.ElementsUserControl>(form, "elementsCredit").AccountTextBox.Text = "%4";
+					wizard.Next();
+					F<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxAmountFields").Text = "Amount";
+					F<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxBookingDateFields").Text = "Date";
+					F<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxFields").Text = "Text";
+					F<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxOperators").Text = "<>";
+					F<System.Windows.Forms.TextBox>(form, "textBoxFilter").Text = "Total";
+					FormDriver.Call(form, "buttonAdd_Click");
+					wizard.Next();
+					wizard.Next();
+				}
+			});
+			Assert.Equal("Sales", config.CSVBookingStructure.BookingRules.Single().Description);
+
+			string written = RunTransForm("Date;Amount;Text;Account\r\n01.03.2024;1'234.50;Coffee;3200\r\n02.03.2024;7.25;Tea;3200\r\n02.03.2024;9.00;Total;3200\r\n");
 			var bookings = System.Xml.Linq.XDocument.Load(written).Root.Elements("Booking").ToList();
 			Assert.Equal(new[] { "1234.50", "7.25" }, bookings.Select(b => (string)b.Element("Amount")));
+			Assert.Equal(new[] { "Coffee", "Tea" }, bookings.Select(b => (string)b.Element("Text")));
 			Assert.Equal("3200", (string)bookings[1].Element("Credit").Element("E1"));
 		}
 
