@@ -91,6 +91,31 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void EftTransFormManualRunWritesTheExportFile()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
+			config.Settings.ExportPath = dir;
+			FormDriver.Sta(() =>
+			{
+				using (FIBUGUI.GUI.Export.EFT.EFTTransForm form = new FIBUGUI.GUI.Export.EFT.EFTTransForm(false, false))
+				{
+					form.Show();
+					FormDriver.Field<System.Windows.Forms.RadioButton>(form, "manualRadioButton").Checked = true;
+					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputStructureFileTextBox").Text = DataFile("Structure_*.xml");
+					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputDataFileTextBox").Text = DataFile("Financial_*.xml");
+					FormDriver.Call(form, "controlButton_Click");
+					for (int i = 0; i < 200 && FormDriver.Field<System.Threading.Thread>(form, "transformThread").IsAlive; i++)
+					{
+						System.Windows.Forms.Application.DoEvents();
+						System.Threading.Thread.Sleep(50);
+					}
+				}
+			});
+			XDocument export = XDocument.Load(Directory.GetFiles(dir, "*.xml").Single());
+			Assert.Equal(new[] { "120.50", "79.50", "45.00" }, export.Root.Elements("Booking").Select(b => (string)b.Element("Amount")));
+		}
+
+		[Fact]
 		public void GroupedRuleSumsPerBranchAndInvertsOnCreditSide()
 		{
 			EFTBookingRule rule = AddRule("Payout", EFTSourceType.ACQUIRER_SETTLEMENT, AmountSourceType.COMMISSION, "6800", "1100", "L1", "L2");
