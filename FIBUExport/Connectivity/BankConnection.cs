@@ -131,7 +131,6 @@ namespace FIBUExport.Connectivity
 			documents = new EDocuments(EDocType.BankDocument, folder);
 			foreach (string served in Server.Fetch("EDocuments", null, null))
 			{
-				File.Copy(served, Path.Combine(folder, Path.GetFileName(served)), true);
 				documents.AddReceivedFile(served);
 			}
 			LastMessage = "EDocuments: " + documents.AllFiles.Count;
