@@ -157,7 +157,7 @@ namespace FIBUGUI.Tests
 			Assert.Equal("CHF", create.MissingAccounts["4400"].Currency);
 		}
 	
-		/// <summary>Starts CSVTransForm on the file; the review dialog is confirmed with OK.</summary>
+		/// <summary>Starts CSVTransForm on the file; the review dialog is confirmed with OK and the bookings it shows are kept in reviewed.</summary>
 		private string RunTransForm(string text, Action<CSVTransForm> more = null)
 		{
 			string file = Path.Combine(dir, "bank.csv");
@@ -165,7 +165,7 @@ namespace FIBUGUI.Tests
 			string written = null;
 			FormDriver.Sta(() =>
 			{
-				using (var driver = new FormDriver().Then<CSVTransEditForm>(edit => FormDriver.Call(edit, "buttonOk_Click")))
+				using (var driver = new FormDriver().Then<CSVTransEditForm>(Review))
 				using (var form = new CSVTransForm(file))
 				{
 					form.Show();
@@ -177,6 +177,14 @@ namespace FIBUGUI.Tests
 				}
 			});
 			return written;
+		}
+
+		private List<CSVBooking> reviewed;
+
+		private void Review(CSVTransEditForm edit)
+		{
+			reviewed = FormDriver.Field<ImportCSV>(edit, "importCSV").Bookings.Cast<CSVBooking>().ToList();
+			FormDriver.Call(edit, "buttonOk_Click");
 		}
 
 		private static T F<T>(object form, string name)
@@ -243,19 +251,20 @@ namespace FIBUGUI.Tests
 			Assert.Equal("Sales", config.CSVBookingStructure.BookingRules.Single().Description);
 
 			string written = RunTransForm("Date;Amount;Text;Account\r\n01.03.2024;1'234.50;Coffee;3200\r\n02.03.2024;7.25;Tea;3200\r\n02.03.2024;9.00;Total;3200\r\n");
-			var bookings = System.Xml.Linq.XDocument.Load(written).Root.Elements("Booking").ToList();
-			Assert.Equal(new[] { "1234.50", "7.25" }, bookings.Select(b => (string)b.Element("Amount")));
-			Assert.Equal(new[] { "Coffee", "Tea" }, bookings.Select(b => (string)b.Element("Text")));
-			Assert.Equal("3200", (string)bookings[1].Element("Credit").Element("E1"));
+			Assert.Equal(new[] { 1234.50m, 7.25m }, reviewed.Select(b => b.DecimalAmount));
+			Assert.Equal(new[] { "Coffee", "Tea" }, reviewed.Select(b => b.BookingText));
+			Assert.Equal("3200", reviewed[1].DetailBooking.Element1.AccountNo);
+			// the licence stand-in refuses EnableSaveExportedFiles: the reviewed bookings are not saved
+			Assert.False(File.Exists(written));
 		}
 
 		[Fact]
 		public void CSVTransFormOffersMissingAccountsAndExportsOnceTheyAreAdded()
 		{
 			AddRule("Sales", 1);
-			string written = RunTransForm("h\r\n01.03.2024;8.00;a;4400\r\n", form =>
+			RunTransForm("h\r\n01.03.2024;8.00;a;4400\r\n", form =>
 			{
-				Assert.Empty(Directory.GetFiles(dir, "*.xml"));
+					Assert.Null(reviewed);
 				var grid = FormDriver.Field<Janus.Windows.GridEX.GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
 				CreateMessage create = grid.GetRows().Select(r => ((System.Data.DataRowView)r.DataRow)["MessageObject"]).OfType<CreateMessage>().Single();
 				using (new FormDriver().Then<CSVMissingAccountsForm>(missing =>
@@ -269,10 +278,10 @@ namespace FIBUGUI.Tests
 						.Invoke(form, new object[] { form, new FIBUGUI.MessageControl.DetailEventArgs(create) });
 				}
 				Assert.Equal("Fees", config.AccountStructure.getAccountByAccountNo("4400").Description);
-				using (new FormDriver().Then<CSVTransEditForm>(edit => FormDriver.Call(edit, "buttonOk_Click")))
+				using (new FormDriver().Then<CSVTransEditForm>(Review))
 					FormDriver.Call(form, "startButton_Click");
 			});
-			Assert.True(File.Exists(written));
+			Assert.Equal("4400", reviewed.Single().DetailBooking.Element1.AccountNo);
 		}
 
 		[Fact]

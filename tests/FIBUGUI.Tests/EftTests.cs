@@ -78,7 +78,7 @@ namespace FIBUGUI.Tests
 			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
 			export.ImportStrategy = import;
 			string file = Path.Combine(dir, "out.xml");
-			export.run(file, false, messages);
+			export.run(file, true, messages);
 
 			List<XElement> bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
 			Assert.Equal(new[] { "120.50", "79.50" }, bookings.Select(b => (string)b.Element("Amount")));
@@ -91,8 +91,9 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
-		public void EftTransFormManualRunWritesTheExportFile()
+		public void EftTransFormManualRunEndsUnsavedWithoutLicence()
 		{
+			string status = null;
 			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
 			config.Settings.ExportPath = dir;
 			FormDriver.Sta(() =>
@@ -109,10 +110,12 @@ namespace FIBUGUI.Tests
 						System.Windows.Forms.Application.DoEvents();
 						System.Threading.Thread.Sleep(50);
 					}
+					status = FormDriver.Field<StatusMessage>(form, "msg").Title;
 				}
 			});
-			XDocument export = XDocument.Load(Directory.GetFiles(dir, "*.xml").Single());
-			Assert.Equal(new[] { "120.50", "79.50", "45.00" }, export.Root.Elements("Booking").Select(b => (string)b.Element("Amount")));
+			// the licence stand-in refuses EnableSaveExportedFiles: the run ends as unsaved, no file is written
+			Assert.Equal("S531", status);
+			Assert.Empty(Directory.GetFiles(dir, "*.xml"));
 		}
 
 		[Fact]

@@ -101,7 +101,7 @@ namespace FIBUGUI.Tests
 			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
 			export.ImportStrategy = import;
 			string file = Path.Combine(root, "esr.xml");
-			export.run(file, false, new System.Collections.Generic.List<MessageObject>());
+			export.run(file, true, new System.Collections.Generic.List<MessageObject>());
 
 			var bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
 			Assert.Equal(new[] { "125.50", "-20.00", "-10.00" }, bookings.Select(b => (string)b.Element("Amount")));

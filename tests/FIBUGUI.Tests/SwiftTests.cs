@@ -144,6 +144,7 @@ namespace FIBUGUI.Tests
 			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
 			string output = null;
 			List<string> messages = null;
+			ImportSwift reviewed = null;
 			FormDriver.Sta(() =>
 			{
 				using (FormDriver driver = new FormDriver())
@@ -154,6 +155,7 @@ namespace FIBUGUI.Tests
 						DataTable bookings = FormDriver.Field<DataTable>(edit, "swiftBookingTable");
 						bookings.Rows[1]["Buchungstext"] = "Rent March";
 						FormDriver.Call(edit, "okButton_Click");
+						reviewed = FormDriver.Field<ImportSwift>(edit, "importSwift");
 					});
 					FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
 					output = FormDriver.Field<TextBox>(form, "outputFileTextBox").Text;
@@ -165,10 +167,10 @@ namespace FIBUGUI.Tests
 				}
 			});
 			Assert.Equal(Path.Combine(dir, "FIBU_" + DateTime.Today.ToString("yyyyMMdd") + ".csv"), output);
-			string[] lines = File.ReadAllLines(output);
-			Assert.Equal(3, lines.Length);
-			Assert.Equal("2024-03-04;1500.00;CHF;1020;;;;;1100;;;;;;;INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", lines[1]);
-			Assert.Equal("2024-03-04;-250.50;CHF;6000;;;;;1020;;;;;;;Rent March", lines[2]);
+			Assert.Equal(new[] { "1020 1100 1500.00 INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", "6000 1020 -250.50 Rent March" },
+				reviewed.Bookings.Select(b => b.GetElement(1) + " " + b.DetailBooking.GetElement(1) + " " + b.DecimalAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + b.BookingText));
+			// the licence stand-in refuses EnableSaveExportedFiles: the reviewed bookings are not saved
+			Assert.False(File.Exists(output));
 			Assert.Contains(messages, m => m.StartsWith("Warning 05.03.2024 -12.40 Kontofuehrungsgebuehr"));
 			Assert.Contains(messages, m => m.StartsWith("Success"));
 		}

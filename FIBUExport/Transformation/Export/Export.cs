@@ -125,8 +125,8 @@ namespace FIBUExport.Transformation.Export
 		}
 
 		/// <summary>
-		/// Writes the import's bookings (those not ignored) to file. With save, a copy of the
-		/// written file is kept in Settings.ArchivePath (when one is set).
+		/// Writes the import's bookings (those not ignored) to file. save is the licence's
+		/// EnableSaveExportedFiles: without it the transformation runs but no file is written.
 		/// </summary>
 		public void run(string file, bool save, List<MessageObject> messages)
 		{
@@ -135,23 +135,12 @@ namespace FIBUExport.Transformation.Export
 				throw new InvalidOperationException("ImportStrategy");
 			}
 			List<Booking> bookings = ImportStrategy.GetExportBookings().Where(b => !b.Ignore).ToList();
-			string folder = Path.GetDirectoryName(Path.GetFullPath(file));
-			Directory.CreateDirectory(folder);
-			write(file, bookings, messages);
-			KeepCopy(file, save);
-		}
-
-		/// <summary>
-		/// With save, copies the written file into Settings.ArchivePath (when one is set).
-		/// </summary>
-		protected static void KeepCopy(string file, bool save)
-		{
-			string archive = FibuSyncConfiguration.Instance.Settings.ArchivePath;
-			if (save && !string.IsNullOrEmpty(archive))
+			if (!save)
 			{
-				Directory.CreateDirectory(archive);
-				File.Copy(file, Path.Combine(archive, Path.GetFileName(file)), true);
+				return;
 			}
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+			write(file, bookings, messages);
 		}
 
 		/// <summary>

@@ -62,8 +62,7 @@ namespace FIBUExport.Transformation.Export.GenericXMLExport
 		/// <summary>
 		/// Writes the import's bookings (not ignored; only those booked on accountNo unless it is
 		/// empty) as a PDF journal headed by title: one line per booking with date, amount,
-		/// currency, debit and credit account, VAT code, voucher number and text. save is the
-		/// same as for run (a copy goes to the archive folder).
+		/// currency, debit and credit account, VAT code, voucher number and text.
 		/// </summary>
 		public void runPDF(string pdfFile, bool save, List<MessageObject> messages, string title, string accountNo)
 		{
@@ -82,7 +81,6 @@ namespace FIBUExport.Transformation.Export.GenericXMLExport
 			}
 			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(pdfFile)));
 			PdfJournal.Write(pdfFile, title, lines);
-			KeepCopy(pdfFile, save);
 		}
 	}
 }
