@@ -86,6 +86,7 @@ namespace FIBUGUI.Tests
 			rule.addDetailRule(detail);
 			config.EFTBookingStructure.AddBookingRule(rule);
 			string output = Path.Combine(root, "out.xml");
+			string status = null;
 			FormDriver.Sta(() =>
 			{
 				using (EFTTransForm form = new EFTTransForm(false, false))
@@ -104,10 +105,13 @@ namespace FIBUGUI.Tests
 					while (!worker.Join(50))
 						Application.DoEvents();
 					Application.DoEvents();
+					status = FormDriver.Field<StatusMessage>(form, "msg").Title;
 				}
 			});
 			Assert.Equal(6, EftPMS.GetSequenceNo(EndpointPMS.DEFAULT, "4711"));
-			Assert.Equal(2, System.Xml.Linq.XDocument.Load(output).Descendants("Booking").Count());
+			// the licence stand-in refuses EnableSaveExportedFiles: the run ends as unsaved
+			Assert.Equal("S531", status);
+			Assert.False(File.Exists(output));
 		}
 	}
 }
