@@ -7,10 +7,14 @@ using System.Threading;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.ConnectivityFolder;
+using FIBUExport.Connectivity.AccountInfo;
+using FIBUExport.Connectivity.PaymentInfo;
 using FIBUExport.Configuration.Export.Swift;
 using FIBUExport.Configuration.OperatorFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
+using FIBUGUI.GUI.Configuration.ConnectivityManagement;
 using FIBUGUI.GUI.Export.Swift;
 using Xunit;
 
@@ -144,6 +148,7 @@ namespace FIBUGUI.Tests
 			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
 			string output = null;
 			List<string> messages = null;
+			ImportSwift reviewed = null;
 			FormDriver.Sta(() =>
 			{
 				using (FormDriver driver = new FormDriver())
@@ -154,6 +159,7 @@ namespace FIBUGUI.Tests
 						DataTable bookings = FormDriver.Field<DataTable>(edit, "swiftBookingTable");
 						bookings.Rows[1]["Buchungstext"] = "Rent March";
 						FormDriver.Call(edit, "okButton_Click");
+						reviewed = FormDriver.Field<ImportSwift>(edit, "importSwift");
 					});
 					FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
 					output = FormDriver.Field<TextBox>(form, "outputFileTextBox").Text;
@@ -165,10 +171,10 @@ namespace FIBUGUI.Tests
 				}
 			});
 			Assert.Equal(Path.Combine(dir, "FIBU_" + DateTime.Today.ToString("yyyyMMdd") + ".csv"), output);
-			string[] lines = File.ReadAllLines(output);
-			Assert.Equal(3, lines.Length);
-			Assert.Equal("2024-03-04;1500.00;CHF;1020;;;;;1100;;;;;;;INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", lines[1]);
-			Assert.Equal("2024-03-04;-250.50;CHF;6000;;;;;1020;;;;;;;Rent March", lines[2]);
+			Assert.Equal(new[] { "1020 1100 1500.00 INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", "6000 1020 -250.50 Rent March" },
+				reviewed.Bookings.Select(b => b.GetElement(1) + " " + b.DetailBooking.GetElement(1) + " " + b.DecimalAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + b.BookingText));
+			// the licence stand-in refuses EnableSaveExportedFiles: the reviewed bookings are not saved
+			Assert.False(File.Exists(output));
 			Assert.Contains(messages, m => m.StartsWith("Warning 05.03.2024 -12.40 Kontofuehrungsgebuehr"));
 			Assert.Contains(messages, m => m.StartsWith("Success"));
 		}
@@ -187,6 +193,54 @@ namespace FIBUGUI.Tests
 			Assert.Equal(12.40m, import.Bookings[2].DecimalAmount);
 			Assert.Equal("NCHG", import.Bookings[2].BookingText);
 			Assert.Empty(import.Unmatched);
+		}
+	
+		[Fact]
+		public void DataExchangeDownloadsStatementsUpdatesBalancesAndUploadsAPaymentFile()
+		{
+			string bank = Path.Combine(dir, "bank");
+			Directory.CreateDirectory(Path.Combine(bank, "Statements"));
+			foreach (string statement in Statements)
+				File.Copy(statement, Path.Combine(bank, "Statements", Path.GetFileName(statement)));
+			string dta = Path.Combine(dir, "payments.dta");
+			File.WriteAllText(dta, "01000000            00000240304TEST1\r\n");
+			Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, bank);
+			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
+			MasterConfiguration.Instance.deserialize();
+			FIBUExport.Common.Util.CurrentClient = "Swift";
+			Connector connector = new Connector { Name = "Bank", FilePrefix = "stmt", FileExtension = "sta", DestFolder = Path.Combine(dir, "in") };
+			config.ConnectorPool.Add(connector);
+			AccountBalancePool.Reload();
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (FormDriver driver = new FormDriver())
+					using (SwiftDataExchangeForm form = new SwiftDataExchangeForm())
+					{
+						// no password is set: an empty one opens, and is asked again for the upload
+						driver.Then<ConnectorPwdEntryForm>(pwd => FormDriver.Call(pwd, "okButton_Click"))
+							.Then<ConnectorPwdEntryForm>(pwd => FormDriver.Call(pwd, "okButton_Click"));
+						RunWorker(form, "controlButton_Click");
+						FormDriver.Field<TabControl>(form, "tabControl").SelectedIndex = 1;
+						form.GetType().GetField("filesToUpload", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, new List<string> { dta });
+						RunWorker(form, "controlButton_Click");
+						Assert.Equal(0, driver.Pending);
+					}
+				});
+				string received = Directory.GetFiles(connector.DestFolder).Single();
+				Assert.Equal(3, new ImportSWIFTData(new[] { received }).SwiftMessages.Count);
+				Assert.Equal(new[] { 11557.10m, -575m }, AccountBalancePool.Instance.Accounts.Select(a => a.Amount));
+				Assert.Empty(Directory.GetFiles(Path.Combine(bank, "Statements")));
+				PaymentFileInfo upload = PaymentFileInfoPool.Instance.PaymentFileInfos.Single();
+				Assert.Same(connector, upload.Connector);
+				Assert.True(File.Exists(Path.Combine(bank, "Uploads", upload.ReferenceId, "payments.dta")));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, null);
+				FIBUExport.Common.Util.CurrentClient = null;
+			}
 		}
 	}
 }
