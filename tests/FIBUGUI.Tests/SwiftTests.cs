@@ -242,5 +242,58 @@ namespace FIBUGUI.Tests
 				FIBUExport.Common.Util.CurrentClient = null;
 			}
 		}
+	
+		[Fact]
+		public void RuleFormStoresARuleWhoseFilterTakesItsLine()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (SwiftRuleForm form = new SwiftRuleForm())
+				{
+					FormDriver.Field<TextBox>(form, "bookingRuleNameTextBox").Text = "Rent";
+					FormDriver.Field<GUI.UserControls.RuleForm.ElementsUserControl>(form, "elementsDebit").AccountTextBox.Text = "6000";
+					FormDriver.Field<GUI.UserControls.RuleForm.ElementsUserControl>(form, "elementsCredit").AccountTextBox.Text = "1020";
+					FormDriver.Field<TextBox>(form, "bookingTextTextBox").Text = "%i";
+					Janus.Windows.EditControls.UIComboBox setting = FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(form, "settingComboBox");
+					setting.SelectedIndex = setting.Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().ToList().FindIndex(i => (string)i.Value == "UnstructuredInfoMessage");
+					Janus.Windows.EditControls.UIComboBox op = FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(form, "operatorComboBox");
+					op.SelectedIndex = op.Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().ToList().FindIndex(i => ((Operator)i.Value).Guid == Contains);
+					FormDriver.Field<TextBox>(form, "valueTextBox").Text = "Miete";
+					FormDriver.Call(form, "addButton_Click");
+					form.GetType().GetMethod("DetailRuleWizardPage_CloseFromNext", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+				}
+			});
+			ImportSwift import = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+			SwiftBooking rent = import.Bookings.Single();
+			Assert.Equal(new object[] { "6000", "1020", -250.50m, "Miete Lager Maerz" }, new object[] { rent.GetElement(1), rent.DetailBooking.GetElement(1), rent.DecimalAmount, rent.BookingText });
+			Assert.Equal(4, import.Unmatched.Count);
+		}
+
+		[Fact]
+		public void BalancesShowTheLatestClosingBalancePerAccount()
+		{
+			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
+			MasterConfiguration.Instance.deserialize();
+			FIBUExport.Common.Util.CurrentClient = "Swift";
+			AccountBalancePool.Reload();
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (SwiftBalancesForm form = new SwiftBalancesForm())
+					{
+						FIBUGUI.UserControls.AccountSumControl sums = FormDriver.Field<FIBUGUI.UserControls.AccountSumControl>(form, "accountSumControl");
+						sums.Refresh(Enumerable.Reverse(Statements).ToArray());
+						DataTable accounts = FormDriver.Field<DataTable>(sums, "Accounts");
+						Assert.Equal(new object[] { "11'557.10", "-575.00" }, accounts.Rows.Cast<DataRow>().Select(r => r["Amount"]));
+						Assert.Equal(new DateTime(2024, 3, 6), accounts.Rows[0]["BookingDate"]);
+					}
+				});
+			}
+			finally
+			{
+				FIBUExport.Common.Util.CurrentClient = null;
+			}
+		}
 	}
 }
