@@ -46,6 +46,13 @@ namespace FIBUGUI.Tests
 				return "";
 			if (type == typeof(CollectionMessage))
 				return Util.GetLog();
+			if (type == typeof(FIBUExport.Configuration.Export.Swift.SwiftBookingRule))
+			{
+				// an overview shows the rule's detail rule
+				FIBUExport.Configuration.Export.Swift.SwiftBookingRule rule = new FIBUExport.Configuration.Export.Swift.SwiftBookingRule();
+				rule.addDetailRule(new FIBUExport.Configuration.Export.Swift.SwiftDetailRule(""));
+				return rule;
+			}
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			ConstructorInfo ctor = type.IsAbstract ? null : type.GetConstructor(Type.EmptyTypes);
