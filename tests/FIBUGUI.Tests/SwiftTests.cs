@@ -142,13 +142,13 @@ namespace FIBUGUI.Tests
 		}
 	
 		[Fact]
-		public void TransformationExportsReviewedBookingsAndReportsTheUnmatchedLine()
+		public void TransformationReviewsTheBookingsAndReportsTheUnmatchedLine()
 		{
 			AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "%r %i", "DebitCredit", Equal, "C");
 			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
 			string output = null;
 			List<string> messages = null;
-			ImportSwift reviewed = null;
+			List<SwiftBooking> reviewed = null;
 			FormDriver.Sta(() =>
 			{
 				using (FormDriver driver = new FormDriver())
@@ -159,7 +159,7 @@ namespace FIBUGUI.Tests
 						DataTable bookings = FormDriver.Field<DataTable>(edit, "swiftBookingTable");
 						bookings.Rows[1]["Buchungstext"] = "Rent March";
 						FormDriver.Call(edit, "okButton_Click");
-						reviewed = FormDriver.Field<ImportSwift>(edit, "importSwift");
+						reviewed = FormDriver.Field<ImportSwift>(edit, "importSwift").Bookings;
 					});
 					FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
 					output = FormDriver.Field<TextBox>(form, "outputFileTextBox").Text;
@@ -167,16 +167,31 @@ namespace FIBUGUI.Tests
 					FormDriver.Call(form, "controlButton_Click");
 					Assert.Equal(0, driver.Pending);
 					DataTable table = FormDriver.Field<DataTable>(FormDriver.Field<MessageControl.MessageControl>(form, "messageControl"), "messagesDataTable");
-					messages = table.Rows.Cast<DataRow>().Select(r => Enum.ToObject(typeof(Classification), r["Classification"]) + " " + r["Message"]).ToList();
+					messages = table.Rows.Cast<DataRow>().Select(r => Enum.ToObject(typeof(Classification), r["Classification"]) + " " + r["Title"] + " " + r["Message"]).ToList();
 				}
 			});
+			Assert.Equal(new[] { "INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", "Rent March" }, reviewed.Select(b => b.BookingText));
+			Assert.Contains(messages, m => m.EndsWith("05.03.2024 -12.40 Kontofuehrungsgebuehr"));
+			// the licence stand-in refuses saving: the run ends without the file
+			Assert.Contains("Success S531 S532", messages);
 			Assert.Equal(Path.Combine(dir, "FIBU_" + DateTime.Today.ToString("yyyyMMdd") + ".csv"), output);
-			Assert.Equal(new[] { "1020 1100 1500.00 INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", "6000 1020 -250.50 Rent March" },
-				reviewed.Bookings.Select(b => b.GetElement(1) + " " + b.DetailBooking.GetElement(1) + " " + b.DecimalAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + b.BookingText));
-			// the licence stand-in refuses EnableSaveExportedFiles: the reviewed bookings are not saved
 			Assert.False(File.Exists(output));
-			Assert.Contains(messages, m => m.StartsWith("Warning 05.03.2024 -12.40 Kontofuehrungsgebuehr"));
-			Assert.Contains(messages, m => m.StartsWith("Success"));
+		}
+
+		[Fact]
+		public void ExportWritesEachBookingWithDateSignedAmountAccountsAndText()
+		{
+			AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "%r %i", "DebitCredit", Equal, "C");
+			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
+			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
+			export.ImportStrategy = new ImportSwift(new ImportSWIFTData(Statements.Take(1).ToArray()), config.SwiftBookingStructure);
+			string output = Path.Combine(dir, "out.csv");
+			export.run(output, true, new List<FIBUExport.Common.MessageObject>());
+			Assert.Equal(new[]
+			{
+				"2024-03-04;1500.00;CHF;1020;;;;;1100;;;;;;;INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017",
+				"2024-03-04;-250.50;CHF;6000;;;;;1020;;;;;;;Rent 04.03.2024"
+			}, File.ReadAllLines(output).Skip(1));
 		}
 
 		[Fact]
@@ -289,6 +304,52 @@ namespace FIBUGUI.Tests
 						Assert.Equal(new DateTime(2024, 3, 6), accounts.Rows[0]["BookingDate"]);
 					}
 				});
+			}
+			finally
+			{
+				FIBUExport.Common.Util.CurrentClient = null;
+			}
+		}
+	
+		[Fact]
+		public void UnresolvedDebitorPaymentsAreKeptForTheNextRunInsteadOfExported()
+		{
+			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
+			MasterConfiguration.Instance.deserialize();
+			FIBUExport.Common.Util.CurrentClient = "Swift";
+			SwiftPaymentPool.Reload();
+			AddRule("Debitors", 1, DCFlagType.DEBIT, "1020", "1100", "%i", "DebitCredit", Equal, "C").Accounting = AccountingType.Debitor;
+			AddRule("Other", 999, DCFlagType.CREDIT, "1020", "6000", "%i");
+			ImportSwift import = null;
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (FormDriver driver = new FormDriver())
+					using (SwiftTransForm form = new SwiftTransForm())
+					{
+						driver.Then<SwiftTransEditForm>(edit => FormDriver.Call(edit, "okButton_Click"))
+							.Then<SwiftTransEditForm>(edit => edit.BeginInvoke((MethodInvoker)(() =>
+							{
+								// no invoice number: OK finds the payment unresolved, the user keeps it for later
+								FormDriver.Call(edit, "okButton_Click");
+								FormDriver.Call(edit, "saveButton_Click");
+								import = FormDriver.Field<ImportSwift>(edit, "importSwift");
+								edit.DialogResult = DialogResult.Abort;
+							})))
+							.Answer(DialogResult.No);
+						FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
+						form.Show();
+						FormDriver.Call(form, "controlButton_Click");
+						Assert.Equal(0, driver.Pending);
+					}
+				});
+				Assert.Equal(new[] { -250.50m, -12.40m }, import.GetExportBookings().Select(b => b.DecimalAmount));
+				import.UpdatePaymentPool();
+				SwiftPaymentPool.Reload();
+				Assert.Equal(1500m, SwiftPaymentPool.Instance.Umsaetze.Single().Amount);
+				ImportSwift again = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+				Assert.Equal(new[] { 1500m, 320m }, again.Payments.Select(p => p.SwiftBooking.DecimalAmount));
 			}
 			finally
 			{

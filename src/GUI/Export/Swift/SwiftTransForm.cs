@@ -16,7 +16,8 @@ namespace FIBUGUI.GUI.Export.Swift
 	/// The SWIFT transformation: statement files are read (ImportSWIFTData), the Swift rules applied
 	/// (ImportSwift), the bookings and then the debitor payments reviewed in SwiftTransEditForm, and
 	/// the export format of the settings writes the export file (a free versioned name in the Swift
-	/// export folder). Lines no rule takes and other warnings are listed below.
+	/// export folder) when the licence enables saving. Lines no rule takes and other warnings are
+	/// listed below.
 	/// </summary>
 	public class SwiftTransForm : Form
 	{
@@ -116,7 +117,7 @@ namespace FIBUGUI.GUI.Export.Swift
 
 		/// <summary>
 		/// Reads, applies the rules, lets the user review bookings and payments and writes the export
-		/// file. A review closed other than by OK stops the run; Retry shows the payments again.
+		/// file. A review cancelled stops the run; Retry shows the payments again.
 		/// </summary>
 		private void transform(string[] files, string outputFile)
 		{
@@ -126,7 +127,7 @@ namespace FIBUGUI.GUI.Export.Swift
 			{
 				messageControl.AddMessage(message);
 			}
-			if (import.Bookings.Count > 0 && new SwiftTransEditForm(import, export, ListType.Bookings).ShowDialog(this) != DialogResult.OK)
+			if (import.Bookings.Count > 0 && !Accepted(new SwiftTransEditForm(import, export, ListType.Bookings).ShowDialog(this)))
 			{
 				Stopped();
 				return;
@@ -137,7 +138,7 @@ namespace FIBUGUI.GUI.Export.Swift
 				while ((result = new SwiftTransEditForm(import, export, ListType.Payments).ShowDialog(this)) == DialogResult.Retry)
 				{
 				}
-				if (result != DialogResult.OK)
+				if (!Accepted(result))
 				{
 					Stopped();
 					return;
@@ -145,16 +146,32 @@ namespace FIBUGUI.GUI.Export.Swift
 			}
 			List<MessageObject> messages = new List<MessageObject>();
 			export.ImportStrategy = import;
-			export.run(outputFile, FIBULicence.Licence.Instance.EnableSaveExportedFiles, messages);
-			import.UpdatePaymentPool();
+			// as the other transformations: the file is written only when the licence enables saving
+			bool save = FIBULicence.Licence.Instance.EnableSaveExportedFiles;
+			export.run(outputFile, save, messages);
 			foreach (MessageObject message in messages)
 			{
 				messageControl.AddMessage(message);
 			}
+			if (!save)
+			{
+				messageControl.AddMessage(new StatusMessage(Classification.Success, Resource.GetString("S531"), Resource.GetString("S532")));
+				return;
+			}
+			import.UpdatePaymentPool();
 			messageControl.AddMessage(new ProcessMessage(Classification.Success, Resource.GetString("S529"),
 				string.Format(Resource.GetString("S530"), Path.GetFileName(outputFile)), outputFile));
 			// the next run writes a new version
 			outputFileTextBox.Text = new FileVersionHandler().GetVersionedFullFilename(outputFile);
+		}
+
+		/// <summary>
+		/// OK (verified) or Abort (the save button: the edits are written back; payments the
+		/// verification left unresolved are kept for a later run) go on to the export.
+		/// </summary>
+		private static bool Accepted(DialogResult result)
+		{
+			return result == DialogResult.OK || result == DialogResult.Abort;
 		}
 
 		private void Stopped()
