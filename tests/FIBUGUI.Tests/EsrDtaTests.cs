@@ -7,13 +7,11 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
 using FIBUExport.Configuration.Export.ESR;
 using FIBUExport.Configuration.OrganizationFolder;
-using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
 using FIBUExport.Transformation.Import.DTA;
 using FIBUGUI.GUI.Export.DTA;
@@ -93,24 +91,35 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
-		public void EsrRulesTurnCreditRecordsIntoBookingsByTheBranchInTheReference()
+		public void AccountPreviewBooksEsrCreditsByTheBranchInTheReference()
 		{
 			AddRule("Slips", DCFlagType.DEBIT, "1020", "1100", "L42");
 			AddRule("Other", DCFlagType.CREDIT, "1020", "3400", "L43").InverseAmount = true;
-			ImportESR import = new ImportESR(new ImportESRData(Data("credits.v11")), config.ESRBookingStructure);
-			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
-			export.ImportStrategy = import;
-			string file = Path.Combine(root, "esr.xml");
-			export.run(file, true, new System.Collections.Generic.List<MessageObject>());
+			string pdf = Path.Combine(root, "preview.pdf");
+			FormDriver.Sta(() =>
+			{
+				using (var form = new FIBUGUI.GUI.Configuration.AccountManagement.AccountPreviewForm("1020"))
+				{
+					form.GetType().GetField("outputPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, pdf);
+					form.GetType().GetMethod("transformESR", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Data("credits.v11") });
+				}
+			});
+			string text = File.ReadAllText(pdf, Encoding.GetEncoding(1252));
+			Assert.Contains("06.03.2024        125.50  CHF  1020  1100", text);
+			Assert.Contains("06.03.2024        -20.00  CHF  1020  1100", text);
+			Assert.Contains("B42 Shop A 123456000000042000000000012 04.03.2024", text);
+			// the rule on the credit side, inverted; branch 77 is unknown and not booked
+			Assert.Contains("06.03.2024        -10.00  CHF  3400  1020", text);
+			Assert.DoesNotContain("45.00", text);
+		}
 
-			var bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
-			Assert.Equal(new[] { "125.50", "-20.00", "-10.00" }, bookings.Select(b => (string)b.Element("Amount")));
-			Assert.Equal(new[] { "1020", "1020", "3400" }, bookings.Select(b => (string)b.Element("Debit").Element("E1")));
-			Assert.Equal(new[] { "1100", "1100", "1020" }, bookings.Select(b => (string)b.Element("Credit").Element("E1")));
-			Assert.Equal("B42 Shop A 123456000000042000000000012 04.03.2024", (string)bookings[0].Element("Text"));
-			Assert.Equal(new DateTime(2024, 3, 6), import.Bookings[0].BookingDate);
-			// branch 77 is unknown: reported, not booked
-			Assert.Equal(45m, import.UnprocessedBookings.Single().DecimalAmount);
+		[Fact]
+		public void EsrRecordsOfBranchesWithoutRuleAreReportedUnprocessed()
+		{
+			AddRule("Slips", DCFlagType.DEBIT, "1020", "1100", "L42").Ignore = true;
+			ImportESR import = new ImportESR(new ImportESRData(Data("credits.v11")), config.ESRBookingStructure);
+			Assert.Empty(import.Bookings);
+			Assert.Equal(new[] { 45m, 10m }, import.UnprocessedBookings.Select(b => b.DecimalAmount));
 		}
 
 		[Fact]
