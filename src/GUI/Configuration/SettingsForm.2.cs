@@ -2,7 +2,6 @@ using FIBUExport;
 using FIBUExport.Configuration;
 using FIBULicence;
 using FIBUExport.Configuration.Export;
-using FIBUExport.Connectivity;
 using FIBUExport.Resources;
 using Abrantix.EFTConnect;
 using Janus.Windows.EditControls;

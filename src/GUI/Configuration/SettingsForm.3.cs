@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.Export;
-using FIBUExport.Connectivity;
 using FIBUExport.Resources;
 using FIBUExport.Transformation.Export;
 using FIBUGUI.GUI.Configuration.ConnectivityManagement;
