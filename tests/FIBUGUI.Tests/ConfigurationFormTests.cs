@@ -204,8 +204,9 @@ namespace FIBUGUI.Tests
                     int before = Cfg.CurrencyPool.getCurrencies().Count();
                     driver.Then<CurrencyAddForm>(d =>
                     {
-                        ComboBox codes = FormDriver.Field<ComboBox>(d, "currencyComboBox");
-                        codes.SelectedItem = codes.Items.Cast<object>().First(i => i.ToString().Contains("USD"));
+                        Janus.Windows.EditControls.UIComboBox codes = FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(d, "currencyComboBox");
+                        codes.SelectedIndex = codes.Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().ToList().FindIndex(i => "USD".Equals(i.Value));
+                        Type(d, "baseRateTextBox", "1");
                         Type(d, "rateTextBox", "0.9");
                         Ok(d);
                     });
@@ -246,8 +247,6 @@ namespace FIBUGUI.Tests
 
                     // Copy: a second, independent rule "…_Copy" in the same structure.
                     eft.Description = "Cards";
-                    form.GetType();
-                    Select(form, "eftTabPage");
                     FormDriver.Call(form, "LoadData");
                     Select(form, "eftTabPage", eft);
                     driver.Then<EFTRuleForm>(d => d.DialogResult = DialogResult.OK);
@@ -255,13 +254,14 @@ namespace FIBUGUI.Tests
                     Assert.Equal(new[] { "Cards", "Cards_Copy" }, Cfg.EFTBookingStructure.BookingRules.Select(r => r.Description).OrderBy(d => d));
                     Assert.NotEqual(Cfg.EFTBookingStructure.BookingRules[0].Id, Cfg.EFTBookingStructure.BookingRules[1].Id);
 
-                    // Swift copy of a rule without children needs no copy type.
+                    // A SWIFT rule without children is copied without asking for the copy type.
                     SwiftBookingRule swift = new SwiftBookingRule { Description = "Statement" };
                     Cfg.SwiftBookingStructure.AddBookingRule(swift);
                     FormDriver.Call(form, "LoadData");
                     Select(form, "swiftTabPage", swift);
                     driver.Then<SwiftRuleForm>(d => d.DialogResult = DialogResult.OK);
-                    FormDriver.Call(form, "ruleEditToolStripMenuItem_Click");
+                    FormDriver.Call(form, "ruleCopyMenuItem_Click");
+                    Assert.Equal(0, driver.Pending);
 
                     // Delete asks first; No keeps the rule, Yes removes it.
                     Select(form, "eftTabPage", eft);

@@ -60,7 +60,8 @@ namespace FIBUGUI.Tests
 
         public static void Call(object form, string handler, object sender = null)
         {
-            MethodInfo method = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo method = form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(m => m.Name == handler).OrderByDescending(m => m.GetParameters().Length == 2).First();
             try
             {
                 method.Invoke(form, method.GetParameters().Length == 0 ? null : new object[] { sender, EventArgs.Empty });

@@ -70,6 +70,7 @@ namespace FIBUGUI.GUI.Configuration
             // Sets the Edit menu's rule items for the first tab, as a tab change does.
             tabControl_SelectedIndexChanged(tabControl, EventArgs.Empty);
             autosaveInit();
+            openedState = ReadState(null);
         }
 
         /// <summary>
@@ -254,26 +255,40 @@ namespace FIBUGUI.GUI.Configuration
         }
 
         /// <summary>
-        /// Writes the configuration into a temporary folder and compares each file with the one
-        /// in the configuration folder.
+        /// The configuration as written right after the window loaded it (file name to content).
+        /// </summary>
+        private System.Collections.Generic.Dictionary<string, byte[]> openedState;
+
+        /// <summary>
+        /// Compares the configuration in memory with the state the window opened with or, once
+        /// saved here, with the saved files.
         /// </summary>
         private bool HasUnsavedChanges()
         {
-            string tempPath = Path.Combine(Path.GetTempPath(), "FIBUGUI-" + Guid.NewGuid().ToString("N"));
+            System.Collections.Generic.Dictionary<string, byte[]> current = ReadState(null);
+            System.Collections.Generic.Dictionary<string, byte[]> saved = lastSaveTime == default(DateTime)
+                ? openedState : ReadState(MasterConfiguration.Instance.FibuPath.CONFIG_PATH);
+            return current.Any(file => !saved.ContainsKey(file.Key) || !saved[file.Key].SequenceEqual(file.Value));
+        }
+
+        /// <summary>
+        /// Reads the configuration files of folder; with null, writes the configuration into a
+        /// temporary folder and reads that.
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<string, byte[]> ReadState(string folder)
+        {
+            string tempPath = folder == null ? Path.Combine(Path.GetTempPath(), "FIBUGUI-" + Guid.NewGuid().ToString("N")) : null;
             try
             {
-                FibuSyncConfiguration.Instance.serialize(tempPath);
-                foreach (string file in Directory.GetFiles(tempPath))
-                {
-                    string saved = Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, Path.GetFileName(file));
-                    if (!File.Exists(saved) || !File.ReadAllBytes(saved).SequenceEqual(File.ReadAllBytes(file)))
-                        return true;
-                }
-                return false;
+                if (tempPath != null)
+                    FibuSyncConfiguration.Instance.serialize(tempPath);
+                string path = tempPath ?? folder;
+                return Directory.Exists(path) ? Directory.GetFiles(path).ToDictionary(Path.GetFileName, File.ReadAllBytes)
+                    : new System.Collections.Generic.Dictionary<string, byte[]>();
             }
             finally
             {
-                if (Directory.Exists(tempPath))
+                if (tempPath != null && Directory.Exists(tempPath))
                     Directory.Delete(tempPath, true);
             }
         }
