@@ -67,6 +67,7 @@ namespace FIBUGUI
         private RibbonGroup ribbonGroupApplication;
         private RibbonGroup ribbonGroupInfo;
         private ButtonCommand buttonCmdRegex;
+        private ButtonCommand buttonCmdSha1;
         private ButtonCommand buttonCmdEftEasy;
         private ButtonCommand buttonCmdConfigPath;
         private ButtonCommand buttonCmdConfig;
@@ -81,6 +82,7 @@ namespace FIBUGUI
         private ButtonCommand buttonCmdEbics;
         private ButtonCommand buttonCmdEpa2CSV;
         private ButtonCommand buttonPdfConverter;
+        private ButtonCommand buttonCmdDTA;
 
         [DllImport("User32", EntryPoint = "OpenIcon")]
         private static extern bool OpenIcon(IntPtr hwnd);
@@ -800,7 +802,9 @@ namespace FIBUGUI
         {
             SaveFileDialog saveDialog = new SaveFileDialog();
             string fileName = string.Empty;
-            saveDialog.Filter = Resource.GetString("S474");
+            // The filter is hidden text (its key comes back), which a file dialog refuses unless it is a filter.
+            if (Resource.GetString("S474").Contains("|"))
+                saveDialog.Filter = Resource.GetString("S474");
             saveDialog.FileName = "FibuSyncConfig_" + Util.CurrentClient + ".zip";
             if (saveDialog.ShowDialog() == DialogResult.OK)
             {
@@ -1017,6 +1021,7 @@ namespace FIBUGUI
             this.buttonCmdEvgCSV = new ButtonCommand();
             this.buttonCmdEpa2CSV = new ButtonCommand();
             this.buttonPdfConverter = new ButtonCommand();
+            this.buttonCmdDTA = new ButtonCommand();
             this.ribbonTabAdmin = new RibbonTab();
             this.ribbonGroupApplication = new RibbonGroup();
             this.buttonCmdConfigPath = new ButtonCommand();
@@ -1033,6 +1038,7 @@ namespace FIBUGUI
             this.buttonCmdSendSupport = new ButtonCommand();
             this.ribbonGroupTools = new RibbonGroup();
             this.buttonCmdRegex = new ButtonCommand();
+            this.buttonCmdSha1 = new ButtonCommand();
             this.buttonCmdEftEasy = new ButtonCommand();
             this.labelHeader = new AppLabel();
             this.messageControl = new MessageControl.MessageControl();
@@ -1254,7 +1260,8 @@ namespace FIBUGUI
             this.buttonCmdMrxCSV,
             this.buttonCmdEvgCSV,
             this.buttonCmdEpa2CSV,
-            this.buttonPdfConverter});
+            this.buttonPdfConverter,
+            this.buttonCmdDTA});
             this.ribbonGroupConverter.DialogButtonSuperTipSettings.ImageListProvider = this.ribbonGroupConverter;
             resources.ApplyResources(this.ribbonGroupConverter, "ribbonGroupConverter");
             this.ribbonGroupConverter.Key = "ribbonGroupConverter";
@@ -1299,6 +1306,12 @@ namespace FIBUGUI
             this.buttonPdfConverter.SizeStyle = CommandSizeStyle.Medium;
             resources.ApplyResources(this.buttonPdfConverter, "buttonPdfConverter");
             this.buttonPdfConverter.Click += new CommandEventHandler(this.PdfConverterButton_Click);
+            // 
+            // buttonCmdDTA
+            // 
+            resources.ApplyResources(this.buttonCmdDTA, "buttonCmdDTA");
+            this.buttonCmdDTA.SizeStyle = CommandSizeStyle.Medium;
+            this.buttonCmdDTA.Click += new CommandEventHandler(this.transformDTAButton_Click);
             // 
             // ribbonTabAdmin
             // 
@@ -1426,6 +1439,7 @@ namespace FIBUGUI
             // 
             this.ribbonGroupTools.Commands.AddRange(new CommandBase[] {
             this.buttonCmdRegex,
+            this.buttonCmdSha1,
             this.buttonCmdEftEasy});
             this.ribbonGroupTools.DialogButtonSuperTipSettings.ImageListProvider = this.ribbonGroupTools;
             resources.ApplyResources(this.ribbonGroupTools, "ribbonGroupTools");
@@ -1439,6 +1453,12 @@ namespace FIBUGUI
             this.buttonCmdRegex.Name = "buttonCmdRegex";
             this.buttonCmdRegex.SizeStyle = CommandSizeStyle.Medium;
             this.buttonCmdRegex.Click += new CommandEventHandler(this.regExAnalyzerToolStripMenuItem_Click);
+            // 
+            // buttonCmdSha1
+            // 
+            resources.ApplyResources(this.buttonCmdSha1, "buttonCmdSha1");
+            this.buttonCmdSha1.SizeStyle = CommandSizeStyle.Medium;
+            this.buttonCmdSha1.Click += new CommandEventHandler(this.sHA1ToolToolStripMenuItem_Click);
             // 
             // buttonCmdEftEasy
             // 

@@ -16,6 +16,7 @@ using FIBUExport.Configuration.OrganizationFolder;
 using FIBUExport.Configuration.ProductFolder;
 using FIBUExport.Configuration.VoucherNumberFolder;
 using FIBUExport.Resources;
+using FIBUExport.Transformation.Export;
 using FIBUGUI.CustomControls;
 using FIBUGUI.FormModels;
 using FIBUGUI.GUI.Configuration.ItemLabelManagement;
