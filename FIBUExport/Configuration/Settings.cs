@@ -38,7 +38,8 @@ namespace FIBUExport.Configuration
 			SwiftDefaultFileExt = "";
 			CSVDefaultFileExt = "";
 			AccountingProgram = "";
-			SwiftBookingDatePropertyName = "";
+			// the date ImportSwift books by when no other is named; the settings window needs one selected to save
+			SwiftBookingDatePropertyName = "ValueDate";
 			ConnectorWorkPath = "";
 			AAMt940 = "";
 			AACamt053 = "";
