@@ -13,7 +13,8 @@ namespace BankHost
 	/// served file moves into the folder's Delivered subfolder, so each is served once (a period asked
 	/// for serves the delivered files written in it again). An upload is copied into Uploads/&lt;reference&gt;/;
 	/// its status is the first line of status.txt there (followed by the executed, pending and failed
-	/// counts, one per line), which the bank writes, empty until then.
+	/// counts, one per line), which the bank writes, empty until then. A connector's setup goes to
+	/// Setup/&lt;connector&gt;/: setup.txt (name, user name) and its key package in Keys/.
 	/// </summary>
 	public class BankServer
 	{
@@ -97,6 +98,31 @@ namespace BankHost
 			for (int i = 0; i < 3 && i + 1 < lines.Length; i++)
 			{
 				int.TryParse(lines[i + 1].Trim(), out counts[i]);
+			}
+			return true;
+		}
+
+		/// <summary>Takes a connector's configuration (no secrets); true once recorded.</summary>
+		public bool ReceiveSetup(string connectorId, string name, string userName)
+		{
+			string folder = Path.Combine(Folder, "Setup", connectorId);
+			Directory.CreateDirectory(folder);
+			File.WriteAllLines(Path.Combine(folder, "setup.txt"), new[] { "Name=" + name, "UserName=" + userName });
+			return true;
+		}
+
+		/// <summary>Takes a connector's key package (file name → path); false when a file is missing.</summary>
+		public bool ReceiveKeyPackage(string connectorId, IDictionary<string, string> files)
+		{
+			if (files.Values.Any(f => string.IsNullOrEmpty(f) || !File.Exists(f)))
+			{
+				return false;
+			}
+			string folder = Path.Combine(Folder, "Setup", connectorId, "Keys");
+			Directory.CreateDirectory(folder);
+			foreach (KeyValuePair<string, string> file in files)
+			{
+				File.Copy(file.Value, Path.Combine(folder, file.Key), true);
 			}
 			return true;
 		}

@@ -16,5 +16,8 @@ namespace FIBUExport.Configuration.ConnectivityFolder
 
 		/// <summary>Delivers electronic documents.</summary>
 		public bool eDocs { get; set; }
+
+		/// <summary>Logs in with user name and password (no key medium, nothing sent to the bank at setup).</summary>
+		public bool PasswordBased { get; set; }
 	}
 }

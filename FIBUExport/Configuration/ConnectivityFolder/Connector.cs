@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security;
 using System.Text;
 using System.Xml.Serialization;
+using BankHost;
 using FIBUExport.Common;
 using FIBUExport.Connectivity;
 
@@ -87,7 +90,13 @@ namespace FIBUExport.Configuration.ConnectivityFolder
 			set { Parameters = (value ?? new ConnectorParameter[0]).ToDictionary(p => p.Key, p => p.Value); }
 		}
 
-		public EncryptedConfig EncryptedConfig { get; set; }
+		public EncryptedConfig EncryptedConfig
+		{
+			get { return encryptedConfig; }
+			set { encryptedConfig = value ?? new EncryptedConfig(); encryptedConfig.Owner = this; }
+		}
+
+		private EncryptedConfig encryptedConfig;
 
 		public string GetHTMLOverview()
 		{
@@ -137,7 +146,94 @@ namespace FIBUExport.Configuration.ConnectivityFolder
 
 		public object GetUploadFileInfo(string password, string referenceId) { return IConnector.GetUploadFileInfo(password, referenceId); }
 
-		public void AbortProcess() { IConnector.AbortProcess(); }
+		public void AbortProcess() { setupAborted = true; IConnector.AbortProcess(); }
+
+		private volatile bool setupAborted;
+
+		/// <summary>The bank's software, or null for an unknown bank.</summary>
+		private Bankware BankSoftware
+		{
+			get
+			{
+				FIBUExport.Configuration.Bankware.Bank bank = FibuSyncConfiguration.Instance.BankPool.GetBank(Institute);
+				return bank != null ? bank.Bankware : null;
+			}
+		}
+
+		/// <summary>The bank takes a login (user name and password) rather than a key medium.</summary>
+		[XmlIgnore]
+		public bool IsPasswordBasedAuthentication
+		{
+			get { return BankSoftware != null && BankSoftware.PasswordBased; }
+		}
+
+		/// <summary>The setup talks to the bank (sends the configuration and the key package), so it reports its steps.</summary>
+		[XmlIgnore]
+		public bool IsSetupStatusRequired
+		{
+			get { return !IsPasswordBasedAuthentication; }
+		}
+
+		/// <summary>
+		/// Sets the connector up with its bank (the BankHost stand-in): sends the configuration, then the
+		/// key package (key file and further files), reporting each step through the data's CallBackHandler.
+		/// The credentials are then stored encrypted under the connector's own password, or the common one.
+		/// False when the bank refused or the setup was aborted.
+		/// </summary>
+		public bool SetupConfiguration(ConnectorConfigData data)
+		{
+			setupAborted = false;
+			PasswordProtector common = FibuSyncConfiguration.Instance.Settings.ConnectorSettings;
+			if (!data.IsIndividualPassword && !common.ValidatePassword(data.EncryptionPassword))
+				throw new SecurityException("ConnectorSettings");
+			if (data.KeyFile.Length > 0 && !File.Exists(data.KeyFile))
+				throw new FileNotFoundException(data.KeyFile, data.KeyFile);
+			BankServer bank = new BankServer(Institute);
+			data.Report(ConnectorEvent.ConfigStart, null);
+			bool sent = bank.ReceiveSetup(Guid.ToString(), Name, data.UserName);
+			data.Report(ConnectorEvent.ConfigSent, sent);
+			if (sent && data.KeyFile.Length > 0 && !setupAborted)
+			{
+				Dictionary<string, string> package = new Dictionary<string, string>(data.Files);
+				package[Path.GetFileName(data.KeyFile)] = data.KeyFile;
+				data.Report(ConnectorEvent.KeyPackConfigStart, null);
+				data.Report(ConnectorEvent.KeyPackConfigSent, bank.ReceiveKeyPackage(Guid.ToString(), package));
+			}
+			if (!sent || setupAborted)
+			{
+				data.Report(ConnectorEvent.ConfigEnd, false);
+				return false;
+			}
+			string secret;
+			if (data.IsIndividualPassword)
+				SetPassword(data.EncryptionPassword);
+			else
+				ResetPassword();
+			EncryptedConfig.DecodeSecret(data.EncryptionPassword, out secret);
+			new InBOXConfig { UserName = data.UserName, Password = data.KeyFilePwd, KeyFile = data.KeyFile }.Write(EncryptedConfig, secret);
+			if (data.UserName.Length > 0)
+				Parameters["UserName"] = data.UserName;
+			data.Report(ConnectorEvent.ConfigEnd, true);
+			return true;
+		}
+
+		/// <summary>
+		/// Moves the credentials between the own and the common password: toDefault with (common
+		/// password, current own password), else with (the common password's secret, new own password).
+		/// </summary>
+		public void ChangePasswordLevel(bool toDefault, string first, string second)
+		{
+			string oldSecret = first, newSecret;
+			if (toDefault && (!DecodePassword(second, out oldSecret) || !FibuSyncConfiguration.Instance.Settings.ConnectorSettings.ValidatePassword(first)))
+				throw new SecurityException("password");
+			InBOXConfig credentials = InBOXConfig.Read(EncryptedConfig, oldSecret);
+			if (toDefault)
+				ResetPassword();
+			else
+				SetPassword(second);
+			EncryptedConfig.DecodeSecret(toDefault ? first : second, out newSecret);
+			credentials.Write(EncryptedConfig, newSecret);
+		}
 
 		public void CloseConnection() { IConnector.CloseConnection(); }
 

@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Xml.Serialization;
 using FIBUExport.Configuration.DataType;
+using FIBUExport.Transformation.Import;
 
 namespace FIBUExport.Configuration.TemplateFolder
 {
@@ -48,6 +50,13 @@ namespace FIBUExport.Configuration.TemplateFolder
 
 		[XmlIgnore]
 		public PatternTemplate Owner { get; set; }
+
+		/// <summary>The SwiftUmsatz property searched in, with its display name.</summary>
+		[XmlIgnore]
+		public DisplayPropertyInfo PropertyInfo
+		{
+			get { return SwiftUmsatz.DisplayPropertyInfoArray.FirstOrDefault(p => p.PropertyName == Property) ?? new DisplayPropertyInfo(Property, Property); }
+		}
 
 		[XmlIgnore]
 		public DataTypeStrategy DataTypeStrategy

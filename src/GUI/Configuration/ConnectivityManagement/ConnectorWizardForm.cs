@@ -207,6 +207,8 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
 
             destinationFolderTextBox.Text = connector.DestinationPathMT940;
             eDocFolderTextBox.Text = connector.DestinationPathEDoc;
+            // The prefix set above follows the typed name (new connectors) until the user edits it.
+            filePrefixChanged = isEdit;
 
             loaded = true;
         }
@@ -750,6 +752,7 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
         private void ResetPrefixButton_Click(object sender, EventArgs e)
         {
             fileExtensionTextBox.Text = defaultExtension;
+            filePrefixChanged = false;
             UpdateDefaultFilenamePrefix(sender, e);
         }
 

@@ -1,12 +1,8 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using FIBUGUI.Connectivity;
 using FIBUGUI.Classes;
 using FIBUGUI.CustomControls;
-using FIBUGUI.IO;
-using FIBUGUI.Customization;
-using FIBUExport.AppConfiguration;
 using FIBUExport.Connectivity;
 using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Resources;

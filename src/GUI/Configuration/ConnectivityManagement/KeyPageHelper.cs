@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FIBUExport.Connectivity;
-using FIBUExport.Logging;
 using FIBUExport.Resources;
 using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Common;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using FIBUGUI.Customization;
 using FIBUExport.Connectivity;
 using FIBUExport.Configuration;
 

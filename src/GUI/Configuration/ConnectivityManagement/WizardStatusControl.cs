@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FIBUGUI.Customization;
 using FIBUExport.Connectivity;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
