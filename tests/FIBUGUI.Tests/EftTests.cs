@@ -78,7 +78,7 @@ namespace FIBUGUI.Tests
 			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
 			export.ImportStrategy = import;
 			string file = Path.Combine(dir, "out.xml");
-			export.run(file, false, messages);
+			export.run(file, true, messages);
 
 			List<XElement> bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
 			Assert.Equal(new[] { "120.50", "79.50" }, bookings.Select(b => (string)b.Element("Amount")));
@@ -88,6 +88,34 @@ namespace FIBUGUI.Tests
 			// L2 has no rule, L9 is unknown: reported, not exported; settlements no rule takes either
 			Assert.Equal(new[] { "L2", "L9", "L1", "L2" }, import.UnprocessedBookings.Select(b => b.Records[0].LocationId));
 			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void EftTransFormManualRunEndsUnsavedWithoutLicence()
+		{
+			string status = null;
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
+			config.Settings.ExportPath = dir;
+			FormDriver.Sta(() =>
+			{
+				using (FIBUGUI.GUI.Export.EFT.EFTTransForm form = new FIBUGUI.GUI.Export.EFT.EFTTransForm(false, false))
+				{
+					form.Show();
+					FormDriver.Field<System.Windows.Forms.RadioButton>(form, "manualRadioButton").Checked = true;
+					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputStructureFileTextBox").Text = DataFile("Structure_*.xml");
+					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputDataFileTextBox").Text = DataFile("Financial_*.xml");
+					FormDriver.Call(form, "controlButton_Click");
+					for (int i = 0; i < 200 && FormDriver.Field<System.Threading.Thread>(form, "transformThread").IsAlive; i++)
+					{
+						System.Windows.Forms.Application.DoEvents();
+						System.Threading.Thread.Sleep(50);
+					}
+					status = FormDriver.Field<StatusMessage>(form, "msg").Title;
+				}
+			});
+			// the licence stand-in refuses EnableSaveExportedFiles: the run ends as unsaved, no file is written
+			Assert.Equal("S531", status);
+			Assert.Empty(Directory.GetFiles(dir, "*.xml"));
 		}
 
 		[Fact]

@@ -101,7 +101,7 @@ namespace FIBUGUI.Tests
 			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
 			export.ImportStrategy = import;
 			string file = Path.Combine(root, "esr.xml");
-			export.run(file, false, new System.Collections.Generic.List<MessageObject>());
+			export.run(file, true, new System.Collections.Generic.List<MessageObject>());
 
 			var bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
 			Assert.Equal(new[] { "125.50", "-20.00", "-10.00" }, bookings.Select(b => (string)b.Element("Amount")));
@@ -211,8 +211,10 @@ namespace FIBUGUI.Tests
 					{
 						form.Show();
 						FormDriver.Call(form, "controlButton_Click");
+						Button close = FormDriver.Field<Button>(form, "closeButton");
+						Assert.False(close.Enabled);
 						DateTime end = DateTime.Now.AddSeconds(20);
-						while (Directory.GetFiles(inbox).Length > 0 || FormDriver.Field<ProgressBar>(form, "progressBar").Value < 3)
+						while (!close.Enabled)
 						{
 							Assert.True(DateTime.Now < end);
 							Application.DoEvents();

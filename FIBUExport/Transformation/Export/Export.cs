@@ -108,25 +108,25 @@ namespace FIBUExport.Transformation.Export
 		}
 
 		/// <summary>
-		/// A file name is valid when it has this format's extension and no character the file
-		/// system refuses. errorMsg names what is expected.
+		/// A file name is valid when it has a name and no character the file system refuses (the
+		/// extension is free: the EFT dialog also writes CSV files). errorMsg lists the refused
+		/// characters the name holds.
 		/// </summary>
 		public virtual bool validateFilename(string filename, out string errorMsg)
 		{
 			errorMsg = string.Empty;
-			if (string.IsNullOrEmpty(filename) || filename.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0
-				|| !filename.EndsWith(FileNameExtension, StringComparison.OrdinalIgnoreCase)
-				|| filename.Length == FileNameExtension.Length)
+			if (string.IsNullOrEmpty(Path.GetFileNameWithoutExtension(filename ?? string.Empty))
+				|| filename.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
 			{
-				errorMsg = "*" + FileNameExtension;
+				errorMsg = new string((filename ?? string.Empty).Where(c => Path.GetInvalidFileNameChars().Contains(c)).ToArray());
 				return false;
 			}
 			return true;
 		}
 
 		/// <summary>
-		/// Writes the import's bookings (those not ignored) to file. With save, a copy of the
-		/// written file is kept in Settings.ArchivePath (when one is set).
+		/// Writes the import's bookings (those not ignored) to file. save is the licence's
+		/// EnableSaveExportedFiles: without it the transformation runs but no file is written.
 		/// </summary>
 		public void run(string file, bool save, List<MessageObject> messages)
 		{
@@ -135,23 +135,12 @@ namespace FIBUExport.Transformation.Export
 				throw new InvalidOperationException("ImportStrategy");
 			}
 			List<Booking> bookings = ImportStrategy.GetExportBookings().Where(b => !b.Ignore).ToList();
-			string folder = Path.GetDirectoryName(Path.GetFullPath(file));
-			Directory.CreateDirectory(folder);
-			write(file, bookings, messages);
-			KeepCopy(file, save);
-		}
-
-		/// <summary>
-		/// With save, copies the written file into Settings.ArchivePath (when one is set).
-		/// </summary>
-		protected static void KeepCopy(string file, bool save)
-		{
-			string archive = FibuSyncConfiguration.Instance.Settings.ArchivePath;
-			if (save && !string.IsNullOrEmpty(archive))
+			if (!save)
 			{
-				Directory.CreateDirectory(archive);
-				File.Copy(file, Path.Combine(archive, Path.GetFileName(file)), true);
+				return;
 			}
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+			write(file, bookings, messages);
 		}
 
 		/// <summary>
