@@ -27,15 +27,6 @@ namespace FIBUGUI.Tests
             get { return FibuSyncConfiguration.Instance.Settings; }
         }
 
-        /// <summary>A new client in its own folder, loaded as MainForm.loadClient loads it.</summary>
-        internal static void LoadNewClient()
-        {
-            MasterConfiguration.Instance.FibuPath.APP_PATH = Path.Combine(Path.GetTempPath(), "fibugui-" + Guid.NewGuid().ToString("N"));
-            Util.CurrentClient = "Client";
-            Directory.CreateDirectory(MasterConfiguration.Instance.FibuPath.CONFIG_PATH);
-            FibuSyncConfiguration.Instance.deserialize();
-        }
-
         private static SettingsForm Open()
         {
             SettingsForm form = new SettingsForm();
@@ -77,7 +68,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 string folder = MasterConfiguration.Instance.FibuPath.CONFIG_PATH;
                 SettingsForm form = Open();
                 Type(form, "importPathTextBox", Path.Combine(folder, "missing"));
@@ -105,7 +96,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 SettingsForm form = Open();
                 Type(form, "nktuAccMonthTextBox", "202613");
                 Get<CheckBox>(form, "nktuActiveCheckBox").Checked = true;
@@ -134,7 +125,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 string folder = MasterConfiguration.Instance.FibuPath.CONFIG_PATH;
                 string taxed = Path.Combine(folder, "taxed.xls"), untaxed = Path.Combine(folder, "untaxed.xls");
                 File.WriteAllText(taxed, "");
@@ -175,7 +166,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 FibuSyncConfiguration.Instance.ProductPool.addProduct(new Product { ProductId = 7, Brand = "Card", Active = true });
                 FibuSyncConfiguration.Instance.serialize();
                 SettingsForm form = Open();
@@ -198,7 +189,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 SettingsForm form = Open();
                 // The internal user number has six digits, the post account its check digit.
                 Type(form, "internalUserNoTextBox", "12345");
@@ -226,7 +217,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 SettingsForm form = Open();
                 // An active proxy needs an address.
                 Get<CheckBox>(form, "proxyActiveCheckBox").Checked = true;
@@ -254,7 +245,7 @@ namespace FIBUGUI.Tests
         {
             FormDriver.Sta(() =>
             {
-                LoadNewClient();
+                ConfigurationFormTests.LoadNewClient();
                 using (SettingsForm form = Open())
                 {
                     // The licence stand-in refuses connectivity: the tab with the connector password is removed.
