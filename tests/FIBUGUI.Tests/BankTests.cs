@@ -1,11 +1,19 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security;
 using System.Windows.Forms;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.ConnectivityFolder;
+using FIBUExport.Configuration.DataType;
+using FIBUExport.Configuration.Export.Swift;
+using FIBUExport.Configuration.TemplateFolder;
+using FIBUExport.Connectivity;
 using FIBUGUI.GUI.Configuration.ConnectivityManagement;
+using FIBUGUI.GUI.Configuration.TemplateManagement;
+using FIBUGUI.GUI.Export.Swift;
 using Gui.Wizard;
 using Janus.Windows.EditControls;
 using Xunit;
@@ -175,6 +183,138 @@ namespace FIBUGUI.Tests
 					form.Close();
 				}
 			});
+		}
+
+		/// <summary>Fills the password form and presses OK; true when the form closed.</summary>
+		private static bool PressOk(ConnectorPwdChangeForm form, string current, string password, bool individual = true)
+		{
+			if (form.Visible == false)
+				form.Show();
+			FormDriver.Field<CheckBox>(form, "individualPwdCheckBox").Checked = individual;
+			FormDriver.Field<TextBox>(form, "currentPwdTextBox").Text = current;
+			FormDriver.Field<TextBox>(form, "newPwdTextBox").Text = password;
+			FormDriver.Field<TextBox>(form, "newPwd2TextBox").Text = password;
+			if (!FormDriver.Field<Button>(form, "okButton").Enabled)
+				return false;
+			form.DialogResult = DialogResult.OK;
+			form.Close();
+			return form.IsDisposed || !form.Visible;
+		}
+
+		[Fact]
+		public void PasswordFormSetsAndChangesTheCommonPassword()
+		{
+			PasswordProtector common = config.Settings.ConnectorSettings;
+			FormDriver.Sta(() =>
+			{
+				Assert.False(PressOk(new ConnectorPwdChangeForm(common), null, "abc"));
+				Assert.True(PressOk(new ConnectorPwdChangeForm(common), null, "common-1"));
+				Assert.True(common.ValidatePassword("common-1"));
+				ConnectorPwdChangeForm change = new ConnectorPwdChangeForm(common);
+				Assert.False(PressOk(change, "wrong-pwd", "common-2"));
+				Assert.True(FormDriver.Field<Label>(change, "invalidPwdlabel").Visible);
+				Assert.True(PressOk(change, "common-1", "common-2"));
+				Assert.True(common.ValidatePassword("common-2"));
+				Assert.False(common.ValidatePassword("common-1"));
+			});
+		}
+
+		[Fact]
+		public void PasswordFormMovesAConnectorBetweenItsOwnAndTheCommonPassword()
+		{
+			config.Settings.ConnectorSettings.SetPassword("common-1");
+			Connector connector = new Connector { Institute = "InBOX" };
+			ConnectorConfigData data = new ConnectorConfigData("own-1", true) { UserName = "user1", KeyFilePwd = "login-pwd" };
+			Assert.True(connector.SetupConfiguration(data));
+			FormDriver.Sta(() =>
+			{
+				Assert.False(PressOk(new ConnectorPwdChangeForm(connector, true), "wrong-pwd", "own-2"));
+				Assert.True(PressOk(new ConnectorPwdChangeForm(connector, true), "own-1", "own-2"));
+				using (FormDriver driver = new FormDriver().Then<ConnectorPwdEntryForm>(entry =>
+				{
+					FormDriver.Field<TextBox>(entry, "passwordTextBox").Text = "common-1";
+					FormDriver.Call(entry, "okButton_Click");
+				}))
+				{
+					Assert.True(PressOk(new ConnectorPwdChangeForm(connector, true), "own-2", "", false));
+					Assert.Equal(0, driver.Pending);
+				}
+				Assert.False(connector.HasPassword);
+				Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "common-1").Password);
+				Assert.True(PressOk(new ConnectorPwdChangeForm(connector, true), "common-1", "own-3"));
+				Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "own-3").Password);
+			});
+		}
+
+		/// <summary>Adds a field in the template form as a user does (info texts cleared on entry, regex copied from the example).</summary>
+		private static void AddField(PatternTemplateForm form, string alias, Type dataType, string pattern, string placeHolder)
+		{
+			TextBox aliasBox = FormDriver.Field<TextBox>(form, "textBoxAlias");
+			FormDriver.Call(form, "formNewColumn_Enter", aliasBox);
+			aliasBox.Text = alias;
+			UIComboBox types = FormDriver.Field<UIComboBox>(form, "comboBoxDataType");
+			types.SelectedIndex = Enumerable.Range(0, types.Items.Count).First(i => types.Items[i].Value.GetType() == dataType);
+			UIComboBox patterns = FormDriver.Field<UIComboBox>(form, "comboBoxPattern");
+			patterns.SelectedIndex = Enumerable.Range(0, patterns.Items.Count).First(i => patterns.Items[i].Text == pattern);
+			FormDriver.Call(form, "comboBoxPattern_Enter", FormDriver.Field<TextBox>(form, "textBoxRegExValue"));
+			FormDriver.Call(form, "pictureBoxRegExCopy_Click");
+			FormDriver.Call(form, "comboBoxPattern_Leave", patterns);
+			TextBox placeHolderBox = FormDriver.Field<TextBox>(form, "placeholderTextBox");
+			FormDriver.Call(form, "formNewColumn_Enter", placeHolderBox);
+			placeHolderBox.Text = placeHolder;
+			Assert.True(FormDriver.Field<Button>(form, "buttonAdd").Enabled);
+			FormDriver.Call(form, "buttonAdd_Click");
+		}
+
+		[Fact]
+		public void TemplateFormExtractsADateAndAnAmountThatASwiftRuleOffers()
+		{
+			FormDriver.Sta(() =>
+			{
+				PatternTemplate template = new PatternTemplate();
+				PatternTemplateForm form = new PatternTemplateForm(template, false);
+				form.Show();
+				Wizard wizard = FormDriver.Field<Wizard>(form, "wizardPatternTemplate");
+				wizard.Next();
+				FormDriver.Field<TextBox>(form, "nameTextBox").Text = "Invoices";
+				AddField(form, "Paid", typeof(DataTypeDate), "dd.MM.yyyy", "paid on");
+				AddField(form, "Total", typeof(DataTypeAmount), "#'###.##", "Total");
+				wizard.Next();
+				FormDriver.Field<RichTextBox>(form, "richTextBoxInput").Text = "Invoice 4711 paid 12.03.2024 total 1'234.50\nsecond 15.03.2024 99.00";
+				FormDriver.Call(form, "controlButton_Click");
+				Pump(() => !FormDriver.Field<System.Threading.Thread>(form, "testRunThread").IsAlive);
+				Application.DoEvents();
+				Assert.Equal("2 / 2", FormDriver.Field<Label>(form, "labelTestResult1").Text);
+				Assert.Equal("2 / 2", FormDriver.Field<Label>(form, "labelTestResult2").Text);
+				wizard.Next();
+				wizard.Next();
+				Assert.Same(template, config.TemplatePool.PatternTemplates.Single());
+				Assert.Equal(new[] { "[paidon]", "[Total]" }, template.DataFieldPool.DataFields.Select(f => f.PlaceHolder));
+				PatternDataField amount = template.DataFieldPool.DataFields[1];
+				Assert.Equal(1234.50m, amount.DataTypeStrategy.Convert("1'234.50", amount.Pattern, new CultureInfo(amount.Culture)));
+
+				SwiftChildRuleForm rule = new SwiftChildRuleForm(new SwiftBookingRuleChild());
+				rule.GetType().GetMethod("LoadPatternTemplateComboBox", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rule, null);
+				rule.GetType().GetMethod("LoadFieldRuleComboBox", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rule, new object[] { new DataTypeDate() });
+				UIComboBox dates = FormDriver.Field<UIComboBox>(rule, "comboBoxBookingDate");
+				Assert.Equal(template.DataFieldPool.DataFields[0].Id, dates.Items[1].Value);
+				form.Dispose();
+				rule.Dispose();
+			});
+		}
+
+		[Fact]
+		public void ResettingTheCommonPasswordLocksTheConnectorsThatUseIt()
+		{
+			PasswordProtector common = config.Settings.ConnectorSettings;
+			common.SetPassword("common-1");
+			Connector connector = new Connector { Institute = "InBOX" };
+			Assert.Throws<SecurityException>(() => connector.SetupConfiguration(new ConnectorConfigData("common-2", false)));
+			Assert.True(connector.SetupConfiguration(new ConnectorConfigData("common-1", false) { UserName = "user1", KeyFilePwd = "login-pwd" }));
+			Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "common-1").Password);
+			Assert.True(common.ResetPassword());
+			Assert.False(common.HasPassword);
+			Assert.Throws<SecurityException>(() => InBOXConfig.deserialize(connector.EncryptedConfig, "common-1"));
 		}
 	}
 }

@@ -46,9 +46,11 @@ namespace FIBUExport.Configuration.DataType
 			int decimals;
 			Parse(pattern, out group, out decimalSeparator, out decimals);
 			string integer = group.Length > 0 ? @"\d{1,3}(?:" + Regex.Escape(group) + @"?\d{3})*" : @"\d+";
+			// A pattern with decimals needs them; the amount stands apart from neighbouring digits and separators.
 			string fraction = decimalSeparator.Length == 0 ? ""
-				: "(?:" + Regex.Escape(decimalSeparator) + (decimals > 0 ? @"\d{" + decimals + "}" : @"\d*") + ")?";
-			return "-?" + integer + fraction;
+				: decimals > 0 ? Regex.Escape(decimalSeparator) + @"\d{" + decimals + "}" : "(?:" + Regex.Escape(decimalSeparator) + @"\d*)?";
+			string apart = Regex.Escape(group + decimalSeparator).Replace("]", @"\]");
+			return @"(?<![\d" + apart + "])-?" + integer + fraction + @"(?![" + apart + @"]?\d)";
 		}
 
 		public override object Convert(string value, string pattern, CultureInfo culture)

@@ -56,7 +56,7 @@ namespace FIBUExport.Configuration.DataType
 				else
 					regex.Append(Regex.Escape(token));
 			}
-			return regex.ToString();
+			return @"(?<!\d)" + regex + @"(?!\d)";
 		}
 
 		public override object Convert(string value, string pattern, CultureInfo culture)
