@@ -14,13 +14,11 @@ using FIBUExport.Configuration.ItemLabelFolder;
 using FIBUExport.Configuration.OrganizationFolder;
 using FIBUExport.Configuration.VATCodeFolder;
 using FIBUGUI.GUI.Configuration;
+using FIBUGUI.GUI.Configuration.BusinessYearManagement;
+using FIBUGUI.GUI.Configuration.VoucherNumberManagement;
 using FIBUGUI.GUI.Configuration.CurrencyManagement;
 using FIBUGUI.GUI.Configuration.ItemLabelManagement;
 using FIBUGUI.GUI.Configuration.VATCodeManagement;
-using FIBUGUI.GUI.Export.CSV;
-using FIBUGUI.GUI.Export.EFT;
-using FIBUGUI.GUI.Export.ESR;
-using FIBUGUI.GUI.Export.Swift;
 using Xunit;
 
 namespace FIBUGUI.Tests
@@ -76,6 +74,26 @@ namespace FIBUGUI.Tests
         private static void Ok(Form dialog)
         {
             FormDriver.Field<Button>(dialog, "okButton").PerformClick();
+        }
+
+        /// <summary>
+        /// Opens the tree's context menu as a right click does (its Opening handler decides what it
+        /// offers) and tells whether it offers the item.
+        /// </summary>
+        private static bool Offered(ConfigurationForm form, string item)
+        {
+            ContextMenuStrip menu = FormDriver.Field<ContextMenuStrip>(form, "contextMenuStrip");
+            menu.Show(form, System.Drawing.Point.Empty);
+            bool offered = FormDriver.Field<ToolStripItem>(form, item).Available;
+            menu.Close();
+            return offered;
+        }
+
+        /// <summary>Clicks an item of the tree's context menu, which must offer it.</summary>
+        private static void Menu(ConfigurationForm form, string item)
+        {
+            Assert.True(Offered(form, item), item);
+            FormDriver.Field<ToolStripItem>(form, item).PerformClick();
         }
 
         [Fact]
@@ -139,17 +157,18 @@ namespace FIBUGUI.Tests
                     Select(form, "vatTabPage");
                     driver.Then<VATCodeAddForm>(d => { Type(d, "vatCodeTextBox", "V8"); Type(d, "descriptionTextBox", "Standard");
                         Type(d, "rateTextBox", "8.1"); Type(d, "coefficientTextBox", "1"); Ok(d); });
-                    FormDriver.Call(form, "vatAddMenuItem_Click");
+                    Menu(form, "vatAddMenuItem1");
                     VATCode code = Assert.Single(Cfg.VATCodeStructure.VATCodes);
                     Assert.Equal(8.1m, code.Rate);
 
+                    Select(form, "vatTabPage", code);
                     driver.Then<VATCodeAddForm>(d => { Type(d, "rateTextBox", "7.7"); Ok(d); });
-                    FormDriver.Call(form, "vatEditMenuItem_Click");
+                    Menu(form, "vatEditMenuItem1");
                     Assert.Equal(7.7m, Assert.Single(Cfg.VATCodeStructure.VATCodes).Rate);
 
                     Select(form, "vatTabPage", code);
                     driver.Answer(DialogResult.Yes);
-                    FormDriver.Call(form, "vatDeleteMenuItem_Click");
+                    Menu(form, "vatDeleteMenuItem1");
                     Assert.Empty(Cfg.VATCodeStructure.VATCodes);
                     Assert.Empty(FormDriver.Field<TreeView>(form, "vatTreeView").Nodes);
                 }
@@ -170,20 +189,25 @@ namespace FIBUGUI.Tests
                     form.Show();
                     Select(form, "labelTabPage");
                     driver.Then<ItemLabelAddForm>(d => { Type(d, "nameTextBox", "Checked"); Ok(d); });
-                    FormDriver.Call(form, "itemLabelAddToolStripMenuItem_Click");
+                    Menu(form, "itemLabelAddToolStripMenuItem");
                     ItemLabel label = Assert.Single(Cfg.ItemLabelPool.ItemLabels);
                     Assert.Equal("Checked", label.Name);
 
                     // The rule's context submenu assigns the label.
                     Select(form, "eftTabPage", rule);
-                    ToolStripMenuItem item = new ToolStripMenuItem(label.Name) { Tag = label, Checked = true };
-                    FormDriver.Call(form, "itemLabelSelection_Click", item);
+                    Assert.True(Offered(form, "itemLabelSelectionToolStripMenuItem"));
+                    FormDriver.Field<ToolStripMenuItem>(form, "itemLabelSelectionToolStripMenuItem").DropDownItems[0].PerformClick();
                     Assert.Same(label, rule.ItemLabel);
+
+                    Select(form, "labelTabPage", label);
+                    driver.Then<ItemLabelAddForm>(d => { Type(d, "nameTextBox", "Seen"); Ok(d); });
+                    Menu(form, "itemLabelEditToolStripMenuItem");
+                    Assert.Equal("Seen", label.Name);
 
                     // A label in use is removed after the second question; the rule loses it.
                     Select(form, "labelTabPage", label);
                     driver.Answer(DialogResult.Yes);
-                    FormDriver.Call(form, "itemLabelDeleteToolStripMenuItem_Click");
+                    Menu(form, "itemLabelDeleteToolStripMenuItem");
                     Assert.Empty(Cfg.ItemLabelPool.ItemLabels);
                     Assert.Equal(0, driver.Pending);
                 }
@@ -191,7 +215,7 @@ namespace FIBUGUI.Tests
         }
 
         [Fact]
-        public void CurrencyIsAddedAndRemoved()
+        public void CurrencyIsAddedWhileEditingStaysClosedByTheLicence()
         {
             FormDriver.Sta(() =>
             {
@@ -210,76 +234,91 @@ namespace FIBUGUI.Tests
                         Type(d, "rateTextBox", "0.9");
                         Ok(d);
                     });
-                    FormDriver.Call(form, "currencyAddMenuItem_Click");
+                    Menu(form, "currencyAddMenuItem");
                     Currency usd = Cfg.CurrencyPool.getCurrency("USD");
                     Assert.NotNull(usd);
                     Assert.Equal(before + 1, Cfg.CurrencyPool.getCurrencies().Count());
 
+                    // Editing and removing a currency need the licence's EnableCurrencies, which the stand-in refuses.
                     Select(form, "currencyTabPage", usd);
-                    driver.Answer(DialogResult.Yes);
-                    FormDriver.Call(form, "currencyRemoveMenuItem_Click");
-                    Assert.Null(Cfg.CurrencyPool.getCurrency("USD"));
+                    Assert.False(Offered(form, "currencyEditMenuItem"));
+                    Assert.False(Offered(form, "currencyRemoveMenuItem"));
                 }
             });
         }
 
         [Fact]
-        public void BookingRulesAreAddedCopiedEditedAndDeleted()
+        public void AccountsAndBookingRulesStayClosedByTheLicence()
         {
             FormDriver.Sta(() =>
             {
                 LoadNewClient();
+                Account account = new Account { AccountNo = "1020", Description = "Bank" };
+                Cfg.AccountStructure.addAccount(account);
+                EFTBookingRule eft = new EFTBookingRule { Description = "Cards" };
+                Cfg.EFTBookingStructure.AddBookingRule(eft);
+                ESRBookingRule esr = new ESRBookingRule { Description = "Slips" };
+                Cfg.ESRBookingStructure.AddBookingRule(esr);
+                SwiftBookingRule swift = new SwiftBookingRule { Description = "Statement" };
+                Cfg.SwiftBookingStructure.AddBookingRule(swift);
                 CSVConfig layout = new CSVConfig { ImportName = "Layout" };
                 Cfg.CSVConfigPool.AddCSVConfig(layout);
+                CSVBookingRule csv = new CSVBookingRule { Description = "Rows", CsvConfigGuid = layout.Guid };
+                Cfg.CSVBookingStructure.AddBookingRule(csv);
                 using (ConfigurationForm form = new ConfigurationForm())
-                using (FormDriver driver = new FormDriver())
                 {
                     form.Show();
-                    // Add: the EFT and ESR rules are stored by the window after OK.
-                    Select(form, "eftTabPage");
-                    driver.Then<EFTRuleForm>(d => d.DialogResult = DialogResult.OK);
-                    FormDriver.Call(form, "ruleAddToolStripMenuItem_Click");
-                    EFTBookingRule eft = Assert.Single(Cfg.EFTBookingStructure.BookingRules);
-                    Select(form, "esrTabPage");
-                    driver.Then<ESRRuleForm>(d => d.DialogResult = DialogResult.Cancel);
-                    FormDriver.Call(form, "ruleAddMenuItem_Click");
-                    Assert.Empty(Cfg.ESRBookingStructure.BookingRules);
+                    // The licence stand-in refuses EnableEditAccount and EnableEditRule: neither the
+                    // tree's context menu nor the Edit menu offers adding, copying, editing or deleting.
+                    Select(form, "accountTabPage", account);
+                    foreach (string item in new[] { "accountAddMenuItem1", "accountEditMenuItem1", "accountDeleteMenuItem1" })
+                        Assert.False(Offered(form, item), item);
+                    object[][] rules = { new object[] { "eftTabPage", eft }, new object[] { "esrTabPage", esr },
+                        new object[] { "swiftTabPage", swift }, new object[] { "csvTabPage", csv } };
+                    foreach (object[] rule in rules)
+                    {
+                        Select(form, (string)rule[0], rule[1]);
+                        Assert.NotNull(FormDriver.Field<TabControl>(form, "tabControl").SelectedTab);
+                        foreach (string item in new[] { "ruleAddMenuItem1", "ruleCopyMenuItem1", "ruleEditMenuItem1", "ruleDeleteMenuItem1" })
+                            Assert.False(Offered(form, item), item);
+                        foreach (string item in new[] { "ruleAddToolStripMenuItem", "ruleCopyToolStripMenuItem", "ruleEditToolStripMenuItem", "ruleDeleteToolStripMenuItem" })
+                            Assert.False(FormDriver.Field<ToolStripItem>(form, item).Available, item);
+                    }
+                }
+            });
+        }
 
-                    // Copy: a second, independent rule "…_Copy" in the same structure.
-                    eft.Description = "Cards";
-                    FormDriver.Call(form, "LoadData");
-                    Select(form, "eftTabPage", eft);
-                    driver.Then<EFTRuleForm>(d => d.DialogResult = DialogResult.OK);
-                    FormDriver.Call(form, "ruleCopyToolStripMenuItem_Click");
-                    Assert.Equal(new[] { "Cards", "Cards_Copy" }, Cfg.EFTBookingStructure.BookingRules.Select(r => r.Description).OrderBy(d => d));
-                    Assert.NotEqual(Cfg.EFTBookingStructure.BookingRules[0].Id, Cfg.EFTBookingStructure.BookingRules[1].Id);
+        [Fact]
+        public void BusinessYearsAndVoucherNumbersAreKeptFromTheEditMenu()
+        {
+            FormDriver.Sta(() =>
+            {
+                LoadNewClient();
+                using (ConfigurationForm form = new ConfigurationForm())
+                using (FormDriver outer = new FormDriver())
+                using (FormDriver inner = new FormDriver())
+                {
+                    form.Show();
+                    // Edit > business years: a year is added, then deleted after the question.
+                    inner.Then<BusinessYearAddForm>(d => { Type(d, "identifierTextBox", "2026"); Ok(d); }).Answer(DialogResult.Yes);
+                    outer.Then<BusinessYearSelectForm>(d =>
+                    {
+                        FormDriver.Call(d, "businessYearAddToolStripMenuItem_Click");
+                        Assert.Equal("2026", Assert.Single(Cfg.BusinessYearPool.BusinessYears).Identifier);
+                        d.SelectedBusinessYear = Cfg.BusinessYearPool.BusinessYears[0];
+                        FormDriver.Call(d, "businessYearDeleteToolStripMenuItem_Click");
+                        d.Close();
+                    });
+                    FormDriver.Field<ToolStripItem>(form, "businessYearToolStripMenuItem").PerformClick();
+                    Assert.Empty(Cfg.BusinessYearPool.BusinessYears);
 
-                    // A SWIFT rule without children is copied without asking for the copy type.
-                    SwiftBookingRule swift = new SwiftBookingRule { Description = "Statement" };
-                    Cfg.SwiftBookingStructure.AddBookingRule(swift);
-                    FormDriver.Call(form, "LoadData");
-                    Select(form, "swiftTabPage", swift);
-                    driver.Then<SwiftRuleForm>(d => d.DialogResult = DialogResult.OK);
-                    FormDriver.Call(form, "ruleCopyMenuItem_Click");
-                    Assert.Equal(0, driver.Pending);
-
-                    // Delete asks first; No keeps the rule, Yes removes it.
-                    Select(form, "eftTabPage", eft);
-                    driver.Answer(DialogResult.No);
-                    FormDriver.Call(form, "ruleDeleteMenuItem_Click");
-                    Assert.Equal(2, Cfg.EFTBookingStructure.BookingRules.Count);
-                    Select(form, "eftTabPage", eft);
-                    driver.Answer(DialogResult.Yes);
-                    FormDriver.Call(form, "ruleDeleteToolStripMenuItem_Click");
-                    Assert.Equal("Cards_Copy", Assert.Single(Cfg.EFTBookingStructure.BookingRules).Description);
-
-                    // The CSV rule form gets the selected layout; its rules appear below it.
-                    CSVBookingRule csv = new CSVBookingRule { Description = "Rows", CsvConfigGuid = layout.Guid };
-                    Cfg.CSVBookingStructure.AddBookingRule(csv);
-                    FormDriver.Call(form, "LoadData");
-                    Select(form, "csvTabPage", csv);
-                    Assert.Same(layout, FormDriver.Field<TreeView>(form, "csvTreeView").SelectedNode.Parent.Tag);
-                    Assert.Equal(0, driver.Pending);
+                    // Edit > voucher numbers: a new sequence.
+                    inner.Then<VoucherNumberAddForm>(d => { Type(d, "descriptionTextBox", "Bank"); Type(d, "startValueTextBox", "B-001");
+                        Type(d, "currentValueTextBox", "B-001"); Ok(d); });
+                    outer.Then<VoucherNumberSelectForm>(d => { FormDriver.Call(d, "voucherNumberAddToolStripMenuItem_Click"); d.Close(); });
+                    FormDriver.Field<ToolStripItem>(form, "vouchersToolStripMenuItem").PerformClick();
+                    Assert.Equal("B-001", Cfg.VoucherNumberPool.GetByName("Bank").CurrentValue);
+                    Assert.Equal(0, outer.Pending + inner.Pending);
                 }
             });
         }
@@ -297,7 +336,7 @@ namespace FIBUGUI.Tests
                     FormDriver.Call(form, "autoSaveTimer_Tick");
                     Assert.NotEmpty(Directory.GetFiles(MasterConfiguration.Instance.FibuPath.CONFIG_AUTOSAVE_PATH));
 
-                    FormDriver.Call(form, "saveToolStripMenuItem_Click");
+                    FormDriver.Field<ToolStripItem>(form, "saveToolStripMenuItem").PerformClick();
                     Assert.False(Directory.Exists(MasterConfiguration.Instance.FibuPath.CONFIG_AUTOSAVE_PATH));
                 }
                 Cfg.AccountStructure.removeAccount(Cfg.AccountStructure.getAccountByAccountNo("3200"));
