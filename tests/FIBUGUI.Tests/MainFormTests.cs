@@ -8,6 +8,9 @@ using System.Threading;
 using System.Windows.Forms;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
+using FIBUExport.Configuration.Export.Swift;
+using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Configuration.TemplateFolder;
 using FIBUGUI.GUI.Configuration;
 using FIBUGUI.GUI.Configuration.ClientManagement;
 using FIBUGUI.GUI.Configuration.Language;
@@ -332,6 +335,62 @@ namespace FIBUGUI.Tests
 			Assert.Equal(clients, MasterConfiguration.Instance.FibuPath.APP_PATH);
 			Assert.Equal(new[] { "Gamma" }, MasterConfiguration.Instance.ClientDirectories.Select(d => d.Name));
 			Assert.True(File.Exists(Path.Combine(clients, "Gamma", "Config", "settings.xml")));
+		}
+
+		[Fact]
+		public void AcquirerChangeLetSwiftFiltersMatchBothAcquirersAndSaves()
+		{
+			Util.CurrentClient = "Demo";
+			FibuSyncConfiguration config = FibuSyncConfiguration.Instance;
+			config.deserialize();
+			SwiftBookingRule rule = new SwiftBookingRule();
+			SwiftBookingFilter visa = new SwiftBookingFilter { PropertyName = "Text", Operator = "2B7F0C41-5E1A-4A52-9D1E-6A0C3F1B7E01", Value = "Visa" };
+			SwiftBookingFilter other = new SwiftBookingFilter { PropertyName = "Text", Operator = "2B7F0C41-5E1A-4A52-9D1E-6A0C3F1B7E01", Value = "Amex" };
+			rule.SwiftBookingFilters.Add(visa);
+			rule.SwiftBookingFilters.Add(other);
+			config.SwiftBookingStructure.AddBookingRule(rule);
+			PatternTemplate template = new PatternTemplate { Name = "Aduno" };
+			template.DataFieldPool.AddDataField(new PatternDataField(Guid.NewGuid(), template) { Alias = "Brutto" });
+			config.TemplatePool.AddPatternTemplate(template);
+			FormDriver.Sta(() =>
+			{
+				// One note per renamed template, then the success message.
+				using (AcquirerChangeForm form = new AcquirerChangeForm())
+				using (FormDriver driver = new FormDriver().Answer(DialogResult.OK).Answer(DialogResult.OK))
+				{
+					FormDriver.Call(form, "startButton_Click");
+					Assert.Equal(0, driver.Pending);
+				}
+			});
+			Assert.Equal("Visa|VP 14", visa.Value);
+			Assert.True(OperatorHelper.Instance.getOperatorInstance(visa.Operator).Evaluate("VP 14", visa.Value));
+			Assert.Equal("Amex", other.Value);
+			Assert.Equal("Aduno & Concardis", template.Name);
+			Assert.Equal("Brutto Aduno", template.DataFieldPool.DataFields[0].Alias);
+			Assert.Contains("Visa|VP 14", File.ReadAllText(Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, "swiftrules.xml")));
+		}
+
+		[Fact]
+		public void FileChooserTakesOnlyExistingFiles()
+		{
+			string file = Path.Combine(root, "in.sta");
+			File.WriteAllText(file, "x");
+			FormDriver.Sta(() =>
+			{
+				using (FileChooserForm form = new FileChooserForm("file", "*.sta|*.sta", false))
+				{
+					using (FormDriver driver = chooseFile(new FormDriver(), file))
+					{
+						FormDriver.Call(form, "chooseInputDataFileButton_Click");
+					}
+					Assert.Equal(file, form.FileName);
+					Assert.Equal(new[] { file }, form.FileNames);
+					Assert.True(FormDriver.Field<Button>(form, "okButton").Enabled);
+					File.Delete(file);
+					FormDriver.Field<TextBox>(form, "inputDataFileTextBox").Text = "";
+					Assert.False(FormDriver.Field<Button>(form, "okButton").Enabled);
+				}
+			});
 		}
 	}
 }
