@@ -1,0 +1,14 @@
+using Xunit;
+
+namespace FIBUGUI.Tests
+{
+	/// <summary>
+	/// Tests of the configuration singletons run one after the other and alone: besides the shared
+	/// configuration, Mono's file dialogs and other Windows Forms parts keep static tables that two
+	/// forms built at once corrupt.
+	/// </summary>
+	[CollectionDefinition("Config", DisableParallelization = true)]
+	public class ConfigCollection
+	{
+	}
+}
