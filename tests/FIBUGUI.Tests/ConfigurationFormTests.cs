@@ -324,6 +324,35 @@ namespace FIBUGUI.Tests
         }
 
         [Fact]
+        public void SettingsOpenFromTheEditMenu()
+        {
+            FormDriver.Sta(() =>
+            {
+                LoadNewClient();
+                using (ConfigurationForm form = new ConfigurationForm())
+                using (FormDriver driver = new FormDriver())
+                {
+                    form.Show();
+                    // A new autosave interval saved in the settings restarts the timer with it.
+                    driver.Then<SettingsForm>(d =>
+                    {
+                        FormDriver.Field<NumericUpDown>(d, "autosaveNumericUpDown").Value = 9;
+                        Type(d, "internalUserNoTextBox", "123456");
+                        FormDriver.Field<Button>(d, "saveButton").PerformClick();
+                    });
+                    FormDriver.Field<ToolStripItem>(form, "settingsToolStripMenuItem").PerformClick();
+                    Assert.Equal(9 * 60000, FormDriver.Field<Timer>(form, "autoSaveTimer").Interval);
+
+                    // Credit slips need a post account number: the settings open on their ESR tab instead.
+                    TabPage shown = null;
+                    driver.Answer(DialogResult.OK).Then<SettingsForm>(d => { shown = FormDriver.Field<TabControl>(d, "settingsTabControl").SelectedTab; d.Close(); });
+                    FormDriver.Field<ToolStripItem>(form, "printCreditSlipsToolStripMenuItem").PerformClick();
+                    Assert.Equal("esrSettingsTabPage", shown.Name);
+                }
+            });
+        }
+
+        [Fact]
         public void SaveWritesTheConfigurationAndTheNextLoadReadsIt()
         {
             FormDriver.Sta(() =>
