@@ -106,6 +106,21 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void ReadsCamt053WhenTheSettingsEnableIt()
+		{
+			string camt = Path.Combine(Path.GetDirectoryName(Statements[0]), "camt053.xml");
+			config.Settings.Camt053 = true;
+			SwiftMessage statement = new ImportSWIFTData(new[] { camt }).SwiftMessages.Single();
+			Assert.Equal(new[] { "14", "CH9300762011623852957" }, new[] { statement.AuszugsNr, statement.AccountId });
+			Assert.Equal(12007.10m, statement.ClosingBalance);
+			Assert.Equal(new[] { 400m, 200m, -150m }, statement.SwiftUmsaetze.Select(u => u.Amount));
+			Assert.Equal(new[] { "Rechnung 1003", "Rechnung 1004", "Strom Februar" }, statement.SwiftUmsaetze.Select(u => u.UnstructuredInfoMessage));
+			Assert.Equal(new DateTime(2024, 3, 7), statement.SwiftUmsaetze[2].ValueDate);
+			config.Settings.Camt053Aggregation = true;
+			Assert.Equal(new[] { 600m, -150m }, new ImportSWIFTData(new[] { camt }).SwiftUmsaetze.Select(u => u.Amount));
+		}
+
+		[Fact]
 		public void PreviewShowsEveryStatementLine()
 		{
 			FormDriver.Sta(() =>

@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Linq;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using FIBUExport.Configuration;
 
 namespace FIBUExport.Transformation.Import
 {
@@ -11,7 +14,7 @@ namespace FIBUExport.Transformation.Import
 	/// Reads MT940 statement files into SwiftMessages. A file may hold several statements, each ended
 	/// by a line "-" (or "-}") or begun by a new :20:; SWIFT header blocks ({1:...}{2:...}{4:) are
 	/// skipped. A field runs from its tag (":61:") to the next tag; :61: lines may be followed by an
-	/// :86: text of several lines.
+	/// :86: text of several lines. With Settings.Camt053, an XML file is read as camt.053 (see README).
 	/// </summary>
 	public class ImportSWIFTData
 	{
@@ -33,7 +36,15 @@ namespace FIBUExport.Transformation.Import
 			foreach (string file in Files)
 			{
 				fileName = file;
-				Parse(ReadText(file));
+				string text = ReadText(file);
+				if (FibuSyncConfiguration.Instance.Settings.Camt053 && text.TrimStart().StartsWith("<", StringComparison.Ordinal))
+				{
+					ParseCamt(XDocument.Parse(text));
+				}
+				else
+				{
+					Parse(text);
+				}
 			}
 		}
 
@@ -226,6 +237,110 @@ namespace FIBUExport.Transformation.Import
 			umsatz.BankReference = match.Groups[8].Success ? match.Groups[8].Value.Trim() : string.Empty;
 			umsatz.SupplementaryDetails = string.Join(" ", lines, 1, lines.Length - 1).Trim();
 			return umsatz;
+		}
+
+		/// <summary>
+		/// camt.053: each Stmt is a statement (Id, ElctrncSeqNb, Acct/Id, balances OPBD and CLBD), each
+		/// Ntry a line (one per TxDtls unless Settings.Camt053Aggregation), its texts RmtInf/Ustrd and
+		/// AddtlNtryInf.
+		/// </summary>
+		private void ParseCamt(XDocument document)
+		{
+			foreach (XElement statement in document.Descendants().Where(e => e.Name.LocalName == "Stmt"))
+			{
+				message = new SwiftMessage { FileName = fileName, Reference = Value(statement, "Id"), AuszugsNr = Value(statement, "ElctrncSeqNb") };
+				XElement account = Child(statement, "Acct", "Id");
+				message.AccountId = account != null ? account.Elements().First().Value.Trim() : string.Empty;
+				foreach (XElement balance in Children(statement, "Bal"))
+				{
+					string code = Value(balance, "Tp", "CdOrPrtry", "Cd");
+					XElement amount = Child(balance, "Amt");
+					if (amount == null || (code != "OPBD" && code != "CLBD"))
+					{
+						continue;
+					}
+					decimal value = Signed(balance, amount);
+					DateTime date = Date(balance, "Dt");
+					message.Currency = (string)amount.Attribute("Ccy") ?? message.Currency;
+					if (code == "OPBD")
+					{
+						message.OpeningBalance = value;
+						message.OpeningBalanceDate = date;
+					}
+					else
+					{
+						message.ClosingBalance = value;
+						message.ClosingBalanceDate = date;
+						message.HasClosingBalance = true;
+					}
+				}
+				SwiftMessages.Add(message);
+				foreach (XElement entry in Children(statement, "Ntry"))
+				{
+					List<XElement> details = Children(Child(entry, "NtryDtls") ?? entry, "TxDtls").ToList();
+					foreach (XElement detail in FibuSyncConfiguration.Instance.Settings.Camt053Aggregation || details.Count < 2 ? new XElement[] { null } : details.ToArray())
+					{
+						XElement source = detail ?? entry;
+						XElement amount = Child(source, "Amt") ?? Child(source, "AmtDtls", "TxAmt", "Amt") ?? Child(entry, "Amt");
+						bool reversal = Value(entry, "RvslInd") == "true";
+						string mark = (reversal ? "R" : "") + (Value(entry, "CdtDbtInd") == "DBIT" ? "D" : "C");
+						decimal value = decimal.Parse(amount.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
+						IEnumerable<string> texts = (detail != null ? new[] { detail } : details.ToArray())
+							.SelectMany(d => Children(Child(d, "RmtInf") ?? d, "Ustrd")).Select(u => u.Value.Trim())
+							.Concat(new[] { Value(entry, "AddtlNtryInf") });
+						SwiftUmsatz umsatz = new SwiftUmsatz
+						{
+							MessageReference = message.Reference, AccountId = message.AccountId, AuszugsNr = message.AuszugsNr,
+							Currency = (string)amount.Attribute("Ccy") ?? message.Currency,
+							EntryDate = Date(entry, "BookgDt"), ValueDate = Date(entry, "ValDt"), DebitCredit = mark,
+							Amount = mark == "D" || mark == "RC" ? -value : value,
+							TransactionType = Value(entry, "BkTxCd", "Domn", "Fmly", "SubFmlyCd"),
+							CustomerReference = detail != null ? Value(detail, "Refs", "EndToEndId") : string.Empty,
+							BankReference = Value(entry, "AcctSvcrRef"),
+							UnstructuredInfoMessage = string.Join(" ", texts.Where(t => t.Length > 0))
+						};
+						if (umsatz.ValueDate == DateTime.MinValue)
+						{
+							umsatz.ValueDate = umsatz.EntryDate;
+						}
+						message.SwiftUmsaetze.Add(umsatz);
+					}
+				}
+			}
+		}
+
+		private static IEnumerable<XElement> Children(XElement element, string name)
+		{
+			return element.Elements().Where(e => e.Name.LocalName == name);
+		}
+
+		private static XElement Child(XElement element, params string[] path)
+		{
+			foreach (string name in path)
+			{
+				element = element == null ? null : Children(element, name).FirstOrDefault();
+			}
+			return element;
+		}
+
+		private static string Value(XElement element, params string[] path)
+		{
+			XElement found = Child(element, path);
+			return found != null ? found.Value.Trim() : string.Empty;
+		}
+
+		private static decimal Signed(XElement parent, XElement amount)
+		{
+			decimal value = decimal.Parse(amount.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
+			return Value(parent, "CdtDbtInd") == "DBIT" ? -value : value;
+		}
+
+		/// <summary>The date of a Dt or DtTm child (DateTime.MinValue when none).</summary>
+		private static DateTime Date(XElement element, string name)
+		{
+			XElement date = Child(element, name);
+			string text = date == null ? string.Empty : Value(date, "Dt").Length > 0 ? Value(date, "Dt") : Value(date, "DtTm");
+			return text.Length >= 10 ? DateTime.ParseExact(text.Substring(0, 10), "yyyy-MM-dd", CultureInfo.InvariantCulture) : DateTime.MinValue;
 		}
 
 		/// <summary>A balance (:60F:, :62F:): signed amount (debit negative), its date and currency.</summary>
