@@ -11,7 +11,9 @@ using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Connectivity.AccountInfo;
 using FIBUExport.Connectivity.PaymentInfo;
 using FIBUExport.Configuration.Export.Swift;
+using FIBUExport.Configuration.DataType;
 using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Configuration.TemplateFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
 using FIBUGUI.GUI.Configuration.ConnectivityManagement;
@@ -273,6 +275,32 @@ namespace FIBUGUI.Tests
 			}
 		}
 	
+		[Fact]
+		public void ChildRuleBooksTheCapturedAmountAndTemplateFieldsFillDocumentIdAndText()
+		{
+			PatternTemplate template = new PatternTemplate { Name = "Invoice" };
+			PatternDataField number = new PatternDataField(Guid.NewGuid(), template)
+			{
+				Alias = "No", DataTypeGuid = new DataTypeNumeric().Guid, Property = "UnstructuredInfoMessage", RegExValue = @"(?<=Rechnung )\d+", PlaceHolder = "[No]"
+			};
+			template.DataFieldPool.AddDataField(number);
+			config.TemplatePool.AddPatternTemplate(template);
+			SwiftBookingRule parent = AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "Invoice [No]", "DebitCredit", Equal, "C");
+			parent.DocIdPatternId = number.Id.ToString();
+			SwiftBookingRuleChild child = new SwiftBookingRuleChild { Description = "Part", Element1 = config.AccountStructure.getAccountByAccountNo("6900") };
+			SwiftDetailRule detail = new SwiftDetailRule("%o");
+			detail.Element1 = config.AccountStructure.getAccountByAccountNo("1100");
+			child.addDetailRule(detail);
+			child.ParentId.Add(parent.Id);
+			child.AddDataCaptureRule(number.Id.ToString());
+			config.SwiftBookingStructure.AddBookingChild(child);
+
+			ImportSwift import = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+			Assert.Equal(new[] { 1500m, 1001m, 320m, 1002m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.Equal(new[] { "Invoice 1001", "1001", "Invoice 1002", "1002" }, import.Bookings.Select(b => b.BookingText));
+			Assert.Equal("6900", import.Bookings[1].GetElement(1));
+		}
+
 		[Fact]
 		public void RuleFormStoresARuleWhoseFilterTakesItsLine()
 		{

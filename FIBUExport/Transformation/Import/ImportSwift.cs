@@ -58,7 +58,7 @@ namespace FIBUExport.Transformation.Import
 					Ignored.Add(umsatz);
 					continue;
 				}
-				SwiftBooking booking = MakeBooking(rule, umsatz, umsatz.Amount, GetBookingDate(umsatz));
+				SwiftBooking booking = MakeBooking(rule, umsatz, umsatz.Amount, GetBookingDate(umsatz), null);
 				if (rule.Accounting == AccountingType.Debitor)
 				{
 					Payments.Add(new SwiftPayment { SwiftBooking = booking });
@@ -126,9 +126,10 @@ namespace FIBUExport.Transformation.Import
 
 		/// <summary>
 		/// The booking of a line by a rule: amount signed (credit positive, InverseAmount turns it),
-		/// the rule's side as debit when its DCFlag is DEBIT and DetailRules[0] as the other side.
+		/// the rule's side as debit when its DCFlag is DEBIT and DetailRules[0] as the other side; a
+		/// child rule's booking takes the document id and invoice numbers of its parent's.
 		/// </summary>
-		private SwiftBooking MakeBooking(BookingRule rule, SwiftUmsatz umsatz, decimal amount, DateTime date)
+		private SwiftBooking MakeBooking(BookingRule rule, SwiftUmsatz umsatz, decimal amount, DateTime date, SwiftBooking parent)
 		{
 			DetailRule detail = rule.DetailRules.Count > 0 ? rule.DetailRules[0] : new DetailRule();
 			SwiftBooking booking = new SwiftBooking
@@ -166,9 +167,14 @@ namespace FIBUExport.Transformation.Import
 			SwiftBookingRule swiftRule = rule as SwiftBookingRule;
 			if (swiftRule != null)
 			{
-				booking.DocumentId = Capture(swiftRule.DocIdPatternId, umsatz).Select(Convert.ToString).FirstOrDefault() ?? string.Empty;
-				IEnumerable<string> invoices = Capture(swiftRule.InvoiceNumPatternId, umsatz).Select(Convert.ToString);
+				booking.DocumentId = Capture(swiftRule.DocIdPatternId, umsatz).Select(Text).FirstOrDefault() ?? string.Empty;
+				IEnumerable<string> invoices = Capture(swiftRule.InvoiceNumPatternId, umsatz).Select(Text);
 				booking.Reference = string.Join(", ", swiftRule.MultipleInvoicesAllowed ? invoices : invoices.Take(1));
+			}
+			else if (parent != null)
+			{
+				booking.DocumentId = parent.DocumentId;
+				booking.Reference = parent.Reference;
 			}
 			string text = string.IsNullOrEmpty(detail.BookingText) ? FibuSyncConfiguration.Instance.Settings.BookingTextDefaultSwift : detail.BookingText;
 			side.BookingText = Util.GetSizedBookingText(ResolveText(text, booking));
@@ -209,10 +215,7 @@ namespace FIBUExport.Transformation.Import
 				return;
 			}
 			decimal signed = umsatz.Amount < 0 ? -Math.Abs(amount.Value) : Math.Abs(amount.Value);
-			SwiftBooking booking = MakeBooking(child, umsatz, signed, date ?? parent.BookingDate);
-			booking.DocumentId = parent.DocumentId;
-			booking.Reference = parent.Reference;
-			Bookings.Add(booking);
+			Bookings.Add(MakeBooking(child, umsatz, signed, date ?? parent.BookingDate, parent));
 		}
 
 		/// <summary>
@@ -246,6 +249,12 @@ namespace FIBUExport.Transformation.Import
 			}
 		}
 
+		/// <summary>A captured value as text: a date as dd.MM.yyyy, a number as written (invariant).</summary>
+		private static string Text(object value)
+		{
+			return value is DateTime ? SwiftUmsatz.Format(value) : Convert.ToString(value, CultureInfo.InvariantCulture) ?? string.Empty;
+		}
+
 		/// <summary>
 		/// Resolves the Swift booking-text placeholders (see README) and the template placeholders
 		/// (a field's PlaceHolder stands for the first value it finds in the line).
@@ -257,7 +266,7 @@ namespace FIBUExport.Transformation.Import
 			{
 				if (!string.IsNullOrEmpty(field.PlaceHolder) && text.Contains(field.PlaceHolder))
 				{
-					text = text.Replace(field.PlaceHolder, SwiftUmsatz.Format(Capture(field.Id.ToString(), u).FirstOrDefault()));
+					text = text.Replace(field.PlaceHolder, Text(Capture(field.Id.ToString(), u).FirstOrDefault()));
 				}
 			}
 			return BookingTextFormatter.Resolve(text, Escape, new Dictionary<char, string>
