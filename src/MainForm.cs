@@ -630,7 +630,8 @@ namespace FIBUGUI
             // Shown before initialize so the licence and client dialogs and the progress messages
             // appear over a visible main window.
             base.Show();
-            initialize();
+            // Mono maps the window only after Load returns, so initialize runs from the message loop.
+            BeginInvoke(new MethodInvoker(initialize));
         }
 
         private void TransformEFTButton_Click(object sender, CommandEventArgs e)

@@ -103,6 +103,96 @@ namespace FIBUGUI.Tests
 			});
 		}
 
+		/// <summary>The message grid's titles, newest first.</summary>
+		private static string[] titles(MainForm form)
+		{
+			GridEX grid = FormDriver.Field<GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
+			return grid.GetRows().Select(r => r.Cells["Title"].Text).ToArray();
+		}
+
+		[Fact]
+		public void NewClientGetsItsConfigFilesAndShowsLoadAndIntegrityRows()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = mainWith("Demo"))
+				{
+					// The load (S456) comes first, the integrity check (S441) last, after the migrations.
+					Assert.Equal("S456", titles(form).Last());
+					Assert.Equal("S441", titles(form).First());
+				}
+			});
+			string config = Path.Combine(root, "Clients", "Demo", "Config");
+			Assert.True(File.Exists(Path.Combine(config, "settings.xml")));
+			Assert.True(File.Exists(Path.Combine(config, "products.xml")));
+		}
+
+		/// <summary>Leaves an autosave copy of the loaded client whose ClientId is "autosaved".</summary>
+		private static void autosave()
+		{
+			FibuSyncConfiguration.Instance.Settings.ClientId = "autosaved";
+			FibuSyncConfiguration.Instance.serialize(MasterConfiguration.Instance.FibuPath.CONFIG_AUTOSAVE_PATH);
+			FibuSyncConfiguration.Instance.Settings.ClientId = "";
+		}
+
+		[Fact]
+		public void AnAutosaveIsOfferedAndRestored()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (mainWith("Demo"))
+				{
+					autosave();
+				}
+				using (MainForm form = new MainForm())
+				using (FormDriver driver = new FormDriver().Answer(DialogResult.Yes))
+				{
+					form.loadClient("Demo");
+					Assert.Equal(0, driver.Pending);
+					Assert.Equal("autosaved", FibuSyncConfiguration.Instance.Settings.ClientId);
+					Assert.Equal(new[] { "S441", "S456" }, titles(form));
+				}
+			});
+		}
+
+		[Fact]
+		public void ExitSavesBacksUpAndClearsTheAutosave()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = mainWith("Demo"))
+				{
+					autosave();
+					FibuSyncConfiguration.Instance.Settings.ClientId = "edited";
+					command(form, "exitMenuItem_Click");
+					Assert.Equal("S463", titles(form)[0]);
+				}
+			});
+			FibuPath paths = MasterConfiguration.Instance.FibuPath;
+			Assert.Contains("edited", File.ReadAllText(Path.Combine(paths.CONFIG_PATH, "settings.xml")));
+			Assert.Contains("edited", File.ReadAllText(Path.Combine(Directory.GetDirectories(paths.CONFIG_BACKUP_PATH).Single(), "settings.xml")));
+			Assert.False(Directory.Exists(paths.CONFIG_AUTOSAVE_PATH));
+		}
+
+		[Fact]
+		public void ARefusedLicenceIsReportedAndNoClientIsLoaded()
+		{
+			string file = Path.Combine(root, "chosen.lic");
+			File.WriteAllText(file, "licence");
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = new MainForm())
+				using (FormDriver driver = chooseFile(new FormDriver(), file).Answer(DialogResult.OK))
+				{
+					typeof(MainForm).GetMethod("checkLicence", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { false });
+					Assert.Equal(0, driver.Pending);
+				}
+			});
+			Assert.False(File.Exists(Path.Combine(root, "fibulicence.lic")));
+			Assert.Null(Util.CurrentClient);
+			Assert.Empty(MasterConfiguration.Instance.ClientDirectories);
+		}
+
 		[Fact]
 		public void SecondClientAndSwitchingLoadEachOnesConfiguration()
 		{
