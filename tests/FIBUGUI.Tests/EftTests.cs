@@ -6,12 +6,16 @@ using System.Xml.Linq;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.DataType;
 using FIBUExport.Configuration.Export;
+using FIBUExport.Configuration.Export.CSV;
 using FIBUExport.Configuration.Export.EFT;
+using FIBUExport.Configuration.OperatorFolder;
 using FIBUExport.Configuration.OrganizationFolder;
 using FIBUExport.Configuration.ProductFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
+using FIBUExport.Transformation.Import.CSVGenericImport;
 using Xunit;
 
 namespace FIBUGUI.Tests
@@ -90,32 +94,95 @@ namespace FIBUGUI.Tests
 			Assert.Empty(messages);
 		}
 
-		[Fact]
-		public void EftTransFormManualRunEndsUnsavedWithoutLicence()
+		/// <summary>
+		/// Runs EFTTransForm (or its "update organisation only" variant) in manual mode on the example
+		/// files, answering the dialogs it opens with driver; returns its last status and CSVFile.
+		/// </summary>
+		private Tuple<string, string> RunTransForm(bool structureOnly, Func<FormDriver> driver = null)
 		{
-			string status = null;
-			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
-			config.Settings.ExportPath = dir;
+			string status = null, csv = null;
 			FormDriver.Sta(() =>
 			{
-				using (FIBUGUI.GUI.Export.EFT.EFTTransForm form = new FIBUGUI.GUI.Export.EFT.EFTTransForm(false, false))
+				using (FormDriver answers = driver != null ? driver() : new FormDriver())
+				using (FIBUGUI.GUI.Export.EFT.EFTTransForm form = new FIBUGUI.GUI.Export.EFT.EFTTransForm(structureOnly, false))
 				{
 					form.Show();
+					// the licence stand-in refuses EnableEFT2CSV: the box follows the setting, closed
+					Assert.False(FormDriver.Field<System.Windows.Forms.CheckBox>(form, "eft2csvCheckBox").Enabled);
 					FormDriver.Field<System.Windows.Forms.RadioButton>(form, "manualRadioButton").Checked = true;
 					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputStructureFileTextBox").Text = DataFile("Structure_*.xml");
 					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputDataFileTextBox").Text = DataFile("Financial_*.xml");
 					FormDriver.Call(form, "controlButton_Click");
-					for (int i = 0; i < 200 && FormDriver.Field<System.Threading.Thread>(form, "transformThread").IsAlive; i++)
-					{
+					System.Threading.Thread worker = FormDriver.Field<System.Threading.Thread>(form, "transformThread");
+					while (!worker.Join(50))
 						System.Windows.Forms.Application.DoEvents();
-						System.Threading.Thread.Sleep(50);
-					}
+					System.Windows.Forms.Application.DoEvents();
 					status = FormDriver.Field<StatusMessage>(form, "msg").Title;
+					csv = form.CSVFile;
+					Assert.Equal(0, answers.Pending);
 				}
 			});
+			return Tuple.Create(status, csv);
+		}
+
+		[Fact]
+		public void EftTransFormManualRunEndsUnsavedWithoutLicence()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
+			config.Settings.ExportPath = dir;
 			// the licence stand-in refuses EnableSaveExportedFiles: the run ends as unsaved, no file is written
-			Assert.Equal("S531", status);
+			Assert.Equal("S531", RunTransForm(false).Item1);
 			Assert.Empty(Directory.GetFiles(dir, "*.xml"));
+		}
+
+		[Fact]
+		public void EftToCsvHandsItsFileToTheCsvTransformationWhichReadsItWithALayout()
+		{
+			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1", "L2");
+			config.Settings.ExportPath = dir;
+			// as set in the settings window (the transformation's own box is closed by the licence)
+			config.Settings.EFT2CSVEnabled = config.Settings.EFT2CSVStartCSVTransformation = true;
+			string csv = RunTransForm(false).Item2;
+			Assert.Equal(".csv", Path.GetExtension(csv));
+
+			// a layout of the 200 line (every record type has its columns) and a rule for record type 200
+			CSVConfig layout = new CSVConfig { ImportName = "EFT", StartRow = 1 };
+			DataField[] fields = { new DataField(new DataTypeText(), Guid.NewGuid()) { Id = 1 },
+				new DataField(new DataTypeDate(), Guid.NewGuid()) { Id = 8, Pattern = "yyyy-MM-dd" },
+				new DataField(new DataTypeAmount(), Guid.NewGuid()) { Id = 11, Pattern = "#'###.##" } };
+			foreach (DataField field in fields)
+				layout.DataFieldPool.AddDataField(field);
+			config.CSVConfigPool.AddCSVConfig(layout);
+			CSVBookingRule rule = new CSVBookingRule { Description = "EFT", CsvConfigGuid = layout.Guid, BookingDateField = fields[1].Guid, AmountField = fields[2].Guid };
+			rule.Element1 = new Account { AccountNo = "1100" };
+			rule.addDetailRule(new CSVDetailRule("%5") { Element1 = new Account { AccountNo = "3200" } });
+			rule.BookingFilter.Add(new CSVBookingFilter(fields[0].Guid, new Guid(OperatorHelper.Instance.getSupportedOperatorImplementations().Single(o => o.DisplayName == "=").Guid), "200"));
+			config.CSVBookingStructure.AddBookingRule(rule);
+			List<decimal> reviewed = null;
+			FormDriver.Sta(() =>
+			{
+				using (new FormDriver().Then<FIBUGUI.GUI.Export.CSV.CSVTransEditForm>(edit =>
+				{
+					reviewed = FormDriver.Field<ImportCSV>(edit, "importCSV").Bookings.Select(b => b.DecimalAmount).ToList();
+					FormDriver.Call(edit, "buttonOk_Click");
+				}))
+				using (FIBUGUI.GUI.Export.CSV.CSVTransForm form = new FIBUGUI.GUI.Export.CSV.CSVTransForm(csv))
+				{
+					form.Show();
+					FormDriver.Call(form, "startButton_Click");
+				}
+			});
+			Assert.Equal(new[] { 120.50m, 79.50m, 45.00m, 10.00m, 200.00m, 45.00m }, reviewed);
+		}
+
+		[Fact]
+		public void UpdateOrganisationOnlyAddsBranchesAndExportsNothing()
+		{
+			config.Settings.ExportPath = dir;
+			config.OrganizationStructure.getCPCentrals()[0].CPBranches.RemoveAll(b => b.LocationId == "L2");
+			Assert.Equal("S291", RunTransForm(true).Item1);
+			Assert.Equal(CPState.NEW, config.OrganizationStructure.getCPBranch("L2").CPState);
+			Assert.Empty(Directory.GetFiles(dir));
 		}
 
 		[Fact]

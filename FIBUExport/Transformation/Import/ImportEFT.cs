@@ -288,7 +288,8 @@ namespace FIBUExport.Transformation.Import
 		/// <summary>
 		/// Writes the data and the bookings as CSV (';'), one line per record of the types the
 		/// Settings.EFT2CSVRecordFlags enables: 100 start (file, creation date, record
-		/// count), 200 one per record, 300 one per booking, 400 card data of a record, 700 one per
+		/// count), 200 one per record, 300 one per booking (date, amount, currency in the columns of
+		/// the 200 line), 400 card data of a record, 700 one per
 		/// record with a debit (chargeback), 999 end (number of lines written before it).
 		/// </summary>
 		public void SaveToCSV(string file)
@@ -320,9 +321,9 @@ namespace FIBUExport.Transformation.Import
 			{
 				foreach (EFTBooking b in Bookings)
 				{
-					lines.Add(Line("300", b.Rulename, b.BookingDate.ToString("yyyy-MM-dd"), Amount(b.DecimalAmount), b.Currency,
+					lines.Add(Line("300", string.Join(",", b.Records.Select(x => x.Seq.ToString())), b.Rulename,
 						b.GetElement(1), b.DetailBooking.GetElement(1), b.VoucherNumberString, b.BookingText,
-						string.Join(",", b.Records.Select(x => x.Seq.ToString()))));
+						b.BookingDate.ToString("yyyy-MM-dd"), "", "", Amount(b.DecimalAmount), b.Currency));
 				}
 			}
 			if (IsEnabled(EFT2CSVRecordType.End))
@@ -342,9 +343,10 @@ namespace FIBUExport.Transformation.Import
 			return value.ToString("0.00", CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>Every line has the 16 fields of a 200 line, so one CSV layout reads the whole file.</summary>
 		private static string Line(params string[] fields)
 		{
-			return string.Join(";", fields.Select(f => (f ?? string.Empty).Replace(';', ',')));
+			return string.Join(";", fields.Concat(Enumerable.Repeat("", 16 - fields.Length)).Select(f => (f ?? string.Empty).Replace(';', ',')));
 		}
 	}
 }
