@@ -185,6 +185,50 @@ namespace FIBUGUI.Tests
 			});
 		}
 
+		[Fact]
+		public void WizardEditsAConnectorAndItsLogin()
+		{
+			Connector connector = new Connector { Name = "InBOX account", Institute = "InBOX" };
+			Assert.True(connector.SetupConfiguration(new ConnectorConfigData("own-1", true) { UserName = "user1", KeyFilePwd = "login-1" }));
+			FormDriver.Sta(() =>
+			{
+				using (FormDriver driver = new FormDriver().Then<ConnectorPwdEntryForm>(entry =>
+				{
+					FormDriver.Field<TextBox>(entry, "passwordTextBox").Text = "own-1";
+					FormDriver.Call(entry, "okButton_Click");
+				}))
+				{
+					ConnectorWizardForm form = new ConnectorWizardForm(connector, true);
+					form.Show();
+					Wizard wizard = FormDriver.Field<Wizard>(form, "connectorWizard");
+					Assert.True(FormDriver.Field<UIComboBox>(form, "institutionComboBox").ReadOnly);
+					FormDriver.Field<TextBox>(form, "nameTextBox").Text = "InBOX main";
+					wizard.Next();
+					Control page = FormDriver.Field<WizardPage>(form, "keyPage").Controls[0];
+					Assert.Equal("user1", FormDriver.Field<TextBox>(page, "userNameTextBox").Text);
+					FormDriver.Call(page, "changeLoginButton_Click");
+					Assert.Equal("login-1", FormDriver.Field<TextBox>(page, "initPwdTextBox").Text);
+					Type(page, "userNameTextBox", "user2");
+					Type(page, "initPwdTextBox", "login-2");
+					Type(page, "initPwd2TextBox", "login-2");
+					wizard.Next();
+					wizard.Next();
+					Pump(() => form.IsDisposed || !form.Visible);
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+			});
+			Assert.Equal("InBOX main", connector.Name);
+			Assert.Equal("login-2", InBOXConfig.deserialize(connector.EncryptedConfig, "own-1").Password);
+			Assert.Equal("user2", connector.Parameters["UserName"]);
+		}
+
+		/// <summary>Disposes the forms a refused OK left open.</summary>
+		private static void DisposeOpenForms()
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				form.Dispose();
+		}
+
 		/// <summary>Fills the password form and presses OK; true when the form closed.</summary>
 		private static bool PressOk(ConnectorPwdChangeForm form, string current, string password, bool individual = true)
 		{
@@ -216,6 +260,7 @@ namespace FIBUGUI.Tests
 				Assert.True(PressOk(change, "common-1", "common-2"));
 				Assert.True(common.ValidatePassword("common-2"));
 				Assert.False(common.ValidatePassword("common-1"));
+				DisposeOpenForms();
 			});
 		}
 
@@ -243,6 +288,7 @@ namespace FIBUGUI.Tests
 				Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "common-1").Password);
 				Assert.True(PressOk(new ConnectorPwdChangeForm(connector, true), "common-1", "own-3"));
 				Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "own-3").Password);
+				DisposeOpenForms();
 			});
 		}
 

@@ -746,7 +746,9 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                                 MessageBoxIcon.Error);
             }
 
-            connectorWizard.NextEnabled = isValid;
+            // Matching entries still need the page's own checks (at least 4 characters).
+            connectorWizard.NextEnabled = false;
+            if (isValid) ValidateSecurityPage(sender, e);
         }
 
         private void ResetPrefixButton_Click(object sender, EventArgs e)

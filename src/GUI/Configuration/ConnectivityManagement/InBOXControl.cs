@@ -101,6 +101,9 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
             if (this.ConfigChanged)
             {
                 inBOXConfig.Password = this.inboxPwd;
+                // The login's user name may have been changed too.
+                inBOXConfig.UserName = this.inboxUsername;
+                connector.Parameters["UserName"] = this.inboxUsername;
                 inBOXConfig.serialize(connector.EncryptedConfig, currentPwd);
             }
         }
@@ -193,6 +196,8 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                 this.initPwd2TextBox.Clear();
                 MessageBox.Show(Resource.GetString("S810"), Resource.GetString("S263"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            // Matching entries keep the page only as valid as its last full check (required fields filled).
+            validated = validated && this.isValid;
             if (this.validation != null)
             {
                 this.validation(validated);

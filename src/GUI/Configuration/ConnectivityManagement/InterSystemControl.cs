@@ -194,6 +194,8 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
+            // Matching entries keep the page only as valid as its last full check (required fields filled).
+            valid = valid && this.isValid;
             if (this.validation != null)
             {
                 validation(valid);
