@@ -11,7 +11,9 @@ using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Connectivity.AccountInfo;
 using FIBUExport.Connectivity.PaymentInfo;
 using FIBUExport.Configuration.Export.Swift;
+using FIBUExport.Configuration.DataType;
 using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Configuration.TemplateFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
 using FIBUGUI.GUI.Configuration.ConnectivityManagement;
@@ -103,6 +105,21 @@ namespace FIBUGUI.Tests
 			Assert.Equal(-575m, euro.ClosingBalance);
 			Assert.Equal("EUR", euro.SwiftUmsaetze.Single().Currency);
 			Assert.Equal(euro.SwiftUmsaetze[0].ValueDate, euro.SwiftUmsaetze[0].EntryDate);
+		}
+
+		[Fact]
+		public void ReadsCamt053WhenTheSettingsEnableIt()
+		{
+			string camt = Path.Combine(Path.GetDirectoryName(Statements[0]), "camt053.xml");
+			config.Settings.Camt053 = true;
+			SwiftMessage statement = new ImportSWIFTData(new[] { camt }).SwiftMessages.Single();
+			Assert.Equal(new[] { "14", "CH9300762011623852957" }, new[] { statement.AuszugsNr, statement.AccountId });
+			Assert.Equal(12007.10m, statement.ClosingBalance);
+			Assert.Equal(new[] { 400m, 200m, -150m }, statement.SwiftUmsaetze.Select(u => u.Amount));
+			Assert.Equal(new[] { "Rechnung 1003", "Rechnung 1004", "Strom Februar" }, statement.SwiftUmsaetze.Select(u => u.UnstructuredInfoMessage));
+			Assert.Equal(new DateTime(2024, 3, 7), statement.SwiftUmsaetze[2].ValueDate);
+			config.Settings.Camt053Aggregation = true;
+			Assert.Equal(new[] { 600m, -150m }, new ImportSWIFTData(new[] { camt }).SwiftUmsaetze.Select(u => u.Amount));
 		}
 
 		[Fact]
@@ -258,6 +275,32 @@ namespace FIBUGUI.Tests
 			}
 		}
 	
+		[Fact]
+		public void ChildRuleBooksTheCapturedAmountAndTemplateFieldsFillDocumentIdAndText()
+		{
+			PatternTemplate template = new PatternTemplate { Name = "Invoice" };
+			PatternDataField number = new PatternDataField(Guid.NewGuid(), template)
+			{
+				Alias = "No", DataTypeGuid = new DataTypeNumeric().Guid, Property = "UnstructuredInfoMessage", RegExValue = @"(?<=Rechnung )\d+", PlaceHolder = "[No]"
+			};
+			template.DataFieldPool.AddDataField(number);
+			config.TemplatePool.AddPatternTemplate(template);
+			SwiftBookingRule parent = AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "Invoice [No]", "DebitCredit", Equal, "C");
+			parent.DocIdPatternId = number.Id.ToString();
+			SwiftBookingRuleChild child = new SwiftBookingRuleChild { Description = "Part", Element1 = config.AccountStructure.getAccountByAccountNo("6900") };
+			SwiftDetailRule detail = new SwiftDetailRule("%o");
+			detail.Element1 = config.AccountStructure.getAccountByAccountNo("1100");
+			child.addDetailRule(detail);
+			child.ParentId.Add(parent.Id);
+			child.AddDataCaptureRule(number.Id.ToString());
+			config.SwiftBookingStructure.AddBookingChild(child);
+
+			ImportSwift import = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+			Assert.Equal(new[] { 1500m, 1001m, 320m, 1002m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.Equal(new[] { "Invoice 1001", "1001", "Invoice 1002", "1002" }, import.Bookings.Select(b => b.BookingText));
+			Assert.Equal("6900", import.Bookings[1].GetElement(1));
+		}
+
 		[Fact]
 		public void RuleFormStoresARuleWhoseFilterTakesItsLine()
 		{
