@@ -63,7 +63,7 @@ namespace FIBUGUI.Tests
 		}
 
 		/// <summary>Runs the wizard for a new connector of the bank: name, key page (filled by fill), own password, finish.</summary>
-		private Connector RunWizard(string bankId, string name, Action<Control> fill, FormDriver driver)
+		private Connector RunWizard(string bankId, string name, Action<Control> fill, FormDriver driver, Action beforeFinish = null)
 		{
 			Connector connector = new Connector();
 			ConnectorWizardForm form = new ConnectorWizardForm(connector, false);
@@ -83,9 +83,18 @@ namespace FIBUGUI.Tests
 			FormDriver.Field<TextBox>(form, "personalPwdTextBox").Text = "own-secret";
 			FormDriver.Field<TextBox>(form, "personalPwd2TextBox").Text = "own-secret";
 			wizard.Next();
-			wizard.Next();
+			if (beforeFinish != null)
+			{
+				beforeFinish();
+				wizard.Next();
+				Pump(() => driver.Pending == 0 && wizard.CancelEnabled);
+				Assert.True(form.Visible);
+				wizard.Cancel();
+			}
+			else
+				wizard.Next();
 			Pump(() => form.IsDisposed || !form.Visible);
-			Assert.Equal(DialogResult.OK, form.DialogResult);
+			Assert.Equal(beforeFinish == null ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
 			Assert.Equal(0, driver.Pending);
 			return connector;
 		}
@@ -160,6 +169,27 @@ namespace FIBUGUI.Tests
 				Assert.Equal("login-pwd", InBOXConfig.deserialize(again.EncryptedConfig, "own-secret").Password);
 				FibuSyncConfiguration.Instance.popInstance();
 			});
+		}
+
+		[Fact]
+		public void WizardStaysOpenWhenTheSetupFails()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (FormDriver driver = new FormDriver().Answer(DialogResult.OK))
+				{
+					string key = Write("", "elink.key", "ZKB KEY");
+					Connector connector = RunWizard("ZKB", "ZKB account", page =>
+					{
+						page.GetType().GetMethod("ChooseKeyFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { key });
+						Type(page, "keyFilePwdTextBox", "zkb-pwd");
+						Type(page, "keyFilePwd2TextBox", "zkb-pwd");
+					}, driver, () => File.Delete(key));
+					Assert.False(connector.HasPassword);
+					Assert.Equal("", connector.EncryptedConfig.Data);
+				}
+			});
+			Assert.False(Directory.Exists(Path.Combine(dir, "bank", "Setup")));
 		}
 
 		[Fact]
