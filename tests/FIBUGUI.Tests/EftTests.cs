@@ -186,6 +186,103 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void NewBranchOfAnUpdateIsOfferedByTheMigrationWizardWhenTheLicenceAllows()
+		{
+			// a rule grouping branches, with the row for L1 as EFTRuleForm saves it
+			EFTBookingRule rule = AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1");
+			rule.GroupBranches = true;
+			rule.Posting = PostingType.SOLL_POSTING;
+			((EFTDetailRule)rule.DetailRules[0]).CPBranch = config.OrganizationStructure.getCPBranch("L1");
+			BookingRuleBasics row = new BookingRuleBasics { Element1 = rule.Element1 };
+			row.addDetailRule(rule.DetailRules[0]);
+			rule.MultiSingleRules.Add(row);
+			config.AccountStructure.addAccount(new Account { AccountNo = "3210", Currency = "CHF" });
+			config.OrganizationStructure.getCPCentrals()[0].CPBranches.RemoveAll(b => b.LocationId == "L2");
+
+			// the licence stand-in refuses EnableEFTBranchMigration: the update only warns of the new branch
+			List<string> dialogs = new List<string>();
+			RunTransForm(true, () => new FormDriver().Then<System.Windows.Forms.Form>(box =>
+			{
+				dialogs.Add(box.GetType().Name + " " + box.Text);
+				box.DialogResult = System.Windows.Forms.DialogResult.OK;
+			}));
+			Assert.Equal(new[] { "MessageBoxForm S310" }, dialogs);
+
+			// the wizard itself offers the new branch and adds it, booked on the account given for it
+			FormDriver.Sta(() =>
+			{
+				using (FIBUGUI.GUI.Export.EFT.EFTBranchMigrationForm form = new FIBUGUI.GUI.Export.EFT.EFTBranchMigrationForm())
+				{
+					form.Show();
+					Gui.Wizard.Wizard wizard = FormDriver.Field<Gui.Wizard.Wizard>(form, "ruleWizard");
+					wizard.Next();
+					wizard.Next();
+					System.Windows.Forms.TreeNode offered = FormDriver.Field<System.Windows.Forms.TreeView>(form, "branchTreeView").Nodes.Cast<System.Windows.Forms.TreeNode>().Single();
+					Assert.Equal("L2", ((CPBranch)offered.Tag).LocationId);
+					Assert.True(offered.Checked);
+					wizard.Next();
+					wizard.Next();
+					FormDriver.Field<Janus.Windows.GridEX.GridEX>(form, "gridEXDestinations").GetRows()[0].Cells["E1"].Value = "3210";
+					wizard.Next();
+					wizard.Next();
+					Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+				}
+			});
+			ImportEFT import = Import();
+			Assert.Equal(new[] { "200.00 3200", "45.00 3210" }, import.Bookings.Select(b => b.DecimalAmount + " " + b.DetailBooking.GetElement(1)));
+		}
+
+		[Fact]
+		public void EasyWizardBuildsFourRulesPerProductWhichTheNextTransformationUses()
+		{
+			config.Settings.ExportFormat = string.Empty;
+			FormDriver.Sta(() =>
+			{
+				using (LightWizardForm form = new LightWizardForm())
+				{
+					form.Show();
+					Gui.Wizard.Wizard wizard = FormDriver.Field<Gui.Wizard.Wizard>(form, "configWizard");
+					Action<string, string> accounts = (list, prefix) =>
+					{
+						foreach (ProductAccountControlSet set in FormDriver.Field<List<ProductAccountControlSet>>(form, list))
+							set.AccountTextBox.Text = prefix + set.Product.ProductId;
+						wizard.Next();
+					};
+					wizard.Next();
+					wizard.Next();
+					foreach (ProductControlSet set in FormDriver.Field<List<ProductControlSet>>(form, "productControlSets"))
+						set.ProductCheckBox.Checked = true;
+					wizard.Next();
+					wizard.Next();
+					accounts("dailyControlSets", "110");
+					accounts("compoundControlSets", "114");
+					accounts("commissionControlSets", "680");
+					foreach (BranchControlSet set in FormDriver.Field<List<BranchControlSet>>(form, "branchControlSets"))
+						set.AccountTextBox.Text = "102" + set.Branch.LocationId;
+					wizard.Next();
+					FormDriver.Field<List<ExportFormatControlSet>>(form, "exportFormatControlSets").First(f => f.Export is FIBUExport.Transformation.Export.GenericXMLExport.GenericXMLExport).RadioButton.Checked = true;
+					wizard.Next();
+					wizard.Next();
+					Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+				}
+			});
+			Assert.Equal(8, config.EFTBookingStructure.BookingRules.Count);
+			Assert.All(config.ProductPool.Products, p => Assert.Equal(4, config.EFTBookingStructure.BookingRules.Count(r => r.Products.Single().ProductId == p.ProductId)));
+
+			ImportEFT import = Import();
+			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
+			export.ImportStrategy = import;
+			string file = Path.Combine(dir, "out.xml");
+			export.run(file, true, messages);
+			Assert.Equal(new[] {
+				"196.00 1101 102L1", "39.32 1102 102L2",	// payouts per branch
+				"120.50 1141 1101", "79.50 1141 1101", "45.00 1142 1102",	// card payments
+				"-2.41 6801 1141", "-1.59 6801 1141", "-0.68 6802 1142" },	// commissions (inverse)
+				XDocument.Load(file).Root.Elements("Booking").Select(b => b.Element("Amount").Value + " " + b.Element("Debit").Element("E1").Value + " " + b.Element("Credit").Element("E1").Value));
+			Assert.Equal("L9", import.UnprocessedBookings.Single().Records[0].LocationId);
+		}
+
+		[Fact]
 		public void GroupedRuleSumsPerBranchAndInvertsOnCreditSide()
 		{
 			EFTBookingRule rule = AddRule("Payout", EFTSourceType.ACQUIRER_SETTLEMENT, AmountSourceType.COMMISSION, "6800", "1100", "L1", "L2");
