@@ -79,6 +79,8 @@ namespace FIBUGUI.Tests
                 // The help icon opens the list of export formats beside the window.
                 FormDriver.Call(form, "exportHelpPictureBox_Click");
                 Assert.True(FormDriver.Field<ExportHelpForm>(form, "exportHelpForm").Visible);
+                // Disposed here: Mono keeps an owned form open past its owner, and a later Application.Exit would wait on it.
+                FormDriver.Field<ExportHelpForm>(form, "exportHelpForm").Dispose();
 
                 using (form = SaveAndReopen(form))
                 {
