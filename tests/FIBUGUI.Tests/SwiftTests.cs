@@ -11,7 +11,9 @@ using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Connectivity.AccountInfo;
 using FIBUExport.Connectivity.PaymentInfo;
 using FIBUExport.Configuration.Export.Swift;
+using FIBUExport.Configuration.DataType;
 using FIBUExport.Configuration.OperatorFolder;
+using FIBUExport.Configuration.TemplateFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
 using FIBUGUI.GUI.Configuration.ConnectivityManagement;
@@ -106,6 +108,21 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void ReadsCamt053WhenTheSettingsEnableIt()
+		{
+			string camt = Path.Combine(Path.GetDirectoryName(Statements[0]), "camt053.xml");
+			config.Settings.Camt053 = true;
+			SwiftMessage statement = new ImportSWIFTData(new[] { camt }).SwiftMessages.Single();
+			Assert.Equal(new[] { "14", "CH9300762011623852957" }, new[] { statement.AuszugsNr, statement.AccountId });
+			Assert.Equal(12007.10m, statement.ClosingBalance);
+			Assert.Equal(new[] { 400m, 200m, -150m }, statement.SwiftUmsaetze.Select(u => u.Amount));
+			Assert.Equal(new[] { "Rechnung 1003", "Rechnung 1004", "Strom Februar" }, statement.SwiftUmsaetze.Select(u => u.UnstructuredInfoMessage));
+			Assert.Equal(new DateTime(2024, 3, 7), statement.SwiftUmsaetze[2].ValueDate);
+			config.Settings.Camt053Aggregation = true;
+			Assert.Equal(new[] { 600m, -150m }, new ImportSWIFTData(new[] { camt }).SwiftUmsaetze.Select(u => u.Amount));
+		}
+
+		[Fact]
 		public void PreviewShowsEveryStatementLine()
 		{
 			FormDriver.Sta(() =>
@@ -142,13 +159,13 @@ namespace FIBUGUI.Tests
 		}
 	
 		[Fact]
-		public void TransformationExportsReviewedBookingsAndReportsTheUnmatchedLine()
+		public void TransformationReviewsTheBookingsAndReportsTheUnmatchedLine()
 		{
 			AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "%r %i", "DebitCredit", Equal, "C");
 			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
 			string output = null;
 			List<string> messages = null;
-			ImportSwift reviewed = null;
+			List<SwiftBooking> reviewed = null;
 			FormDriver.Sta(() =>
 			{
 				using (FormDriver driver = new FormDriver())
@@ -159,7 +176,7 @@ namespace FIBUGUI.Tests
 						DataTable bookings = FormDriver.Field<DataTable>(edit, "swiftBookingTable");
 						bookings.Rows[1]["Buchungstext"] = "Rent March";
 						FormDriver.Call(edit, "okButton_Click");
-						reviewed = FormDriver.Field<ImportSwift>(edit, "importSwift");
+						reviewed = FormDriver.Field<ImportSwift>(edit, "importSwift").Bookings;
 					});
 					FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
 					output = FormDriver.Field<TextBox>(form, "outputFileTextBox").Text;
@@ -167,16 +184,31 @@ namespace FIBUGUI.Tests
 					FormDriver.Call(form, "controlButton_Click");
 					Assert.Equal(0, driver.Pending);
 					DataTable table = FormDriver.Field<DataTable>(FormDriver.Field<MessageControl.MessageControl>(form, "messageControl"), "messagesDataTable");
-					messages = table.Rows.Cast<DataRow>().Select(r => Enum.ToObject(typeof(Classification), r["Classification"]) + " " + r["Message"]).ToList();
+					messages = table.Rows.Cast<DataRow>().Select(r => Enum.ToObject(typeof(Classification), r["Classification"]) + " " + r["Title"] + " " + r["Message"]).ToList();
 				}
 			});
+			Assert.Equal(new[] { "INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", "Rent March" }, reviewed.Select(b => b.BookingText));
+			Assert.Contains(messages, m => m.EndsWith("05.03.2024 -12.40 Kontofuehrungsgebuehr"));
+			// the licence stand-in refuses saving: the run ends without the file
+			Assert.Contains("Success S531 S532", messages);
 			Assert.Equal(Path.Combine(dir, "FIBU_" + DateTime.Today.ToString("yyyyMMdd") + ".csv"), output);
-			Assert.Equal(new[] { "1020 1100 1500.00 INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017", "6000 1020 -250.50 Rent March" },
-				reviewed.Bookings.Select(b => b.GetElement(1) + " " + b.DetailBooking.GetElement(1) + " " + b.DecimalAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + b.BookingText));
-			// the licence stand-in refuses EnableSaveExportedFiles: the reviewed bookings are not saved
 			Assert.False(File.Exists(output));
-			Assert.Contains(messages, m => m.StartsWith("Warning 05.03.2024 -12.40 Kontofuehrungsgebuehr"));
-			Assert.Contains(messages, m => m.StartsWith("Success"));
+		}
+
+		[Fact]
+		public void ExportWritesEachBookingWithDateSignedAmountAccountsAndText()
+		{
+			AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "%r %i", "DebitCredit", Equal, "C");
+			AddRule("Rent", 5, DCFlagType.CREDIT, "1020", "6000", "Rent %v", "UnstructuredInfoMessage", Contains, "Miete");
+			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
+			export.ImportStrategy = new ImportSwift(new ImportSWIFTData(Statements.Take(1).ToArray()), config.SwiftBookingStructure);
+			string output = Path.Combine(dir, "out.csv");
+			export.run(output, true, new List<FIBUExport.Common.MessageObject>());
+			Assert.Equal(new[]
+			{
+				"2024-03-04;1500.00;CHF;1020;;;;;1100;;;;;;;INV-1001 Zahlung Muster AG Rechnung 1001 Referenz 210000000003139471430009017",
+				"2024-03-04;-250.50;CHF;6000;;;;;1020;;;;;;;Rent 04.03.2024"
+			}, File.ReadAllLines(output).Skip(1));
 		}
 
 		[Fact]
@@ -244,6 +276,32 @@ namespace FIBUGUI.Tests
 		}
 	
 		[Fact]
+		public void ChildRuleBooksTheCapturedAmountAndTemplateFieldsFillDocumentIdAndText()
+		{
+			PatternTemplate template = new PatternTemplate { Name = "Invoice" };
+			PatternDataField number = new PatternDataField(Guid.NewGuid(), template)
+			{
+				Alias = "No", DataTypeGuid = new DataTypeNumeric().Guid, Property = "UnstructuredInfoMessage", RegExValue = @"(?<=Rechnung )\d+", PlaceHolder = "[No]"
+			};
+			template.DataFieldPool.AddDataField(number);
+			config.TemplatePool.AddPatternTemplate(template);
+			SwiftBookingRule parent = AddRule("Customers", 10, DCFlagType.DEBIT, "1020", "1100", "Invoice [No]", "DebitCredit", Equal, "C");
+			parent.DocIdPatternId = number.Id.ToString();
+			SwiftBookingRuleChild child = new SwiftBookingRuleChild { Description = "Part", Element1 = config.AccountStructure.getAccountByAccountNo("6900") };
+			SwiftDetailRule detail = new SwiftDetailRule("%o");
+			detail.Element1 = config.AccountStructure.getAccountByAccountNo("1100");
+			child.addDetailRule(detail);
+			child.ParentId.Add(parent.Id);
+			child.AddDataCaptureRule(number.Id.ToString());
+			config.SwiftBookingStructure.AddBookingChild(child);
+
+			ImportSwift import = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+			Assert.Equal(new[] { 1500m, 1001m, 320m, 1002m }, import.Bookings.Select(b => b.DecimalAmount));
+			Assert.Equal(new[] { "Invoice 1001", "1001", "Invoice 1002", "1002" }, import.Bookings.Select(b => b.BookingText));
+			Assert.Equal("6900", import.Bookings[1].GetElement(1));
+		}
+
+		[Fact]
 		public void RuleFormStoresARuleWhoseFilterTakesItsLine()
 		{
 			FormDriver.Sta(() =>
@@ -289,6 +347,52 @@ namespace FIBUGUI.Tests
 						Assert.Equal(new DateTime(2024, 3, 6), accounts.Rows[0]["BookingDate"]);
 					}
 				});
+			}
+			finally
+			{
+				FIBUExport.Common.Util.CurrentClient = null;
+			}
+		}
+	
+		[Fact]
+		public void UnresolvedDebitorPaymentsAreKeptForTheNextRunInsteadOfExported()
+		{
+			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
+			MasterConfiguration.Instance.deserialize();
+			FIBUExport.Common.Util.CurrentClient = "Swift";
+			SwiftPaymentPool.Reload();
+			AddRule("Debitors", 1, DCFlagType.DEBIT, "1020", "1100", "%i", "DebitCredit", Equal, "C").Accounting = AccountingType.Debitor;
+			AddRule("Other", 999, DCFlagType.CREDIT, "1020", "6000", "%i");
+			ImportSwift import = null;
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (FormDriver driver = new FormDriver())
+					using (SwiftTransForm form = new SwiftTransForm())
+					{
+						driver.Then<SwiftTransEditForm>(edit => FormDriver.Call(edit, "okButton_Click"))
+							.Then<SwiftTransEditForm>(edit => edit.BeginInvoke((MethodInvoker)(() =>
+							{
+								// no invoice number: OK finds the payment unresolved, the user keeps it for later
+								FormDriver.Call(edit, "okButton_Click");
+								FormDriver.Call(edit, "saveButton_Click");
+								import = FormDriver.Field<ImportSwift>(edit, "importSwift");
+								edit.DialogResult = DialogResult.Abort;
+							})))
+							.Answer(DialogResult.No);
+						FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[0];
+						form.Show();
+						FormDriver.Call(form, "controlButton_Click");
+						Assert.Equal(0, driver.Pending);
+					}
+				});
+				Assert.Equal(new[] { -250.50m, -12.40m }, import.GetExportBookings().Select(b => b.DecimalAmount));
+				import.UpdatePaymentPool();
+				SwiftPaymentPool.Reload();
+				Assert.Equal(1500m, SwiftPaymentPool.Instance.Umsaetze.Single().Amount);
+				ImportSwift again = new ImportSwift(new ImportSWIFTData(Statements), config.SwiftBookingStructure);
+				Assert.Equal(new[] { 1500m, 320m }, again.Payments.Select(p => p.SwiftBooking.DecimalAmount));
 			}
 			finally
 			{
