@@ -24,7 +24,9 @@ namespace KeyMedium
 		{
 			this.accepts = accepts;
 			this.found = found;
-			timer = new Timer(Look, null, 0, 500);
+			// Started only once assigned: the first look may run at once on another thread.
+			timer = new Timer(Look, null, Timeout.Infinite, Timeout.Infinite);
+			timer.Change(0, 500);
 		}
 
 		public void Stop()

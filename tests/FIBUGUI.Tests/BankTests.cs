@@ -285,6 +285,8 @@ namespace FIBUGUI.Tests
 				Assert.True(PressOk(new ConnectorPwdChangeForm(common), null, "common-1"));
 				Assert.True(common.ValidatePassword("common-1"));
 				ConnectorPwdChangeForm change = new ConnectorPwdChangeForm(common);
+				change.Show();
+				Assert.False(FormDriver.Field<Label>(change, "invalidPwdlabel").Visible);
 				Assert.False(PressOk(change, "wrong-pwd", "common-2"));
 				Assert.True(FormDriver.Field<Label>(change, "invalidPwdlabel").Visible);
 				Assert.True(PressOk(change, "common-1", "common-2"));
