@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.Export;
 using FIBUExport.Configuration.VATCodeFolder;
 
 namespace FIBUExport.Transformation.Import
@@ -96,6 +98,34 @@ namespace FIBUExport.Transformation.Import
 				case 5: return Element5;
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Takes the rule's own side as the debit side when flag is DEBIT, else as the credit side, and
+		/// the detail rule as the other side; the credit side gets the booking's currency.
+		/// </summary>
+		public void SetSides(BookingRuleBasics ruleSide, BookingRuleBasics detail, DCFlagType flag)
+		{
+			BookingRuleBasics debit = flag == DCFlagType.DEBIT ? ruleSide : detail;
+			BookingRuleBasics credit = flag == DCFlagType.DEBIT ? detail : ruleSide;
+			Element1 = debit.Element1;
+			Element2 = debit.Element2;
+			Element3 = debit.Element3;
+			Element4 = debit.Element4;
+			Element5 = debit.Element5;
+			VATCode = debit.VATCode;
+			VATExclusive = debit.VATExclusive;
+			VATRequired = debit.VATCode != null;
+			DetailBooking side = DetailBooking;
+			side.Element1 = credit.Element1;
+			side.Element2 = credit.Element2;
+			side.Element3 = credit.Element3;
+			side.Element4 = credit.Element4;
+			side.Element5 = credit.Element5;
+			side.VATCode = credit.VATCode;
+			side.VATExclusive = credit.VATExclusive;
+			side.VATRequired = credit.VATCode != null;
+			side.Currency = Currency;
 		}
 	}
 }

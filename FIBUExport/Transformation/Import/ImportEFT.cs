@@ -211,27 +211,8 @@ namespace FIBUExport.Transformation.Import
 			booking.Rulename = rule.Description;
 			booking.Currency = FirstText(first.Currency, rule.Currency, detail.Currency,
 				source.Element1 != null ? source.Element1.Currency : null);
-			bool sourceIsDebit = rule.DCFlag == DCFlagType.DEBIT;
-			BookingRuleBasics debit = sourceIsDebit ? source : detail;
-			BookingRuleBasics credit = sourceIsDebit ? detail : source;
-			booking.Element1 = debit.Element1;
-			booking.Element2 = debit.Element2;
-			booking.Element3 = debit.Element3;
-			booking.Element4 = debit.Element4;
-			booking.Element5 = debit.Element5;
-			booking.VATCode = debit.VATCode;
-			booking.VATExclusive = debit.VATExclusive;
-			booking.VATRequired = debit.VATCode != null;
+			booking.SetSides(source, detail, rule.DCFlag);
 			DetailBooking side = booking.DetailBooking;
-			side.Element1 = credit.Element1;
-			side.Element2 = credit.Element2;
-			side.Element3 = credit.Element3;
-			side.Element4 = credit.Element4;
-			side.Element5 = credit.Element5;
-			side.VATCode = credit.VATCode;
-			side.VATExclusive = credit.VATExclusive;
-			side.VATRequired = credit.VATCode != null;
-			side.Currency = booking.Currency;
 			side.BookingText = BookingTextFormatter.Resolve(detail.BookingText, Escape, GetPlaceholders(booking));
 			if (rule.VoucherNumber != null)
 			{

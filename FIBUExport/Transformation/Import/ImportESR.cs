@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using FIBUExport.Configuration;
-using FIBUExport.Configuration.Export;
 using FIBUExport.Configuration.Export.ESR;
 using FIBUExport.Configuration.OrganizationFolder;
 
@@ -66,26 +65,8 @@ namespace FIBUExport.Transformation.Import
 			ESRBooking booking = new ESRBooking { Rule = rule, CPBranch = branch, Record = record, BookingDate = record.CreditDate, DecimalAmount = amount };
 			booking.Rulename = rule.Description;
 			booking.Currency = rule.Element1 != null && !string.IsNullOrEmpty(rule.Element1.Currency) ? rule.Element1.Currency : "CHF";
-			BookingRuleBasics debit = rule.DCFlag == DCFlagType.DEBIT ? (BookingRuleBasics)rule : detail;
-			BookingRuleBasics credit = rule.DCFlag == DCFlagType.DEBIT ? (BookingRuleBasics)detail : rule;
-			booking.Element1 = debit.Element1;
-			booking.Element2 = debit.Element2;
-			booking.Element3 = debit.Element3;
-			booking.Element4 = debit.Element4;
-			booking.Element5 = debit.Element5;
-			booking.VATCode = debit.VATCode;
-			booking.VATExclusive = debit.VATExclusive;
-			booking.VATRequired = debit.VATCode != null;
+			booking.SetSides(rule, detail, rule.DCFlag);
 			DetailBooking side = booking.DetailBooking;
-			side.Element1 = credit.Element1;
-			side.Element2 = credit.Element2;
-			side.Element3 = credit.Element3;
-			side.Element4 = credit.Element4;
-			side.Element5 = credit.Element5;
-			side.VATCode = credit.VATCode;
-			side.VATExclusive = credit.VATExclusive;
-			side.VATRequired = credit.VATCode != null;
-			side.Currency = booking.Currency;
 			side.BookingText = BookingTextFormatter.Resolve(detail.BookingText, Escape, new Dictionary<char, string>
 			{
 				{ 'a', amount.ToString("0.00", CultureInfo.InvariantCulture) },

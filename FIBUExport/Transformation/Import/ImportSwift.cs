@@ -142,27 +142,8 @@ namespace FIBUExport.Transformation.Import
 				DecimalAmount = rule.InverseAmount ? -amount : amount,
 				Currency = umsatz.Currency.Length > 0 ? umsatz.Currency : detail.Currency
 			};
-			bool ruleIsDebit = rule.DCFlag == DCFlagType.DEBIT;
-			BookingRuleBasics debit = ruleIsDebit ? rule : detail;
-			BookingRuleBasics credit = ruleIsDebit ? detail : rule;
-			booking.Element1 = debit.Element1;
-			booking.Element2 = debit.Element2;
-			booking.Element3 = debit.Element3;
-			booking.Element4 = debit.Element4;
-			booking.Element5 = debit.Element5;
-			booking.VATCode = debit.VATCode;
-			booking.VATExclusive = debit.VATExclusive;
-			booking.VATRequired = debit.VATCode != null;
+			booking.SetSides(rule, detail, rule.DCFlag);
 			DetailBooking side = booking.DetailBooking;
-			side.Element1 = credit.Element1;
-			side.Element2 = credit.Element2;
-			side.Element3 = credit.Element3;
-			side.Element4 = credit.Element4;
-			side.Element5 = credit.Element5;
-			side.VATCode = credit.VATCode;
-			side.VATExclusive = credit.VATExclusive;
-			side.VATRequired = credit.VATCode != null;
-			side.Currency = booking.Currency;
 
 			SwiftBookingRule swiftRule = rule as SwiftBookingRule;
 			if (swiftRule != null)
