@@ -25,8 +25,6 @@ namespace FIBUExport.Transformation.Import
 	/// </summary>
 	public class ImportEFT : ImportStrategy
 	{
-		private const char Escape = '%';
-
 		/// <summary>
 		/// An import without data (the export is prepared before a file is chosen).
 		/// </summary>

@@ -19,8 +19,6 @@ namespace FIBUExport.Transformation.Import
 	/// </summary>
 	public class ImportESR : ImportStrategy
 	{
-		private const char Escape = '%';
-
 		public ImportESR(ImportESRData data, ESRBookingStructure structure)
 		{
 			Data = data;

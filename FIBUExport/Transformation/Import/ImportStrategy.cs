@@ -8,6 +8,9 @@ namespace FIBUExport.Transformation.Import
 	/// </summary>
 	public abstract class ImportStrategy
 	{
+		/// <summary>Starts a placeholder in a booking text (BookingTextFormatter).</summary>
+		protected const char Escape = '%';
+
 		/// <summary>
 		/// The bookings to export, in file order. Bookings marked Ignore are left out by the export.
 		/// </summary>

@@ -25,8 +25,6 @@ namespace FIBUExport.Transformation.Import
 	/// </summary>
 	public class ImportSwift : ImportStrategy
 	{
-		private const char Escape = '%';
-
 		/// <summary>An import without data.</summary>
 		public ImportSwift()
 		{
