@@ -157,15 +157,7 @@ namespace FIBUExport.Configuration
 			object[] read = new object[parts.Count];
 			for (int i = 0; i < parts.Count; i++)
 			{
-				string file = Path.Combine(folder, parts[i].FileName);
-				if (File.Exists(file))
-				{
-					using (FileStream stream = File.OpenRead(file))
-					{
-						read[i] = new XmlSerializer(parts[i].Type).Deserialize(stream);
-					}
-				}
-				read[i] = read[i] ?? Activator.CreateInstance(parts[i].Type);
+				read[i] = readPool(folder, parts[i].FileName, parts[i].Type);
 			}
 			for (int i = 0; i < parts.Count; i++)
 			{
@@ -202,6 +194,21 @@ namespace FIBUExport.Configuration
 		public void serializePool(string fileName, object pool)
 		{
 			write(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, fileName, pool);
+		}
+
+		/// <summary>Reads a pool of this type from its file in the folder; a new, empty one when there is no file.</summary>
+		public static object readPool(string folder, string fileName, Type type)
+		{
+			string file = Path.Combine(folder, fileName);
+			object pool = null;
+			if (File.Exists(file))
+			{
+				using (FileStream stream = File.OpenRead(file))
+				{
+					pool = new XmlSerializer(type).Deserialize(stream);
+				}
+			}
+			return pool ?? Activator.CreateInstance(type);
 		}
 
 		/// <summary>Writes through a temporary file, so a failed write leaves the old file whole.</summary>

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Xml.Serialization;
 using FIBUExport.Configuration;
 using FIBUExport.Transformation.Import;
 
@@ -38,15 +36,7 @@ namespace FIBUExport.Connectivity.AccountInfo
 		/// <summary>Reads the balances of the current client (none when it has none).</summary>
 		public static void Reload()
 		{
-			string file = Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, FILE_NAME);
-			instance = new AccountBalancePool();
-			if (File.Exists(file))
-			{
-				using (FileStream stream = File.OpenRead(file))
-				{
-					instance = (AccountBalancePool)new XmlSerializer(typeof(AccountBalancePool)).Deserialize(stream);
-				}
-			}
+			instance = (AccountBalancePool)FibuSyncConfiguration.readPool(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, FILE_NAME, typeof(AccountBalancePool));
 		}
 
 		/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using FIBUExport.Configuration;
@@ -37,15 +36,7 @@ namespace FIBUExport.Connectivity.PaymentInfo
 				if (instance == null || loadedFrom != folder)
 				{
 					Action listeners = instance != null ? instance.ListHasChanged : null;
-					string file = Path.Combine(folder, FILE_NAME);
-					instance = new PaymentFileInfoPool();
-					if (File.Exists(file))
-					{
-						using (FileStream stream = File.OpenRead(file))
-						{
-							instance = (PaymentFileInfoPool)new XmlSerializer(typeof(PaymentFileInfoPool)).Deserialize(stream);
-						}
-					}
+					instance = (PaymentFileInfoPool)FibuSyncConfiguration.readPool(folder, FILE_NAME, typeof(PaymentFileInfoPool));
 					instance.ListHasChanged = listeners;
 					loadedFrom = folder;
 				}

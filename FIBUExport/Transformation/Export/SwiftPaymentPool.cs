@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using FIBUExport.Configuration;
 using FIBUExport.Transformation.Import;
 
@@ -39,15 +37,7 @@ namespace FIBUExport.Transformation.Export
 		/// <summary>Reads the pool of the current client (empty when it has none).</summary>
 		public static void Reload()
 		{
-			string file = Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, FILE_NAME);
-			instance = new SwiftPaymentPool();
-			if (File.Exists(file))
-			{
-				using (FileStream stream = File.OpenRead(file))
-				{
-					instance = (SwiftPaymentPool)new XmlSerializer(typeof(SwiftPaymentPool)).Deserialize(stream);
-				}
-			}
+			instance = (SwiftPaymentPool)FibuSyncConfiguration.readPool(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, FILE_NAME, typeof(SwiftPaymentPool));
 		}
 
 		public void Save()
