@@ -63,7 +63,7 @@ namespace FIBUGUI.Tests
 		}
 
 		/// <summary>Runs the wizard for a new connector of the bank: name, key page (filled by fill), own password, finish.</summary>
-		private Connector RunWizard(string bankId, string name, Action<Control> fill, FormDriver driver)
+		private Connector RunWizard(string bankId, string name, Action<Control> fill, FormDriver driver, Action beforeFinish = null)
 		{
 			Connector connector = new Connector();
 			ConnectorWizardForm form = new ConnectorWizardForm(connector, false);
@@ -83,9 +83,18 @@ namespace FIBUGUI.Tests
 			FormDriver.Field<TextBox>(form, "personalPwdTextBox").Text = "own-secret";
 			FormDriver.Field<TextBox>(form, "personalPwd2TextBox").Text = "own-secret";
 			wizard.Next();
-			wizard.Next();
+			if (beforeFinish != null)
+			{
+				beforeFinish();
+				wizard.Next();
+				Pump(() => driver.Pending == 0 && wizard.CancelEnabled);
+				Assert.True(form.Visible);
+				wizard.Cancel();
+			}
+			else
+				wizard.Next();
 			Pump(() => form.IsDisposed || !form.Visible);
-			Assert.Equal(DialogResult.OK, form.DialogResult);
+			Assert.Equal(beforeFinish == null ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
 			Assert.Equal(0, driver.Pending);
 			return connector;
 		}
@@ -163,6 +172,27 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void WizardStaysOpenWhenTheSetupFails()
+		{
+			FormDriver.Sta(() =>
+			{
+				using (FormDriver driver = new FormDriver().Answer(DialogResult.OK))
+				{
+					string key = Write("", "elink.key", "ZKB KEY");
+					Connector connector = RunWizard("ZKB", "ZKB account", page =>
+					{
+						page.GetType().GetMethod("ChooseKeyFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { key });
+						Type(page, "keyFilePwdTextBox", "zkb-pwd");
+						Type(page, "keyFilePwd2TextBox", "zkb-pwd");
+					}, driver, () => File.Delete(key));
+					Assert.False(connector.HasPassword);
+					Assert.Equal("", connector.EncryptedConfig.Data);
+				}
+			});
+			Assert.False(Directory.Exists(Path.Combine(dir, "bank", "Setup")));
+		}
+
+		[Fact]
 		public void WizardRefusesADuplicateName()
 		{
 			config.ConnectorPool.Add(new Connector { Name = "Main account", Institute = "UBS" });
@@ -183,6 +213,50 @@ namespace FIBUGUI.Tests
 					form.Close();
 				}
 			});
+		}
+
+		[Fact]
+		public void WizardEditsAConnectorAndItsLogin()
+		{
+			Connector connector = new Connector { Name = "InBOX account", Institute = "InBOX" };
+			Assert.True(connector.SetupConfiguration(new ConnectorConfigData("own-1", true) { UserName = "user1", KeyFilePwd = "login-1" }));
+			FormDriver.Sta(() =>
+			{
+				using (FormDriver driver = new FormDriver().Then<ConnectorPwdEntryForm>(entry =>
+				{
+					FormDriver.Field<TextBox>(entry, "passwordTextBox").Text = "own-1";
+					FormDriver.Call(entry, "okButton_Click");
+				}))
+				{
+					ConnectorWizardForm form = new ConnectorWizardForm(connector, true);
+					form.Show();
+					Wizard wizard = FormDriver.Field<Wizard>(form, "connectorWizard");
+					Assert.True(FormDriver.Field<UIComboBox>(form, "institutionComboBox").ReadOnly);
+					FormDriver.Field<TextBox>(form, "nameTextBox").Text = "InBOX main";
+					wizard.Next();
+					Control page = FormDriver.Field<WizardPage>(form, "keyPage").Controls[0];
+					Assert.Equal("user1", FormDriver.Field<TextBox>(page, "userNameTextBox").Text);
+					FormDriver.Call(page, "changeLoginButton_Click");
+					Assert.Equal("login-1", FormDriver.Field<TextBox>(page, "initPwdTextBox").Text);
+					Type(page, "userNameTextBox", "user2");
+					Type(page, "initPwdTextBox", "login-2");
+					Type(page, "initPwd2TextBox", "login-2");
+					wizard.Next();
+					wizard.Next();
+					Pump(() => form.IsDisposed || !form.Visible);
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+			});
+			Assert.Equal("InBOX main", connector.Name);
+			Assert.Equal("login-2", InBOXConfig.deserialize(connector.EncryptedConfig, "own-1").Password);
+			Assert.Equal("user2", connector.Parameters["UserName"]);
+		}
+
+		/// <summary>Disposes the forms a refused OK left open.</summary>
+		private static void DisposeOpenForms()
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				form.Dispose();
 		}
 
 		/// <summary>Fills the password form and presses OK; true when the form closed.</summary>
@@ -211,11 +285,14 @@ namespace FIBUGUI.Tests
 				Assert.True(PressOk(new ConnectorPwdChangeForm(common), null, "common-1"));
 				Assert.True(common.ValidatePassword("common-1"));
 				ConnectorPwdChangeForm change = new ConnectorPwdChangeForm(common);
+				change.Show();
+				Assert.False(FormDriver.Field<Label>(change, "invalidPwdlabel").Visible);
 				Assert.False(PressOk(change, "wrong-pwd", "common-2"));
 				Assert.True(FormDriver.Field<Label>(change, "invalidPwdlabel").Visible);
 				Assert.True(PressOk(change, "common-1", "common-2"));
 				Assert.True(common.ValidatePassword("common-2"));
 				Assert.False(common.ValidatePassword("common-1"));
+				DisposeOpenForms();
 			});
 		}
 
@@ -243,6 +320,7 @@ namespace FIBUGUI.Tests
 				Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "common-1").Password);
 				Assert.True(PressOk(new ConnectorPwdChangeForm(connector, true), "common-1", "own-3"));
 				Assert.Equal("login-pwd", InBOXConfig.deserialize(connector.EncryptedConfig, "own-3").Password);
+				DisposeOpenForms();
 			});
 		}
 

@@ -25,8 +25,6 @@ namespace FIBUExport.Transformation.Import
 	/// </summary>
 	public class ImportEFT : ImportStrategy
 	{
-		private const char Escape = '%';
-
 		/// <summary>
 		/// An import without data (the export is prepared before a file is chosen).
 		/// </summary>
@@ -211,27 +209,8 @@ namespace FIBUExport.Transformation.Import
 			booking.Rulename = rule.Description;
 			booking.Currency = FirstText(first.Currency, rule.Currency, detail.Currency,
 				source.Element1 != null ? source.Element1.Currency : null);
-			bool sourceIsDebit = rule.DCFlag == DCFlagType.DEBIT;
-			BookingRuleBasics debit = sourceIsDebit ? source : detail;
-			BookingRuleBasics credit = sourceIsDebit ? detail : source;
-			booking.Element1 = debit.Element1;
-			booking.Element2 = debit.Element2;
-			booking.Element3 = debit.Element3;
-			booking.Element4 = debit.Element4;
-			booking.Element5 = debit.Element5;
-			booking.VATCode = debit.VATCode;
-			booking.VATExclusive = debit.VATExclusive;
-			booking.VATRequired = debit.VATCode != null;
+			booking.SetSides(source, detail, rule.DCFlag);
 			DetailBooking side = booking.DetailBooking;
-			side.Element1 = credit.Element1;
-			side.Element2 = credit.Element2;
-			side.Element3 = credit.Element3;
-			side.Element4 = credit.Element4;
-			side.Element5 = credit.Element5;
-			side.VATCode = credit.VATCode;
-			side.VATExclusive = credit.VATExclusive;
-			side.VATRequired = credit.VATCode != null;
-			side.Currency = booking.Currency;
 			side.BookingText = BookingTextFormatter.Resolve(detail.BookingText, Escape, GetPlaceholders(booking));
 			if (rule.VoucherNumber != null)
 			{
@@ -288,7 +267,8 @@ namespace FIBUExport.Transformation.Import
 		/// <summary>
 		/// Writes the data and the bookings as CSV (';'), one line per record of the types the
 		/// Settings.EFT2CSVRecordFlags enables: 100 start (file, creation date, record
-		/// count), 200 one per record, 300 one per booking, 400 card data of a record, 700 one per
+		/// count), 200 one per record, 300 one per booking (date, amount, currency in the columns of
+		/// the 200 line), 400 card data of a record, 700 one per
 		/// record with a debit (chargeback), 999 end (number of lines written before it).
 		/// </summary>
 		public void SaveToCSV(string file)
@@ -320,9 +300,9 @@ namespace FIBUExport.Transformation.Import
 			{
 				foreach (EFTBooking b in Bookings)
 				{
-					lines.Add(Line("300", b.Rulename, b.BookingDate.ToString("yyyy-MM-dd"), Amount(b.DecimalAmount), b.Currency,
+					lines.Add(Line("300", string.Join(",", b.Records.Select(x => x.Seq.ToString())), b.Rulename,
 						b.GetElement(1), b.DetailBooking.GetElement(1), b.VoucherNumberString, b.BookingText,
-						string.Join(",", b.Records.Select(x => x.Seq.ToString()))));
+						b.BookingDate.ToString("yyyy-MM-dd"), "", "", Amount(b.DecimalAmount), b.Currency));
 				}
 			}
 			if (IsEnabled(EFT2CSVRecordType.End))
@@ -342,9 +322,10 @@ namespace FIBUExport.Transformation.Import
 			return value.ToString("0.00", CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>Every line has the 16 fields of a 200 line, so one CSV layout reads the whole file.</summary>
 		private static string Line(params string[] fields)
 		{
-			return string.Join(";", fields.Select(f => (f ?? string.Empty).Replace(';', ',')));
+			return string.Join(";", fields.Concat(Enumerable.Repeat("", 16 - fields.Length)).Select(f => (f ?? string.Empty).Replace(';', ',')));
 		}
 	}
 }
