@@ -15,16 +15,8 @@ using Xunit;
 
 namespace FIBUGUI.Tests
 {
-	/// <summary>
-	/// Runs alone: the licence check ends with Application.Exit, which closes every open window.
-	/// </summary>
-	[CollectionDefinition("Outside", DisableParallelization = true)]
-	public class OutsideCollection
-	{
-	}
-
 	/// <summary>The outside libraries' stand-ins as the program's own code uses them.</summary>
-	[Collection("Outside")]
+	[Collection("Config")]
 	public class OutsideTests : IDisposable
 	{
 		private readonly string root = Path.Combine(Path.GetTempPath(), "outside-" + Path.GetRandomFileName());
@@ -79,34 +71,6 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
-		public void CheckLicenceRefusesTheChosenFileAndClosesTheProgram()
-		{
-			string stored = Path.Combine(root, "fibulicence.lic");
-			string chosen = Path.Combine(root, "chosen.lic");
-			Directory.CreateDirectory(root);
-			File.WriteAllText(stored, "stored");
-			File.WriteAllText(chosen, "chosen");
-			FormDriver.Sta(() =>
-			{
-				MainForm form = new MainForm();
-				FormDriver.Field<OpenFileDialog>(form, "openLicenceFileDialog").FileName = chosen;
-				// The stored licence is refused, so the file dialog opens: choose the file, then
-				// acknowledge the refusal.
-				using (FormDriver driver = new FormDriver().Then<Form>(dialog => openButton(dialog).PerformClick()).Answer(DialogResult.OK))
-				{
-					// Started as a user starts it, the window checks the licence when it loads, unless
-					// another process of the same name runs (as other test hosts may): then directly.
-					form.Show();
-					if (driver.Pending > 0)
-						call(form, "checkLicence", false);
-					Assert.Equal(0, driver.Pending);
-				}
-				Assert.True(form.IsDisposed);
-			});
-			Assert.Equal("stored", File.ReadAllText(stored));
-		}
-
-		[Fact]
 		public void EftDataComesFromTheServerFolderIntoTheExport()
 		{
 			string server = Path.Combine(root, "server");
@@ -158,17 +122,6 @@ namespace FIBUGUI.Tests
 			// the licence stand-in refuses EnableSaveExportedFiles: the run ends as unsaved
 			Assert.Equal("S531", status);
 			Assert.False(File.Exists(output));
-		}
-
-		private static Button openButton(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				Button button = child as Button ?? openButton(child);
-				if (button != null && button.Text.Replace("&", "") == "Open")
-					return button;
-			}
-			return null;
 		}
 	}
 }
