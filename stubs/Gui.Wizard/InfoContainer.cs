@@ -40,7 +40,14 @@ namespace Gui.Wizard
 			using (var titleFont = new Font(Font.FontFamily, Font.Size + 4, FontStyle.Bold))
 			{
 				e.Graphics.DrawString(pageTitle, titleFont, Brushes.Black, new RectangleF(left, 8, Width - left - 8, titleFont.Height * 2));
+				e.Graphics.DrawString(BodyText, Font, Brushes.Black, new RectangleF(left, 8 + titleFont.Height * 2, Width - left - 8, Height));
 			}
+		}
+
+		/// <summary>The text drawn below the title: none here, InfoPage's PageText.</summary>
+		protected virtual string BodyText
+		{
+			get { return null; }
 		}
 	}
 }
