@@ -53,16 +53,7 @@ namespace FIBUExport.Configuration
 			decoded = null;
 			if (!ValidatePassword(password))
 				return false;
-			using (Aes aes = Aes.Create())
-			{
-				byte[] data = Convert.FromBase64String(EncryptedSecret);
-				aes.Key = Convert.FromBase64String(Derive(password, "key"));
-				byte[] iv = new byte[16];
-				Array.Copy(data, iv, 16);
-				aes.IV = iv;
-				using (ICryptoTransform decryptor = aes.CreateDecryptor())
-					decoded = Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 16, data.Length - 16));
-			}
+			decoded = DecryptText(Convert.FromBase64String(Derive(password, "key")), EncryptedSecret);
 			return true;
 		}
 
@@ -92,11 +83,17 @@ namespace FIBUExport.Configuration
 				rng.GetBytes(salt);
 			Salt = Convert.ToBase64String(salt);
 			PasswordHash = Derive(password, "hash");
+			EncryptedSecret = EncryptText(Convert.FromBase64String(Derive(password, "key")), secret);
+		}
+
+		/// <summary>Base64 of a new random IV and the AES ciphertext of the text under the key.</summary>
+		internal static string EncryptText(byte[] key, string text)
+		{
 			using (Aes aes = Aes.Create())
 			{
-				aes.Key = Convert.FromBase64String(Derive(password, "key"));
+				aes.Key = key;
 				aes.GenerateIV();
-				byte[] plain = Encoding.UTF8.GetBytes(secret);
+				byte[] plain = Encoding.UTF8.GetBytes(text);
 				using (MemoryStream stream = new MemoryStream())
 				{
 					stream.Write(aes.IV, 0, aes.IV.Length);
@@ -105,8 +102,23 @@ namespace FIBUExport.Configuration
 						byte[] cipher = encryptor.TransformFinalBlock(plain, 0, plain.Length);
 						stream.Write(cipher, 0, cipher.Length);
 					}
-					EncryptedSecret = Convert.ToBase64String(stream.ToArray());
+					return Convert.ToBase64String(stream.ToArray());
 				}
+			}
+		}
+
+		/// <summary>The text EncryptText made this Base64 of, under the same key.</summary>
+		internal static string DecryptText(byte[] key, string encrypted)
+		{
+			byte[] data = Convert.FromBase64String(encrypted);
+			using (Aes aes = Aes.Create())
+			{
+				aes.Key = key;
+				byte[] iv = new byte[16];
+				Array.Copy(data, iv, 16);
+				aes.IV = iv;
+				using (ICryptoTransform decryptor = aes.CreateDecryptor())
+					return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 16, data.Length - 16));
 			}
 		}
 

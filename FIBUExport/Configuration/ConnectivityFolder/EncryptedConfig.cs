@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
@@ -32,41 +30,13 @@ namespace FIBUExport.Configuration.ConnectivityFolder
 
 		public void Encrypt(string plain, string secret)
 		{
-			using (Aes aes = Aes.Create())
-			{
-				aes.Key = Key(secret);
-				aes.GenerateIV();
-				byte[] bytes = Encoding.UTF8.GetBytes(plain);
-				using (MemoryStream stream = new MemoryStream())
-				{
-					stream.Write(aes.IV, 0, aes.IV.Length);
-					using (ICryptoTransform encryptor = aes.CreateEncryptor())
-					{
-						byte[] cipher = encryptor.TransformFinalBlock(bytes, 0, bytes.Length);
-						stream.Write(cipher, 0, cipher.Length);
-					}
-					Data = Convert.ToBase64String(stream.ToArray());
-				}
-			}
+			Data = PasswordProtector.EncryptText(Key(secret), plain);
 		}
 
 		/// <summary>The plain text, "" while nothing is stored.</summary>
 		public string Decrypt(string secret)
 		{
-			if (string.IsNullOrEmpty(Data))
-			{
-				return string.Empty;
-			}
-			byte[] data = Convert.FromBase64String(Data);
-			using (Aes aes = Aes.Create())
-			{
-				aes.Key = Key(secret);
-				byte[] iv = new byte[16];
-				Array.Copy(data, iv, 16);
-				aes.IV = iv;
-				using (ICryptoTransform decryptor = aes.CreateDecryptor())
-					return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 16, data.Length - 16));
-			}
+			return string.IsNullOrEmpty(Data) ? string.Empty : PasswordProtector.DecryptText(Key(secret), Data);
 		}
 
 		private static byte[] Key(string secret)
