@@ -15,16 +15,8 @@ using Xunit;
 
 namespace FIBUGUI.Tests
 {
-	/// <summary>
-	/// Runs alone: the licence check ends with Application.Exit, which closes every open window.
-	/// </summary>
-	[CollectionDefinition("Outside", DisableParallelization = true)]
-	public class OutsideCollection
-	{
-	}
-
 	/// <summary>The outside libraries' stand-ins as the program's own code uses them.</summary>
-	[Collection("Outside")]
+	[Collection("Config")]
 	public class OutsideTests : IDisposable
 	{
 		private readonly string root = Path.Combine(Path.GetTempPath(), "outside-" + Path.GetRandomFileName());
@@ -58,6 +50,24 @@ namespace FIBUGUI.Tests
 			{
 				throw new Exception(method + " failed", ex.InnerException);
 			}
+		}
+
+		[Fact]
+		public void SupportMailThatCannotBeWrittenIsReported()
+		{
+			Directory.CreateDirectory(root);
+			// A file where the outbox folder should be: the message cannot be written.
+			File.WriteAllText(outbox, "");
+			FormDriver.Sta(() =>
+			{
+				using (MainForm form = new MainForm())
+				using (FormDriver driver = new FormDriver().Answer(DialogResult.OK))
+				{
+					form.createNewClient("Demo");
+					call(form, "sendSupportMail");
+					Assert.Equal(0, driver.Pending);
+				}
+			});
 		}
 
 		[Fact]
