@@ -1,5 +1,8 @@
 using Xunit;
 
+// Mono's Windows Forms is not safe for windows built on two threads at once: every test runs alone.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FIBUGUI.Tests
 {
 	/// <summary>
