@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FIBUExport.Configuration;
-using FIBUExport.Configuration.AccountFolder;
 using FIBUExport.Configuration.Export;
-using FIBUExport.Configuration.VATCodeFolder;
 
 namespace FIBUExport.Transformation.Import
 {
@@ -13,7 +11,7 @@ namespace FIBUExport.Transformation.Import
 	/// Imports whose rules name the source account as credit (DCFlag) swap the sides when they
 	/// build the booking, so exports always read debit here and credit in DetailBooking.
 	/// </summary>
-	public class Booking
+	public class Booking : BookingSide
 	{
 		public Booking()
 		{
@@ -39,22 +37,6 @@ namespace FIBUExport.Transformation.Import
 		}
 
 		public string Currency { get; set; }
-
-		public Account Element1 { get; set; }
-
-		public string Element2 { get; set; }
-
-		public string Element3 { get; set; }
-
-		public string Element4 { get; set; }
-
-		public string Element5 { get; set; }
-
-		public VATCode VATCode { get; set; }
-
-		public bool VATExclusive { get; set; }
-
-		public bool VATRequired { get; set; }
 
 		/// <summary>
 		/// Name (Description) of the rule that made this booking.
@@ -85,22 +67,6 @@ namespace FIBUExport.Transformation.Import
 		}
 
 		/// <summary>
-		/// Element 1..5 of the debit side as text (element 1 = account number).
-		/// </summary>
-		public string GetElement(int index)
-		{
-			switch (index)
-			{
-				case 1: return Element1 != null ? Element1.AccountNo : null;
-				case 2: return Element2;
-				case 3: return Element3;
-				case 4: return Element4;
-				case 5: return Element5;
-			}
-			return null;
-		}
-
-		/// <summary>
 		/// Takes the rule's own side as the debit side when flag is DEBIT, else as the credit side, and
 		/// the detail rule as the other side; the credit side gets the booking's currency.
 		/// </summary>
@@ -108,24 +74,9 @@ namespace FIBUExport.Transformation.Import
 		{
 			BookingRuleBasics debit = flag == DCFlagType.DEBIT ? ruleSide : detail;
 			BookingRuleBasics credit = flag == DCFlagType.DEBIT ? detail : ruleSide;
-			Element1 = debit.Element1;
-			Element2 = debit.Element2;
-			Element3 = debit.Element3;
-			Element4 = debit.Element4;
-			Element5 = debit.Element5;
-			VATCode = debit.VATCode;
-			VATExclusive = debit.VATExclusive;
-			VATRequired = debit.VATCode != null;
-			DetailBooking side = DetailBooking;
-			side.Element1 = credit.Element1;
-			side.Element2 = credit.Element2;
-			side.Element3 = credit.Element3;
-			side.Element4 = credit.Element4;
-			side.Element5 = credit.Element5;
-			side.VATCode = credit.VATCode;
-			side.VATExclusive = credit.VATExclusive;
-			side.VATRequired = credit.VATCode != null;
-			side.Currency = Currency;
+			SetFrom(debit, debit.Element1, debit.VATCode);
+			DetailBooking.SetFrom(credit, credit.Element1, credit.VATCode);
+			DetailBooking.Currency = Currency;
 		}
 	}
 }

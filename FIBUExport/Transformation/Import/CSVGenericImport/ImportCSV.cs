@@ -267,23 +267,9 @@ namespace FIBUExport.Transformation.Import.CSVGenericImport
 			if (!rule.ConsolidateBooking || !consolidated.TryGetValue(key, out booking))
 			{
 				booking = new CSVBooking { Rule = rule, Rulename = rule.Description, Ignore = rule.Ignore, BookingDate = (DateTime)date, Currency = currency };
-				booking.Element1 = debit;
-				booking.Element2 = rule.Element2;
-				booking.Element3 = rule.Element3;
-				booking.Element4 = rule.Element4;
-				booking.Element5 = rule.Element5;
-				booking.VATCode = debitVat;
-				booking.VATRequired = debitVat != null;
-				booking.VATExclusive = rule.VATExclusive;
+				booking.SetFrom(rule, debit, debitVat);
 				DetailBooking side = booking.DetailBooking;
-				side.Element1 = credit;
-				side.Element2 = detail.Element2;
-				side.Element3 = detail.Element3;
-				side.Element4 = detail.Element4;
-				side.Element5 = detail.Element5;
-				side.VATCode = creditVat;
-				side.VATRequired = creditVat != null;
-				side.VATExclusive = detail.VATExclusive;
+				side.SetFrom(detail, credit, creditVat);
 				side.Currency = currency;
 				side.BookingText = ResolveText(detail.BookingText, line);
 				side.VoucherNumberString = voucher ?? (rule.VoucherNumber != null ? rule.VoucherNumber.getNextVoucherNumber() : string.Empty);
