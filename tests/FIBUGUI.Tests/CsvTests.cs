@@ -294,10 +294,7 @@ namespace FIBUGUI.Tests
 	
 		private static string DataFile(string name)
 		{
-			DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "csv")))
-				folder = folder.Parent;
-			return Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "csv", name);
+			return Path.Combine(FormDriver.DataFolder("csv"), name);
 		}
 
 		[Theory]

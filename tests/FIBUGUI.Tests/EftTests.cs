@@ -46,10 +46,7 @@ namespace FIBUGUI.Tests
 
 		internal static string DataFile(string pattern)
 		{
-			DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "eft")))
-				folder = folder.Parent;
-			return Directory.GetFiles(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "eft"), pattern).Single();
+			return Directory.GetFiles(FormDriver.DataFolder("eft"), pattern).Single();
 		}
 
 		private EFTBookingRule AddRule(string name, EFTSourceType source, AmountSourceType amount, string debit, string credit, params string[] locations)
@@ -113,10 +110,7 @@ namespace FIBUGUI.Tests
 					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputStructureFileTextBox").Text = DataFile("Structure_*.xml");
 					FormDriver.Field<System.Windows.Forms.TextBox>(form, "inputDataFileTextBox").Text = DataFile("Financial_*.xml");
 					FormDriver.Call(form, "controlButton_Click");
-					System.Threading.Thread worker = FormDriver.Field<System.Threading.Thread>(form, "transformThread");
-					while (!worker.Join(50))
-						System.Windows.Forms.Application.DoEvents();
-					System.Windows.Forms.Application.DoEvents();
+					FormDriver.WaitForWorker(form);
 					status = FormDriver.Field<StatusMessage>(form, "msg").Title;
 					csv = form.CSVFile;
 					Assert.Equal(0, answers.Pending);

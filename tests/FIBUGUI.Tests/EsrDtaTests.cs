@@ -51,24 +51,7 @@ namespace FIBUGUI.Tests
 
 		private static string Data(string name)
 		{
-			DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "esrdta")))
-				folder = folder.Parent;
-			return Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "esrdta", name);
-		}
-
-		/// <summary>Shows the form, runs its handler and pumps messages until its worker thread has ended.</summary>
-		private static void RunWorker(Form form, string handler)
-		{
-			form.Show();
-			FormDriver.Call(form, handler);
-			Thread worker = FormDriver.Field<Thread>(form, "transformThread");
-			while (worker.IsAlive)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			Application.DoEvents();
+			return Path.Combine(FormDriver.DataFolder("esrdta"), name);
 		}
 
 		private static string[] Messages(Form form)
@@ -143,7 +126,7 @@ namespace FIBUGUI.Tests
 					FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(form, "comboBoxCharge").SelectedIndex = 2;
 					FormDriver.Field<DateTimePicker>(form, "dateTimePicker").Value = new DateTime(2024, 3, 15);
 					Assert.True(FormDriver.Field<Button>(form, "buttonStart").Enabled);
-					RunWorker(form, "buttonStart_Click");
+					FormDriver.RunWorker(form, "buttonStart_Click");
 					messages = Messages(form);
 				}
 			});
@@ -190,7 +173,7 @@ namespace FIBUGUI.Tests
 				using (PDFConverterForm form = new PDFConverterForm())
 				{
 					FormDriver.Field<OpenFileDialog>(form, "inputFileDialog").FileName = zip;
-					RunWorker(form, "controlButton_Click");
+					FormDriver.RunWorker(form, "controlButton_Click");
 					messages = Messages(form);
 				}
 			});

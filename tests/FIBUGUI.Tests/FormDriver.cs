@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -75,6 +76,35 @@ namespace FIBUGUI.Tests
         public static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>The folder tests/FIBUGUI.Tests/Data/area, found upwards from the test binaries.</summary>
+        public static string DataFolder(string area)
+        {
+            DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", area)))
+                folder = folder.Parent;
+            return Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", area);
+        }
+
+        /// <summary>Shows the form, runs its handler and pumps messages until its worker thread has ended.</summary>
+        public static void RunWorker(Form form, string handler)
+        {
+            form.Show();
+            Call(form, handler);
+            WaitForWorker(form);
+        }
+
+        /// <summary>Pumps messages until the form's worker thread (transformThread) has ended.</summary>
+        public static void WaitForWorker(Form form)
+        {
+            Thread worker = Field<Thread>(form, "transformThread");
+            while (worker.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
         }
 
         /// <summary>Runs body on a single-threaded apartment thread, as the program's windows expect.</summary>

@@ -362,10 +362,7 @@ namespace FIBUGUI.Tests
 						RichTextBox text = FormDriver.Field<RichTextBox>(regex, "richTextBoxInput");
 						text.Text = "ab12cd345";
 						FormDriver.Field<TextBox>(regex, "patternTextBox").Text = "[0-9]+";
-						Thread worker = FormDriver.Field<Thread>(regex, "transformThread");
-						while (worker.IsAlive)
-							Application.DoEvents();
-						Application.DoEvents();
+						FormDriver.WaitForWorker(regex);
 						// Each match is selected and coloured in turn (Mono's RichTextBox keeps no back
 						// colour), so the last match stays selected.
 						Assert.Equal("345", text.SelectedText);

@@ -111,10 +111,7 @@ namespace FIBUGUI.Tests
 					form.Show();
 					FormDriver.Field<TextBox>(form, "outputFileTextBox").Text = output;
 					FormDriver.Call(form, "controlButton_Click");
-					System.Threading.Thread worker = FormDriver.Field<System.Threading.Thread>(form, "transformThread");
-					while (!worker.Join(50))
-						Application.DoEvents();
-					Application.DoEvents();
+					FormDriver.WaitForWorker(form);
 					status = FormDriver.Field<StatusMessage>(form, "msg").Title;
 				}
 			});

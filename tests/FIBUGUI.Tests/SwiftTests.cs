@@ -66,25 +66,8 @@ namespace FIBUGUI.Tests
 		{
 			get
 			{
-				DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-				while (!Directory.Exists(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "swift")))
-					folder = folder.Parent;
-				return Directory.GetFiles(Path.Combine(folder.FullName, "tests", "FIBUGUI.Tests", "Data", "swift"), "*.sta").OrderBy(f => f).ToArray();
+				return Directory.GetFiles(FormDriver.DataFolder("swift"), "*.sta").OrderBy(f => f).ToArray();
 			}
-		}
-
-		/// <summary>Shows the form, runs its handler and pumps messages until its worker has ended.</summary>
-		private static void RunWorker(Form form, string handler)
-		{
-			form.Show();
-			FormDriver.Call(form, handler);
-			Thread worker = FormDriver.Field<Thread>(form, "transformThread");
-			while (worker.IsAlive)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			Application.DoEvents();
 		}
 
 		[Fact]
@@ -130,7 +113,7 @@ namespace FIBUGUI.Tests
 				using (SwiftPreviewForm form = new SwiftPreviewForm())
 				{
 					FormDriver.Field<OpenFileDialog>(form, "openFileDialog").FileName = Statements[1];
-					RunWorker(form, "controlButton_Click");
+					FormDriver.RunWorker(form, "controlButton_Click");
 					DataTable table = FormDriver.Field<DataTable>(form, "swiftUmsatzDataTable");
 					Assert.Equal(new object[] { 320m, -75m }, table.Rows.Cast<DataRow>().Select(r => r["Amount"]));
 					Assert.Equal("Total: 2", FormDriver.Field<Label>(form, "parsedItemCountLabel").Text);
@@ -149,7 +132,7 @@ namespace FIBUGUI.Tests
 					OpenFileDialog open = FormDriver.Field<OpenFileDialog>(form, "openSwiftFileDialog");
 					open.FileName = Statements[0];
 					FormDriver.Field<TextBox>(form, "outputFileTextBox").Text = csv;
-					RunWorker(form, "controlButton_Click");
+					FormDriver.RunWorker(form, "controlButton_Click");
 				}
 			});
 			string[] lines = File.ReadAllLines(csv);
@@ -253,10 +236,10 @@ namespace FIBUGUI.Tests
 						// no password is set: an empty one opens, and is asked again for the upload
 						driver.Then<ConnectorPwdEntryForm>(pwd => FormDriver.Call(pwd, "okButton_Click"))
 							.Then<ConnectorPwdEntryForm>(pwd => FormDriver.Call(pwd, "okButton_Click"));
-						RunWorker(form, "controlButton_Click");
+						FormDriver.RunWorker(form, "controlButton_Click");
 						FormDriver.Field<TabControl>(form, "tabControl").SelectedIndex = 1;
 						form.GetType().GetField("filesToUpload", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, new List<string> { dta });
-						RunWorker(form, "controlButton_Click");
+						FormDriver.RunWorker(form, "controlButton_Click");
 						Assert.Equal(0, driver.Pending);
 					}
 				});
