@@ -188,7 +188,7 @@ namespace FIBUGUI.Tests
                 {
                     form.Show();
                     Select(form, "labelTabPage");
-                    driver.Then<ItemLabelAddForm>(d => { Type(d, "nameTextBox", "Checked"); Ok(d); });
+                    driver.Then<ItemLabelAddForm>(d => { Assert.False(FormDriver.Field<Button>(d, "okButton").Enabled); Type(d, "nameTextBox", "Checked"); Ok(d); });
                     Menu(form, "itemLabelAddToolStripMenuItem");
                     ItemLabel label = Assert.Single(Cfg.ItemLabelPool.ItemLabels);
                     Assert.Equal("Checked", label.Name);
@@ -200,7 +200,7 @@ namespace FIBUGUI.Tests
                     Assert.Same(label, rule.ItemLabel);
 
                     Select(form, "labelTabPage", label);
-                    driver.Then<ItemLabelAddForm>(d => { Type(d, "nameTextBox", "Seen"); Ok(d); });
+                    driver.Then<ItemLabelAddForm>(d => { Assert.True(FormDriver.Field<Button>(d, "okButton").Enabled); Type(d, "nameTextBox", "Seen"); Ok(d); });
                     Menu(form, "itemLabelEditToolStripMenuItem");
                     Assert.Equal("Seen", label.Name);
 
@@ -300,7 +300,7 @@ namespace FIBUGUI.Tests
                 {
                     form.Show();
                     // Edit > business years: a year is added, then deleted after the question.
-                    inner.Then<BusinessYearAddForm>(d => { Type(d, "identifierTextBox", "2026"); Ok(d); }).Answer(DialogResult.Yes);
+                    inner.Then<BusinessYearAddForm>(d => { Assert.False(FormDriver.Field<Button>(d, "okButton").Enabled); Type(d, "identifierTextBox", "2026"); Ok(d); }).Answer(DialogResult.Yes);
                     outer.Then<BusinessYearSelectForm>(d =>
                     {
                         FormDriver.Call(d, "businessYearAddToolStripMenuItem_Click");
