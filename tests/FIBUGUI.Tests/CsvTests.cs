@@ -250,7 +250,8 @@ namespace FIBUGUI.Tests
 			});
 			Assert.Equal("Sales", config.CSVBookingStructure.BookingRules.Single().Description);
 
-			string written = RunTransForm("Date;Amount;Text;Account\r\n01.03.2024;1'234.50;Coffee;3200\r\n02.03.2024;7.25;Tea;3200\r\n02.03.2024;9.00;Total;3200\r\n");
+			string written = RunTransForm("Date;Amount;Text;Account\r\n01.03.2024;1'234.50;Coffee;3200\r\n02.03.2024;7.25;Tea;3200\r\n02.03.2024;9.00;Total;3200\r\n",
+				form => Assert.Equal("S532", F<System.Data.DataTable>(F<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "messagesDataTable").Rows[0]["Message"]));
 			Assert.Equal(new[] { 1234.50m, 7.25m }, reviewed.Select(b => b.DecimalAmount));
 			Assert.Equal(new[] { "Coffee", "Tea" }, reviewed.Select(b => b.BookingText));
 			Assert.Equal("3200", reviewed[1].DetailBooking.Element1.AccountNo);
