@@ -336,6 +336,12 @@ namespace FIBUGUI.Tests
 			Assert.Equal(new[] { 120.50m, -8m }, import.Bookings.Select(b => b.DecimalAmount));
 			Assert.Equal(new DateTime(2024, 3, 2), import.Bookings[1].BookingDate);
 			Assert.Equal("Refund; coffee", import.Bookings[1].Lines[0].GetText(FieldOf("Text")));
+			if (example.EndsWith("mrx"))
+			{
+				// an amount that cannot be read is reported on its entry's line
+				File.WriteAllText(input, File.ReadAllText(input).Replace("-8.00", "x"));
+				Assert.StartsWith("4: ", Assert.Throws<FormatException>(() => CSVConverter.ConvertMRX(input, csv)).Message);
+			}
 		}
 	}
 }

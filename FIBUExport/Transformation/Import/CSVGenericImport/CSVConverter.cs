@@ -21,7 +21,7 @@ namespace FIBUExport.Transformation.Import.CSVGenericImport
 		public static int ConvertMRX(string input, string output)
 		{
 			List<string[]> rows = new List<string[]>();
-			foreach (XElement entry in XDocument.Load(input).Descendants("Entry"))
+			foreach (XElement entry in XDocument.Load(input, LoadOptions.SetLineInfo).Descendants("Entry"))
 			{
 				int line = ((System.Xml.IXmlLineInfo)entry).LineNumber;
 				rows.Add(new[] { Date((string)entry.Attribute("Date"), "yyyy-MM-dd", line),
