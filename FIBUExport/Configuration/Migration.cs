@@ -44,6 +44,9 @@ namespace FIBUExport.Configuration
 					{
 						return false;
 					}
+					// a new client imports from and exports to its own folder and keeps its receipts in Receipts/
+					config.Settings.ImportPath = config.Settings.ExportPath = paths.ACTUAL_FULL_PATH;
+					config.Settings.ReceiptPath = paths.RECEIPT_PATH;
 					config.serialize();
 					return true;
 				case MigrationTask.ClientFolders:

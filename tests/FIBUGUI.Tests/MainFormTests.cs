@@ -125,6 +125,8 @@ namespace FIBUGUI.Tests
 			string config = Path.Combine(root, "Clients", "Demo", "Config");
 			Assert.True(File.Exists(Path.Combine(config, "settings.xml")));
 			Assert.True(File.Exists(Path.Combine(config, "products.xml")));
+			Settings settings = (Settings)FibuSyncConfiguration.readPool(config, "settings.xml", typeof(Settings));
+			Assert.Equal(new[] { Path.GetDirectoryName(config), Path.Combine(Path.GetDirectoryName(config), "Receipts") }, new[] { settings.ImportPath, settings.ReceiptPath });
 		}
 
 		/// <summary>Leaves an autosave copy of the loaded client whose ClientId is "autosaved".</summary>
