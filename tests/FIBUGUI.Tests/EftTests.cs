@@ -317,7 +317,7 @@ namespace FIBUGUI.Tests
 			Assert.Equal(2, config.OrganizationStructure.getBranchesByState(CPState.NEW).Length);
 			config.OrganizationStructure.getCPBranch("L1").Terminals.RemoveAll(t => t.TerminalId == "T12");
 			List<CPBranch> branches = config.OrganizationStructure.getCPCentrals()[0].CPBranches;
-			branches.Add(new CPBranch { LocationId = "L7", CPState = CPState.EXISTING });
+			branches.Add(new CPBranch { LocationId = "L7", CPState = CPState.EXISTING, Terminals = { new CPTerminal { TerminalId = "T71", CPState = CPState.NEW } } });
 			branches.Add(new CPBranch { LocationId = "L8", CPState = CPState.Extended });
 
 			List<MessageObject> feedback = config.OrganizationStructure.Update(DataFile("Structure_*.xml"));
@@ -325,6 +325,7 @@ namespace FIBUGUI.Tests
 			Assert.Equal(CPState.EXISTING, config.OrganizationStructure.getCPBranch("L1").CPState);
 			Assert.Equal(CPState.NEW, config.OrganizationStructure.getCPBranch("L1").GetTerminal("T12").CPState);
 			Assert.Equal(CPState.INEXISTING, config.OrganizationStructure.getCPBranch("L7").CPState);
+			Assert.Equal(CPState.INEXISTING, config.OrganizationStructure.getCPBranch("L7").GetTerminal("T71").CPState);
 			Assert.Equal(CPState.Extended, config.OrganizationStructure.getCPBranch("L8").CPState);
 			Assert.Equal(2, feedback.Count);
 		}

@@ -138,6 +138,10 @@ namespace FIBUExport.Configuration.OrganizationFolder
 			{
 				branch.CPState = CPState.INEXISTING;
 				report(messages, branch.Description, CPState.INEXISTING);
+				foreach (CPTerminal terminal in branch.Terminals.Where(t => t.CPState == CPState.EXISTING || t.CPState == CPState.NEW))
+				{
+					terminal.CPState = CPState.INEXISTING;
+				}
 			}
 			return messages;
 		}
