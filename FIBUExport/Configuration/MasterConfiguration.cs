@@ -7,12 +7,11 @@ namespace FIBUExport.Configuration
 	/// <summary>
 	/// The installation's settings (not a client's): where the client folders are and the chosen
 	/// language, kept in master.xml in FibuRootPath. FibuRootPath lies in the user's application-data
-	/// folder unless the environment variable FIBUGUI_ROOT names another.
+	/// folder.
 	/// </summary>
 	public class MasterConfiguration
 	{
 		public const string FILE_NAME = "master.xml";
-		public const string ROOT_VARIABLE = "FIBUGUI_ROOT";
 
 		private static MasterConfiguration instance = new MasterConfiguration();
 
@@ -35,10 +34,7 @@ namespace FIBUExport.Configuration
 			{
 				if (fibuRootPath == null)
 				{
-					string root = Environment.GetEnvironmentVariable(ROOT_VARIABLE);
-					fibuRootPath = string.IsNullOrEmpty(root)
-						? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FIBUGUI")
-						: Path.GetFullPath(root);
+					fibuRootPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FIBUGUI");
 				}
 				return fibuRootPath;
 			}
