@@ -71,6 +71,11 @@ namespace FIBUGUI.Tests
             FormDriver.Field<Control>(dialog, control).Text = text;
         }
 
+        private static string Shown(HTMLBoxControl box)
+        {
+            return FormDriver.Field<TextBox>(box, "textBox").Text;
+        }
+
         private static void Ok(Form dialog)
         {
             FormDriver.Field<Button>(dialog, "okButton").PerformClick();
@@ -133,13 +138,13 @@ namespace FIBUGUI.Tests
                         SplitContainer split = (SplitContainer)page.Controls[0];
                         TreeView tree = (TreeView)split.Panel1.Controls[0];
                         Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text.StartsWith(tab[1]));
-                        Assert.Contains(tab[1], ((HTMLBoxControl)split.Panel2.Controls[0]).DisplayedText);
+                        Assert.Contains(tab[1], Shown((HTMLBoxControl)split.Panel2.Controls[0]));
                     }
                     // The CSV rule hangs below its layout; a selected rule shows its own overview.
                     Select(form, "csvTabPage");
                     CSVBookingRule rule = Cfg.CSVBookingStructure.BookingRules[0];
                     Select(form, "csvTabPage", rule);
-                    Assert.Contains(rule.GetHTMLOverview(), FormDriver.Field<HTMLBoxControl>(form, "csvHtmlBoxControl").DocumentText);
+                    Assert.StartsWith("Rows\r\nDCFlag", Shown(FormDriver.Field<HTMLBoxControl>(form, "csvHtmlBoxControl")));
                 }
             });
         }

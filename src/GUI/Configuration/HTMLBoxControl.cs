@@ -9,12 +9,11 @@ namespace FIBUGUI.GUI.Configuration
 {
     /// <summary>
     /// Shows an HTML overview (a rule, an account, a tab's contents) as text: block ends become
-    /// line breaks, table cells are separated by tabs. The full document is kept in DocumentText.
+    /// line breaks, table cells are separated by tabs.
     /// </summary>
     public class HTMLBoxControl : UserControl
     {
         private readonly TextBox textBox;
-        private string documentText = string.Empty;
 
         public HTMLBoxControl()
         {
@@ -28,38 +27,20 @@ namespace FIBUGUI.GUI.Configuration
             Controls.Add(textBox);
         }
 
-        /// <summary>
-        /// The last document shown: title, the style as the body's class, and the HTML body.
-        /// </summary>
-        public string DocumentText
-        {
-            get { return documentText; }
-        }
-
-        /// <summary>
-        /// The text shown for the last document.
-        /// </summary>
-        public string DisplayedText
-        {
-            get { return textBox.Text; }
-        }
-
         public void showHTML(string html)
         {
-            show(html, string.Empty, string.Empty);
+            show(html, string.Empty);
         }
 
         public void showHTML(string html, string title, CSSStyle style)
         {
-            show(html, title, style.ToString());
+            show(html, title);
         }
 
-        private void show(string html, string title, string style)
+        private void show(string html, string title)
         {
             html = html ?? string.Empty;
             title = title ?? string.Empty;
-            documentText = "<html><head><title>" + WebUtility.HtmlEncode(title) + "</title></head><body class=\"" + style + "\">"
-                + html + "</body></html>";
             string text = toText(html);
             textBox.Text = title.Length > 0 ? title + "\r\n\r\n" + text : text;
         }
