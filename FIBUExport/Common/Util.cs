@@ -357,11 +357,6 @@ namespace FIBUExport.Common
 			return value ? flags | (1 << bit) : flags & ~(1 << bit);
 		}
 
-		public static bool IsFlagSet(int flags, int bit)
-		{
-			return (flags & (1 << bit)) != 0;
-		}
-
 		#endregion
 	}
 }

@@ -13,7 +13,6 @@ namespace Gui.Wizard
 		private readonly Button cancelButton = new Button();
 		private WizardPage activePage;
 		private bool nextEnabled = true;
-		private bool backEnabled = true;
 
 		public Wizard()
 		{
@@ -53,12 +52,6 @@ namespace Gui.Wizard
 		{
 			get { return nextEnabled; }
 			set { nextEnabled = value; nextButton.Enabled = value; }
-		}
-
-		public bool BackEnabled
-		{
-			get { return backEnabled; }
-			set { backEnabled = value; UpdateButtons(); }
 		}
 
 		public bool CancelEnabled
@@ -136,7 +129,7 @@ namespace Gui.Wizard
 		{
 			EnsureActive();
 			int index = PageIndex;
-			if (index <= 0 || !backEnabled)
+			if (index <= 0)
 			{
 				return;
 			}
@@ -212,7 +205,7 @@ namespace Gui.Wizard
 
 		private void UpdateButtons()
 		{
-			backButton.Enabled = backEnabled && PageIndex > 0;
+			backButton.Enabled = PageIndex > 0;
 			nextButton.Enabled = nextEnabled;
 			nextButton.Text = activePage != null && IsFinish(activePage) ? "Finish" : "Next >";
 		}

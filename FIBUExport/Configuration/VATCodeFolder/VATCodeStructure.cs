@@ -33,11 +33,6 @@ namespace FIBUExport.Configuration.VATCodeFolder
 			return VATCodes.Find(v => string.Equals(v.Code, code.Trim(), System.StringComparison.OrdinalIgnoreCase));
 		}
 
-		public VATCode GetByGuid(System.Guid guid)
-		{
-			return VATCodes.Find(v => v.Guid == guid);
-		}
-
 		/// <summary>True when a booking rule (or one of its detail or single rules) uses the VAT code.</summary>
 		public bool IsVATCodeInRule(VATCode vatCode)
 		{

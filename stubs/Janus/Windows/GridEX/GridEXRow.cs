@@ -93,13 +93,6 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		public void CancelEdit()
-		{
-			editing = false;
-			pending.Clear();
-			changed.Clear();
-		}
-
 		internal object GetValue(string key)
 		{
 			object value;

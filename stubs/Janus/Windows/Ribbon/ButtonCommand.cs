@@ -15,7 +15,6 @@ namespace Janus.Windows.Ribbon
 			ToolStripItem item = large ? new ToolStripButton() : (ToolStripItem)new ToolStripMenuItem();
 			if (large && SizeStyle == CommandSizeStyle.Large)
 			{
-				item.Tag = "large";
 				item.TextImageRelation = TextImageRelation.ImageAboveText;
 			}
 			item.Click += (s, e) => OnClick();

@@ -11,7 +11,6 @@ namespace Janus.Windows.Ribbon
 		private readonly List<ToolStripItem> items = new List<ToolStripItem>();
 		private string text;
 		private Image image;
-		private Image largeImage;
 		private string toolTipText;
 		private bool visible = true;
 		private bool enabled = true;
@@ -32,12 +31,6 @@ namespace Janus.Windows.Ribbon
 		{
 			get { return image; }
 			set { image = value; Update(); }
-		}
-
-		public Image LargeImage
-		{
-			get { return largeImage; }
-			set { largeImage = value; Update(); }
 		}
 
 		public string ToolTipText
@@ -80,7 +73,7 @@ namespace Janus.Windows.Ribbon
 			foreach (ToolStripItem item in items)
 			{
 				item.Text = text ?? Key;
-				item.Image = (item.Tag as string) == "large" ? largeImage ?? image : image ?? largeImage;
+				item.Image = image;
 				item.ToolTipText = toolTipText;
 				item.Visible = visible;
 				item.Enabled = Enabled;
