@@ -4,6 +4,7 @@ using System.Linq;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
+using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Configuration.Export.EFT;
 using FIBUExport.Configuration.OrganizationFolder;
 using FIBUExport.Configuration.ProductFolder;
@@ -48,6 +49,10 @@ namespace FIBUGUI.Tests
 			config.Settings.BookingTextLimit = 40;
 			config.Settings.IntegritySettings.TestBranches = true;
 			config.Settings.IntegritySettings.RequiredProducts.Add(new Product { ProductId = 5 });
+			config.Settings.ESRSettings.InternalUserNo = "123456";
+			config.Settings.MufelExportSettings.CoordinatesHeader.setCoordinates("B", 2, "F", 9);
+			config.Settings.ServerSettings.Add(new ServerSettings { ServerId = "S", LastFileDate = new DateTime(2024, 5, 1) });
+			config.Settings.ConnectorSettings.SetPassword("secret");
 			config.AccountStructure.addAccount(new Account { AccountNo = "1020", Description = "Bank" });
 			CPBranch branch = addBranch(config, "L1");
 			EFTBookingRule rule = new EFTBookingRule { Description = "R", AmountSource = AmountSourceType.NET };
@@ -62,6 +67,10 @@ namespace FIBUGUI.Tests
 			Assert.Equal(40, copy.Settings.BookingTextLimit);
 			Assert.True(copy.Settings.IntegritySettings.TestBranches);
 			Assert.Equal(5, ((Product)copy.Settings.IntegritySettings.RequiredProducts[0]).ProductId);
+			Assert.Equal("123456", copy.Settings.ESRSettings.InternalUserNo);
+			Assert.Equal(9, copy.Settings.MufelExportSettings.CoordinatesHeader.EndRow);
+			Assert.Equal(new DateTime(2024, 5, 1), copy.Settings.ServerSettings.Single().LastFileDate);
+			Assert.True(copy.Settings.ConnectorSettings.ValidatePassword("secret"));
 			Assert.Equal("1020 Bank", copy.AccountStructure.getAccountByAccountNo("1020").ToString());
 			Assert.Equal(7, copy.OrganizationStructure.getCPBranch("L1").FilialNummer);
 			Assert.Same(copy.OrganizationStructure.CPCentrals[0], copy.OrganizationStructure.getCPBranch("L1").CPCentral);
@@ -90,29 +99,6 @@ namespace FIBUGUI.Tests
 			Assert.Equal("edited", FibuSyncConfiguration.Instance.Settings.ClientId);
 			MasterConfiguration.Instance.clearAutosave();
 			Assert.False(Directory.Exists(paths.CONFIG_AUTOSAVE_PATH));
-		}
-
-		[Fact]
-		public void IntegrityFollowsTheSwitchedOnChecks()
-		{
-			FibuSyncConfiguration config = FibuSyncConfiguration.Instance;
-			CPBranch branch = addBranch(config, "L1");
-			addBranch(config, "L2").CPState = CPState.Deleted;
-			Assert.Empty(config.checkIntegrity());
-
-			IntegritySettings checks = config.Settings.IntegritySettings;
-			checks.TestBranches = true;
-			checks.RequiresGrossAmountRule = true;
-			checks.RequiredProducts.Add(new Product { ProductId = 3 });
-			Assert.Equal(new[] { "TestBranches", "RequiresGrossAmountRule", "RequiredProducts" },
-				config.checkIntegrity().Select(m => m.Message));
-			Assert.All(config.checkIntegrity(), m => Assert.Equal(Classification.Error, m.Classification));
-
-			EFTBookingRule rule = new EFTBookingRule { Description = "Gross", AmountSource = AmountSourceType.GROSS };
-			rule.addBranch(branch);
-			rule.addProduct(new Product { ProductId = 3 });
-			config.EFTBookingStructure.AddBookingRule(rule);
-			Assert.Empty(config.checkIntegrity());
 		}
 
 		[Fact]

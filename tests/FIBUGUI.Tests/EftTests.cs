@@ -315,19 +315,28 @@ namespace FIBUGUI.Tests
 		public void UpdateMarksNewAndInexistingBranchesAndTerminals()
 		{
 			Assert.Equal(2, config.OrganizationStructure.getBranchesByState(CPState.NEW).Length);
-			config.OrganizationStructure.getCPBranch("L1").Terminals.RemoveAll(t => t.TerminalId == "T12");
+			CPBranch shop = config.OrganizationStructure.getCPBranch("L1");
+			shop.CommonName = "Renamed";
+			shop.Terminals.RemoveAll(t => t.TerminalId == "T12");
+			shop.Terminals.Add(new CPTerminal { TerminalId = "T19", CPState = CPState.EXISTING });
 			List<CPBranch> branches = config.OrganizationStructure.getCPCentrals()[0].CPBranches;
 			branches.Add(new CPBranch { LocationId = "L7", CPState = CPState.EXISTING, Terminals = { new CPTerminal { TerminalId = "T71", CPState = CPState.NEW } } });
 			branches.Add(new CPBranch { LocationId = "L8", CPState = CPState.Extended });
+			// the endpoint comes from the file name (01: Topas)
+			string file = Path.Combine(dir, "Structure_01_1.xml");
+			File.Copy(DataFile("Structure_*.xml"), file);
 
-			List<MessageObject> feedback = config.OrganizationStructure.Update(DataFile("Structure_*.xml"));
+			List<MessageObject> feedback = config.OrganizationStructure.Update(file);
 
-			Assert.Equal(CPState.EXISTING, config.OrganizationStructure.getCPBranch("L1").CPState);
-			Assert.Equal(CPState.NEW, config.OrganizationStructure.getCPBranch("L1").GetTerminal("T12").CPState);
+			Assert.Equal(CPState.EXISTING, shop.CPState);
+			Assert.Equal("Renamed", shop.CommonName);
+			Assert.Equal(CPState.NEW, shop.GetTerminal("T12").CPState);
+			Assert.Equal(CPState.INEXISTING, shop.GetTerminal("T19").CPState);
 			Assert.Equal(CPState.INEXISTING, config.OrganizationStructure.getCPBranch("L7").CPState);
 			Assert.Equal(CPState.INEXISTING, config.OrganizationStructure.getCPBranch("L7").GetTerminal("T71").CPState);
 			Assert.Equal(CPState.Extended, config.OrganizationStructure.getCPBranch("L8").CPState);
-			Assert.Equal(2, feedback.Count);
+			Assert.Equal(Abrantix.EFTConnect.EndpointPMS.Topas, config.OrganizationStructure.getCPCentrals()[0].EndpointPMS);
+			Assert.Equal(3, feedback.Count);
 		}
 
 		[Fact]

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using FIBUExport.Common;
 using FIBUExport.Configuration;
-using FIBUExport.Configuration.Export.Swift;
 using Xunit;
 
 namespace FIBUGUI.Tests
@@ -57,11 +56,7 @@ namespace FIBUGUI.Tests
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			ConstructorInfo ctor = type.IsAbstract ? null : type.GetConstructor(Type.EmptyTypes);
-			object value = ctor == null ? null : ctor.Invoke(null);
-			// The program shows a Swift rule's overview only for a rule with a detail rule.
-			if (value is SwiftBookingRule)
-				((SwiftBookingRule)value).DetailRules.Add(new SwiftDetailRule());
-			return value;
+			return ctor == null ? null : ctor.Invoke(null);
 		}
 
 		/// <summary>Names the designed (named) controls of which less than half lies in their parent's client area.</summary>

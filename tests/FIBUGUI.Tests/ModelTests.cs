@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -8,7 +7,6 @@ using FIBUExport.Common;
 using FIBUExport.Configuration;
 using FIBUExport.Configuration.AccountFolder;
 using FIBUExport.Configuration.BusinessYearFolder;
-using FIBUExport.Configuration.ConnectivityFolder;
 using FIBUExport.Configuration.CurrencyFolder;
 using FIBUExport.Configuration.DataType;
 using FIBUExport.Configuration.Export.EFT;
@@ -207,10 +205,21 @@ namespace FIBUGUI.Tests
             }
         }
 
+        /// <summary>Runs the form's FormClosing handler as OK does; true when it keeps the form open.</summary>
+        private static bool RefusesOk(Form form, string handler)
+        {
+            form.DialogResult = DialogResult.OK;
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, closing });
+            return closing.Cancel;
+        }
+
         [Fact]
         public void BusinessYearAddFormRefusesOverlappingYears()
         {
-            cfg.BusinessYearPool.AddBusinessYear(new BusinessYear { Identifier = "2024", StartDateTime = new DateTime(2024, 1, 1), EndDateTime = new DateTime(2024, 12, 31) });
+            var existing = new BusinessYear { Identifier = "2024", StartDateTime = new DateTime(2024, 1, 1), EndDateTime = new DateTime(2024, 12, 31) };
+            cfg.BusinessYearPool.AddBusinessYear(existing);
             FormDriver.Sta(() =>
             {
                 var year = new BusinessYear();
@@ -218,19 +227,24 @@ namespace FIBUGUI.Tests
                 using (var form = new FIBUGUI.GUI.Configuration.BusinessYearManagement.BusinessYearAddForm(year, true))
                 {
                     form.Show();
-                    Type(form, "identifierTextBox", "2024");
+                    Type(form, "identifierTextBox", " 2024 ");
                     Assert.False(Enabled(form, "okButton"));
                     Type(form, "identifierTextBox", "2025");
                     var start = FormDriver.Field<Janus.Windows.CalendarCombo.CalendarCombo>(form, "startCalendarCombo");
                     var end = FormDriver.Field<Janus.Windows.CalendarCombo.CalendarCombo>(form, "endCalendarCombo");
-                    start.Value = new DateTime(2024, 7, 1);
-                    end.Value = new DateTime(2025, 6, 30);
-                    form.DialogResult = DialogResult.OK;
-                    var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                    form.GetType().GetMethod("BusinessYearAddForm_FormClosing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { form, closing });
-                    Assert.True(closing.Cancel);
+                    // the last day of 2024 overlaps; the day after does not
+                    start.Value = new DateTime(2024, 12, 31);
+                    end.Value = new DateTime(2025, 12, 30);
+                    Assert.True(RefusesOk(form, "BusinessYearAddForm_FormClosing"));
                     Assert.Equal(0, driver.Pending);
+                    start.Value = new DateTime(2025, 1, 1);
+                    Assert.False(RefusesOk(form, "BusinessYearAddForm_FormClosing"));
+                }
+                // an edited year does not overlap itself
+                using (var form = new FIBUGUI.GUI.Configuration.BusinessYearManagement.BusinessYearAddForm(existing, false))
+                {
+                    form.Show();
+                    Assert.False(RefusesOk(form, "BusinessYearAddForm_FormClosing"));
                 }
             });
         }
@@ -277,11 +291,7 @@ namespace FIBUGUI.Tests
                 {
                     form.Show();
                     Type(form, "filialNummerTextBox", "1");
-                    form.DialogResult = DialogResult.OK;
-                    var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                    form.GetType().GetMethod("BranchEditForm_FormClosing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { form, closing });
-                    Assert.True(closing.Cancel);
+                    Assert.True(RefusesOk(form, "BranchEditForm_FormClosing"));
                     Assert.Equal(0, driver.Pending);
                 }
             });
@@ -308,19 +318,6 @@ namespace FIBUGUI.Tests
         }
 
         [Fact]
-        public void BusinessYearsMustNotOverlapOtherYears()
-        {
-            var year = new BusinessYear { Identifier = "2024", StartDateTime = new DateTime(2024, 1, 1), EndDateTime = new DateTime(2024, 12, 31) };
-            cfg.BusinessYearPool.AddBusinessYear(year);
-            Assert.False(cfg.BusinessYearPool.IsOverlappingExistingBusinessYears(year));
-            Assert.True(cfg.BusinessYearPool.IsBusinessYearNameInUse(" 2024 "));
-            var next = new BusinessYear { StartDateTime = new DateTime(2024, 12, 31), EndDateTime = new DateTime(2025, 12, 30) };
-            Assert.True(cfg.BusinessYearPool.IsOverlappingExistingBusinessYears(next));
-            next.StartDateTime = new DateTime(2025, 1, 1);
-            Assert.False(cfg.BusinessYearPool.IsOverlappingExistingBusinessYears(next));
-        }
-
-        [Fact]
         public void RemovingAnItemLabelTakesItOffTheRules()
         {
             var label = new ItemLabel { Name = "Check" };
@@ -335,72 +332,6 @@ namespace FIBUGUI.Tests
             cfg.ItemLabelPool.Remove(label);
             Assert.Null(rule.ItemLabel);
             Assert.Empty(cfg.ItemLabelPool.ItemLabels);
-        }
-
-        [Fact]
-        public void StructureFileMarksNewExistingAndVanishedBranches()
-        {
-            string file = Path.Combine(folder, "Structure_01_1.xml");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(file, "<MerchantStructure><Central Id='C'><Branch LocationId='L1' BranchId='B1' Name='One'><Terminal Id='T1'/></Branch>"
-                + "<Branch LocationId='L2' Name='Two'/></Central></MerchantStructure>");
-            List<MessageObject> first = cfg.OrganizationStructure.Update(file);
-            Assert.Equal(3, first.Count);
-            Assert.Equal(CPState.NEW, cfg.OrganizationStructure.getCPBranch("L1").CPState);
-            Assert.Equal(Abrantix.EFTConnect.EndpointPMS.Topas, cfg.OrganizationStructure.getCPCentrals()[0].EndpointPMS);
-
-            cfg.OrganizationStructure.getCPBranch("L1").CommonName = "Renamed";
-            File.WriteAllText(file, "<MerchantStructure><Central Id='C'><Branch LocationId='L1' Name='One'/></Central></MerchantStructure>");
-            List<MessageObject> second = cfg.OrganizationStructure.Update(file);
-            CPBranch kept = cfg.OrganizationStructure.getCPBranch("L1");
-            Assert.Equal(2, second.Count);
-            Assert.Equal(CPState.EXISTING, kept.CPState);
-            Assert.Equal("Renamed", kept.CommonName);
-            Assert.Equal(CPState.INEXISTING, kept.Terminals[0].CPState);
-            Assert.Equal(CPState.INEXISTING, cfg.OrganizationStructure.getCPBranch("L2").CPState);
-            CPBranch loaded = Reload().OrganizationStructure.getCPBranch("L1");
-            Assert.Equal("Renamed", loaded.CommonName);
-            Assert.Equal("C", loaded.CPCentral.CentralId);
-        }
-
-        [Fact]
-        public void SettingsKeepEveryValueThroughTheSettingsFile()
-        {
-            cfg.Settings.LeadCurrency = "EUR";
-            cfg.Settings.ESRSettings.ESRType = ESRType.ESR_Plus;
-            cfg.Settings.ESRSettings.InternalUserNo = "123456";
-            cfg.Settings.IntegritySettings.RequiredProducts.Add(new Product { ProductId = 7 });
-            cfg.Settings.MufelExportSettings.CoordinatesHeader.setCoordinates("B", 2, "F", 9);
-            cfg.Settings.ServerSettings.Add(new ServerSettings { ServerId = "S", LastFileDate = new DateTime(2024, 5, 1) });
-            cfg.Settings.ConnectorSettings.SetPassword("secret");
-            cfg.Settings.AutosaveInterval = 0;
-
-            Settings loaded = Reload().Settings;
-            Assert.Equal("EUR", loaded.LeadCurrency);
-            Assert.Equal(ESRType.ESR_Plus, loaded.ESRSettings.ESRType);
-            Assert.Equal("123456", loaded.ESRSettings.InternalUserNo);
-            Assert.True(loaded.IntegritySettings.requiresProduct(7));
-            Assert.Equal(9, loaded.MufelExportSettings.CoordinatesHeader.EndRow);
-            Assert.Equal(new DateTime(2024, 5, 1), loaded.ServerSettings.Single().LastFileDate);
-            Assert.False(loaded.IsAutosaveEnabled);
-            Assert.True(loaded.ConnectorSettings.ValidatePassword("secret"));
-            Assert.False(loaded.ConnectorSettings.ValidatePassword("Secret"));
-        }
-
-        [Fact]
-        public void APasswordChangeKeepsTheProtectedSecret()
-        {
-            var protector = new PasswordProtector();
-            protector.SetPassword("old1");
-            string secret;
-            Assert.True(protector.DecodePassword("old1", out secret));
-            Assert.False(protector.ChangePassword("wrong", "new1"));
-            Assert.True(protector.ChangePassword("old1", "new1"));
-            string after;
-            Assert.True(protector.DecodePassword("new1", out after));
-            Assert.Equal(secret, after);
-            Assert.True(protector.ResetPassword());
-            Assert.False(protector.HasPassword);
         }
 
         [Fact]

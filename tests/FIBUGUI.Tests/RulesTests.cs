@@ -198,6 +198,15 @@ namespace FIBUGUI.Tests
             rule.addBranch(central.CPBranches[1]);
             rule.addProduct(new Product { ProductId = 7 });
             Assert.Empty(structure.checkIntegrity(settings, organization));
+
+            // the check on loading a client: only what its settings switch on, each finding an error named by its check
+            var config = new FibuSyncConfiguration { OrganizationStructure = organization, EFTBookingStructure = structure };
+            Assert.Empty(config.checkIntegrity());
+            config.Settings.IntegritySettings.RequiresGrossAmountRule = true;
+            var finding = Assert.Single(config.checkIntegrity());
+            Assert.Equal("Error RequiresGrossAmountRule", finding.Classification + " " + finding.Message);
+            rule.AmountSource = AmountSourceType.GROSS;
+            Assert.Empty(config.checkIntegrity());
         }
     }
 }
