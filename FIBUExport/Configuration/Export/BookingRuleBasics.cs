@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Xml.Serialization;
 using FIBUExport.Configuration.AccountFolder;
 using FIBUExport.Configuration.VATCodeFolder;
@@ -12,7 +11,7 @@ namespace FIBUExport.Configuration.Export
 	/// </summary>
 	public class BookingRuleBasics
 	{
-		private List<DetailRule> detailRules = new List<DetailRule>();
+		private DetailRuleList detailRules = new DetailRuleList();
 
 		public BookingRuleBasics()
 		{
@@ -80,10 +79,10 @@ namespace FIBUExport.Configuration.Export
 			get { return VATCode != null ? VATCode.Guid : Guid.Empty; }
 		}
 
-		public List<DetailRule> DetailRules
+		public DetailRuleList DetailRules
 		{
 			get { return detailRules; }
-			set { detailRules = value ?? new List<DetailRule>(); }
+			set { detailRules = value ?? new DetailRuleList(); }
 		}
 
 		public void addDetailRule(DetailRule detailRule)

@@ -144,7 +144,7 @@ namespace FIBUExport.Configuration.Export.EFT
 				return;
 			BookingRuleBasics row = MultiSingleRules[idx];
 			CopyElementsFrom(row);
-			DetailRules = new List<DetailRule>(row.DetailRules);
+			DetailRules = new DetailRuleList(row.DetailRules);
 		}
 
 		protected override void AppendOverviewRows(StringBuilder html)
