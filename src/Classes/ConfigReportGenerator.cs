@@ -32,6 +32,15 @@ namespace FIBUGUI.Classes
             doc = new XmlDocument();
             newRoot = doc.CreateElement("Rules");
         }
+
+        /// <summary>
+        /// The report built so far; without any rule it has no document element.
+        /// </summary>
+        public XmlDocument Document
+        {
+            get { return doc; }
+        }
+
         /// <summary>
         /// Builds up the xml overview of all configured EFT Booking rules
         /// </summary>

@@ -2,7 +2,7 @@
 <!-- Booking details for InfoForm: the title, then per element with children a table of its simple
      children (name and value); nested elements follow as their own tables. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
-  <xsl:output method="html" encoding="utf-8" />
+  <xsl:output method="html" encoding="utf-8" indent="no" />
   <xsl:param name="stringTitle" />
   <xsl:param name="boolEsrImage" />
   <xsl:param name="esrImageHeight" />

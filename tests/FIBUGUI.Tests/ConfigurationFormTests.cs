@@ -145,6 +145,45 @@ namespace FIBUGUI.Tests
         }
 
         [Fact]
+        public void ReportShowsEveryRuleWithItsWhitelistedFields()
+        {
+            FormDriver.Sta(() =>
+            {
+                LoadNewClient();
+                using (ConfigurationForm form = new ConfigurationForm())
+                {
+                    form.Show();
+                    TabPage page = FormDriver.Field<TabControl>(form, "tabControl").SelectedTab;
+                    HTMLBoxControl overview = (HTMLBoxControl)((SplitContainer)page.Controls[0]).Panel2.Controls[0];
+                    ToolStripItem report = FormDriver.Field<ToolStripItem>(form, "reportToolStripMenuItem");
+                    // Without rules the report is empty.
+                    report.PerformClick();
+                    Assert.Equal(report.Text, overview.DisplayedText.Trim());
+
+                    EFTBookingRule eft = new EFTBookingRule { Description = "Cards", Element1 = new Account { AccountNo = "1020" } };
+                    eft.DetailRules.Add(new EFTDetailRule("Payout %b"));
+                    Cfg.EFTBookingStructure.AddBookingRule(eft);
+                    ESRBookingRule esr = new ESRBookingRule { Description = "Slips", InverseAmount = true };
+                    esr.DetailRules.Add(new ESRDetailRule("Slip %r"));
+                    Cfg.ESRBookingStructure.AddBookingRule(esr);
+                    SwiftBookingRule swift = new SwiftBookingRule { Description = "Statement", Priority = 7 };
+                    swift.DetailRules.Add(new SwiftDetailRule("Bank %m"));
+                    Cfg.SwiftBookingStructure.AddBookingRule(swift);
+                    report.PerformClick();
+                    // One Rule table per rule, each with its title and whitelisted fields (its account,
+                    // its detail rule), in document order; fields off the whitelist are left out.
+                    string[] lines = overview.DisplayedText.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                    Assert.Equal(3, lines.Count(l => l == "Rule"));
+                    string[] expected = { "Title\tEFT", "Description\tCards", "AccountNo\t1020", "BookingText\tPayout %b",
+                        "Title\tESR", "Description\tSlips", "InverseAmount\tTrue", "BookingText\tSlip %r",
+                        "Title\tSwift", "Priority\t7", "Description\tStatement", "BookingText\tBank %m" };
+                    Assert.Equal(expected, lines.Where(expected.Contains));
+                    Assert.DoesNotContain(lines, l => l.StartsWith("Posting") || l.StartsWith("ConsolidationLevel"));
+                }
+            });
+        }
+
+        [Fact]
         public void VATCodeIsAddedEditedAndDeleted()
         {
             FormDriver.Sta(() =>

@@ -51,6 +51,12 @@ namespace FIBUGUI.GUI.Configuration {
 			reportGenerator.createEFTRuleXml( FibuSyncConfiguration.Instance.EFTBookingStructure.BookingRules );
 			reportGenerator.createESRRuleXml( FibuSyncConfiguration.Instance.ESRBookingStructure.BookingRules );
 			reportGenerator.createSwiftRuleXml( FibuSyncConfiguration.Instance.SwiftBookingStructure.BookingRules );
+			// Laid out with the info window's stylesheet and shown in the current overview, which Print > Current view prints.
+			System.Xml.Xsl.XslCompiledTransform xslt = new System.Xml.Xsl.XslCompiledTransform();
+			xslt.Load( System.IO.Path.Combine( MasterConfiguration.Instance.FibuPath.XSLT_PATH, "booking_details_html.xsl" ) );
+			System.IO.StringWriter html = new System.IO.StringWriter();
+			xslt.Transform( reportGenerator.Document, null, html );
+			GetSelectedHTMLBoxControl().showHTML( html.ToString(), reportToolStripMenuItem.Text, FIBUExport.Configuration.CSSStyle.OVERVIEW );
 		}
 
 		/// <summary>
