@@ -259,6 +259,60 @@ namespace FIBUGUI.Tests
 		}
 	
 		[Fact]
+		public void EbicsWindowDownloadsTheStatementIntoTheImportPathAndUploadsAListedFile()
+		{
+			string bank = Path.Combine(dir, "bank", "House"), contacts = Path.Combine(dir, "contacts"), import = Path.Combine(dir, "in");
+			Directory.CreateDirectory(Path.Combine(bank, "STA"));
+			Directory.CreateDirectory(Path.Combine(bank, "Z53"));
+			Directory.CreateDirectory(contacts);
+			File.Copy(Statements[0], Path.Combine(bank, "STA", "statement1.sta"));
+			File.Copy(Path.Combine(FormDriver.DataFolder("swift"), "camt053.xml"), Path.Combine(bank, "Z53", "camt053.xml"));
+			foreach (string contact in new[] { "House", "Other" })
+				File.WriteAllText(Path.Combine(contacts, contact + ".xml"), "<contact/>");
+			Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, Path.GetDirectoryName(bank));
+			Environment.SetEnvironmentVariable(Subsembly.EBICS.EbicsContactFolder.FolderVariable, contacts);
+			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
+			MasterConfiguration.Instance.deserialize();
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (MainForm main = new MainForm())
+					{
+						main.createNewClient("Ebics");
+						// the licence stand-in hides the ribbon's EBICS command: the window is opened directly
+						Assert.False(FormDriver.Field<Janus.Windows.Ribbon.ButtonCommand>(main, "buttonCmdEbics").Visible);
+					}
+					config.Settings.AAMt940 = "STA";
+					config.Settings.SwiftImportPath = import;
+					config.Settings.AAPain001 = "XE2";
+					File.WriteAllText(Path.Combine(MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH, "payment.xml"), "<Document/>");
+					using (EbicsForm form = new EbicsForm())
+					{
+						form.Show();
+						FormDriver.Field<ComboBox>(form, "contactComboBox").SelectedItem = "House";
+						Janus.Windows.GridEX.GridEX grid = FormDriver.Field<Janus.Windows.GridEX.GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
+						FormDriver.Call(form, "downloadButton_Click");
+						// camt.053 has neither order type nor service name: not run
+						Assert.Equal(new[] { "MT940 STA" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
+						FormDriver.Call(form, "uploadButton_Click");
+						Assert.Equal(new[] { "pain.001 XE2" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
+					}
+				});
+				string received = Directory.GetFiles(import).Single();
+				Assert.Equal(new ImportSWIFTData(new[] { Statements[0] }).SwiftMessages.Select(m => m.AuszugsNr), new ImportSWIFTData(new[] { received }).SwiftMessages.Select(m => m.AuszugsNr));
+				Assert.True(File.Exists(Path.Combine(bank, "Z53", "camt053.xml")));
+				Assert.True(File.Exists(Path.Combine(Directory.GetDirectories(Path.Combine(bank, "Uploads")).Single(), "payment.xml")));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, null);
+				Environment.SetEnvironmentVariable(Subsembly.EBICS.EbicsContactFolder.FolderVariable, null);
+				FIBUExport.Common.Util.CurrentClient = null;
+			}
+		}
+	
+		[Fact]
 		public void ChildRuleBooksTheCapturedAmountAndTemplateFieldsFillDocumentIdAndText()
 		{
 			PatternTemplate template = new PatternTemplate { Name = "Invoice" };
