@@ -16,6 +16,8 @@ using FIBUExport.Configuration.ProductFolder;
 using FIBUExport.Transformation.Export;
 using FIBUExport.Transformation.Import;
 using FIBUExport.Transformation.Import.CSVGenericImport;
+using FIBUGUI.GUI.Export.EFT;
+using Janus.Windows.GridEX;
 using Xunit;
 
 namespace FIBUGUI.Tests
@@ -41,6 +43,7 @@ namespace FIBUGUI.Tests
 		public void Dispose()
 		{
 			FibuSyncConfiguration.Instance.popInstance();
+			MasterConfiguration.Instance.FibuPath.APP_PATH = Util.CurrentClient = null;
 			Directory.Delete(dir, true);
 		}
 
@@ -71,23 +74,92 @@ namespace FIBUGUI.Tests
 			return new ImportEFT(new ImportEFTData(DataFile("Financial_*.xml")), config.EFTBookingStructure, ref messages);
 		}
 
-		[Fact]
-		public void SingleRuleExportsOneBookingPerTransactionAndReportsUnmatched()
+		/// <summary>
+		/// EFTRuleForm as a user goes through it: pages brings it to the settings page; then the cells of the source
+		/// and the destination grid ("row key text") are typed, the first row is clicked and the wizard finishes.
+		/// </summary>
+		private static void RunRuleForm(EFTBookingRule rule, bool isNew, Action<EFTRuleForm, Gui.Wizard.Wizard> pages, params string[][] cells)
 		{
-			AddRule("Sales", EFTSourceType.PAYMENT, AmountSourceType.AMOUNT, "1100", "3200", "L1");
+			using (EFTRuleForm form = new EFTRuleForm(rule, isNew))
+			{
+				form.Show();
+				Gui.Wizard.Wizard wizard = FormDriver.Field<Gui.Wizard.Wizard>(form, "ruleWizard");
+				pages(form, wizard);
+				foreach (string grid in new[] { "gridEXSources", "gridEXDestinations" })
+				{
+					wizard.Next();
+					GridEX gridEX = FormDriver.Field<GridEX>(form, grid);
+					foreach (string[] cell in cells[grid == "gridEXSources" ? 0 : 1].Select(c => c.Split(new[] { ' ' }, 3)))
+						FormDriver.TypeInto(gridEX, int.Parse(cell[0]), cell[1], cell[2]);
+					gridEX.Row = 0;
+				}
+				wizard.Next();
+				wizard.Next();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+			}
+		}
+
+		[Fact]
+		public void RuleMadeAndEditedInItsFormIsStoredAndBookedByTheNextTransformation()
+		{
+			// a loaded client: accounts, the branches of the structure file, the products
+			MasterConfiguration.Instance.FibuPath.APP_PATH = dir;
+			Util.CurrentClient = "Client";
+			foreach (string accountNo in new[] { "1100", "3200", "3210" })
+				config.AccountStructure.addAccount(new Account { AccountNo = accountNo, Currency = "CHF" });
+			config.serialize();
+			config.deserialize();
+			// the client's rules file after a save: per row source > destination account @ branch, and the products
+			Func<string> stored = () =>
+			{
+				config.serialize();
+				XElement saved = XDocument.Load(Path.Combine(MasterConfiguration.Instance.FibuPath.CONFIG_PATH, "eftrules.xml")).Descendants("EFTBookingRule").Single();
+				return string.Join(" ", saved.Element("MultiSingleRules").Elements().Select(r => r.Element("Element1").Element("AccountNo").Value + ">"
+					+ r.Descendants("DetailRule").Single().Element("Element1").Element("AccountNo").Value + "@" + r.Descendants("LocationId").Single().Value))
+					+ " " + string.Join(",", saved.Element("Products").Elements().Select(p => p.Element("Brand").Value));
+			};
+
+			// The licence stand-in refuses EnableEditRule, so the configuration window offers no adding or editing of rules
+			// (ConfigurationFormTests.AccountsAndBookingRulesStayClosedByTheLicence): the form opens as its handlers open it.
+			FormDriver.Sta(() =>
+			{
+				EFTBookingRule rule = new EFTBookingRule();
+				RunRuleForm(rule, true, (form, wizard) =>
+				{
+					wizard.Next();
+					FormDriver.Field<System.Windows.Forms.TextBox>(form, "nameTextBox").Text = "Sales";
+					FormDriver.Field<System.Windows.Forms.RadioButton>(form, "compoundPostingRadioButton").Checked = true;
+					FormDriver.Field<System.Windows.Forms.CheckBox>(form, "branchCheckBox").Checked = true;
+					foreach (string grid in new[] { "branchGridEX", "productGridEX" })
+					{
+						wizard.Next();
+						FormDriver.Click(FormDriver.Field<GridEX>(form, grid), 0, 0);
+						FormDriver.Click(FormDriver.Field<GridEX>(form, grid), 1, 0);
+					}
+					wizard.Next();
+					Janus.Windows.EditControls.UIComboBox amounts = FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(form, "amountTypeComboBox");
+					amounts.SelectedIndex = amounts.Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().ToList().FindIndex(i => AmountSourceType.CREDIT.Equals(i.Value));
+				}, new[] { "0 E1 1100", "0 Buchungstext %p %i %d", "1 E1 1100" }, new[] { "0 E1 3200", "1 E1 3200" });
+				// as ruleAddMenuItem_Click adds it
+				config.EFTBookingStructure.AddBookingRule(rule);
+				Assert.Equal("1100>3200@L1 1100>3200@L2 Visa,Maestro", stored());
+
+				// the stored rule, edited: L2 is booked on 3210
+				config.deserialize();
+				RunRuleForm(config.EFTBookingStructure.BookingRules.Single(), false, (form, wizard) => { wizard.Next(); wizard.Next(); wizard.Next(); },
+					new string[0], new[] { "1 E1 3210" });
+				Assert.Equal("1100>3200@L1 1100>3210@L2 Visa,Maestro", stored());
+			});
+
 			ImportEFT import = Import();
 			FIBUExport.Transformation.Export.Export export = ExportHelper.Instance.getExportInstance();
 			export.ImportStrategy = import;
 			string file = Path.Combine(dir, "out.xml");
 			export.run(file, true, messages);
-
-			List<XElement> bookings = XDocument.Load(file).Root.Elements("Booking").ToList();
-			Assert.Equal(new[] { "120.50", "79.50" }, bookings.Select(b => (string)b.Element("Amount")));
-			Assert.All(bookings, b => Assert.Equal("1100", (string)b.Element("Debit").Element("E1")));
-			Assert.All(bookings, b => Assert.Equal("3200", (string)b.Element("Credit").Element("E1")));
-			Assert.Equal("Visa L1 01.03.2024", (string)bookings[0].Element("Text"));
-			// L2 has no rule, L9 is unknown: reported, not exported; settlements no rule takes either
-			Assert.Equal(new[] { "L2", "L9", "L1", "L2" }, import.UnprocessedBookings.Select(b => b.Records[0].LocationId));
+			Assert.Equal(new[] { "200.00 1100 3200 Visa L1 01.03.2024", "45.00 1100 3210 " }, XDocument.Load(file).Root.Elements("Booking").Select(b =>
+				b.Element("Amount").Value + " " + b.Element("Debit").Element("E1").Value + " " + b.Element("Credit").Element("E1").Value + " " + b.Element("Text").Value));
+			// L9 is unknown, the settlements no rule takes: reported, not exported
+			Assert.Equal(new[] { "L9", "L1", "L2" }, import.UnprocessedBookings.Select(b => b.Records[0].LocationId));
 			Assert.Empty(messages);
 		}
 

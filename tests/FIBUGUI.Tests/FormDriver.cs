@@ -78,6 +78,25 @@ namespace FIBUGUI.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>Clicks a cell of a grid (a row's check box is its first cell).</summary>
+        public static void Click(Janus.Windows.GridEX.GridEX grid, int row, int column)
+        {
+            DataGridView view = (DataGridView)grid.Controls[0];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        /// <summary>Types text into the row's cell of the field key: its editor (the grid's own or the form's) opens, takes the text and is left with Enter.</summary>
+        public static void TypeInto(Janus.Windows.GridEX.GridEX grid, int row, string key, string text)
+        {
+            DataGridView view = (DataGridView)grid.Controls[0];
+            view.CurrentCell = view.Rows[row].Cells[view.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == key).Index];
+            view.BeginEdit(false);
+            Control editor = view.EditingControl ?? view.Controls.OfType<TextBox>().Single();
+            editor.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
         /// <summary>The folder tests/FIBUGUI.Tests/Data/area, found upwards from the test binaries.</summary>
         public static string DataFolder(string area)
         {

@@ -879,9 +879,8 @@ namespace FIBUGUI.GUI.Export.EFT
                 }
 
                 // Arguments are positional and follow the designer column order: Filiale, Produkt,
-                // Buchungstext, Konto, locationId, productId, Kostenstelle, Department, Element3,
-                // Element5, VAT, Id, VATInclusive. So element 2 lands in Kostenstelle and element
-                // 4 in Department.
+                // Buchungstext, E1, locationId, productId, E2 (cost centre), E4 (department), E3,
+                // E5, VAT, Id, VATInclusive.
                 table.Rows.Add(
                     str_branch,
                     str_product,
@@ -1856,7 +1855,7 @@ namespace FIBUGUI.GUI.Export.EFT
             // dataColumn15
             // 
             this.dataColumn15.Caption = "E1 / Konto";
-            this.dataColumn15.ColumnName = "Konto";
+            this.dataColumn15.ColumnName = "E1";
             // 
             // dataColumn16
             // 
@@ -1870,22 +1869,22 @@ namespace FIBUGUI.GUI.Export.EFT
             // dataColumn18
             // 
             this.dataColumn18.Caption = "E3 / KSt";
-            this.dataColumn18.ColumnName = "Kostenstelle";
+            this.dataColumn18.ColumnName = "E2";
             this.dataColumn18.DefaultValue = "\"\"";
             // 
             // dataColumn19
             // 
             this.dataColumn19.Caption = "E4 / Filiale";
-            this.dataColumn19.ColumnName = "Department";
+            this.dataColumn19.ColumnName = "E4";
             this.dataColumn19.DefaultValue = "\"\"";
             // 
             // dataColumn20
             // 
-            this.dataColumn20.ColumnName = "Element3";
+            this.dataColumn20.ColumnName = "E3";
             // 
             // dataColumn21
             // 
-            this.dataColumn21.ColumnName = "Element5";
+            this.dataColumn21.ColumnName = "E5";
             // 
             // dataColumn22
             // 
@@ -1935,7 +1934,7 @@ namespace FIBUGUI.GUI.Export.EFT
             // dataColumn4
             // 
             this.dataColumn4.Caption = "E1 / Konto";
-            this.dataColumn4.ColumnName = "Konto";
+            this.dataColumn4.ColumnName = "E1";
             // 
             // dataColumn5
             // 
@@ -1949,22 +1948,22 @@ namespace FIBUGUI.GUI.Export.EFT
             // dataColumn7
             // 
             this.dataColumn7.Caption = "E3 / KSt";
-            this.dataColumn7.ColumnName = "Kostenstelle";
+            this.dataColumn7.ColumnName = "E2";
             this.dataColumn7.DefaultValue = "\"\"";
             // 
             // dataColumn8
             // 
             this.dataColumn8.Caption = "E4 / Filiale";
-            this.dataColumn8.ColumnName = "Department";
+            this.dataColumn8.ColumnName = "E4";
             this.dataColumn8.DefaultValue = "\"\"";
             // 
             // dataColumn9
             // 
-            this.dataColumn9.ColumnName = "Element3";
+            this.dataColumn9.ColumnName = "E3";
             // 
             // dataColumn10
             // 
-            this.dataColumn10.ColumnName = "Element5";
+            this.dataColumn10.ColumnName = "E5";
             // 
             // dataColumn11
             // 

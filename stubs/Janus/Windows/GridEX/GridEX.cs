@@ -61,7 +61,7 @@ namespace Janus.Windows.GridEX
 			view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) { OnDoubleClick(EventArgs.Empty); } };
 			view.MouseDown += (s, e) => OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + view.Left, e.Y + view.Top, e.Delta));
 			view.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
-			view.CurrentCellChanged += (s, e) => EndCustomEdit_();
+			view.CurrentCellChanged += View_CurrentCellChanged;
 			view.KeyPress += (s, e) => { if (!view.IsCurrentCellInEditMode && !char.IsControl(e.KeyChar)) { pendingChar = e.KeyChar; } };
 			view.DataError += (s, e) => e.ThrowException = false;
 			view.RowsAdded += (s, e) =>
@@ -1000,6 +1000,17 @@ namespace Janus.Windows.GridEX
 			{
 				dirtyRow = e.RowIndex;
 				CellEdited?.Invoke(this, new ColumnActionEventArgs(column));
+			}
+		}
+
+		/// <summary>Ends a custom edit; leaving an edited row updates its record (Mono's DataGridView raises no RowValidated).</summary>
+		private void View_CurrentCellChanged(object sender, EventArgs e)
+		{
+			EndCustomEdit_();
+			if (dirtyRow >= 0 && (view.CurrentCell == null || view.CurrentCell.RowIndex != dirtyRow))
+			{
+				dirtyRow = -1;
+				RaiseRecordUpdated();
 			}
 		}
 
