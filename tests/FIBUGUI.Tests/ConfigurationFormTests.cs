@@ -163,7 +163,7 @@ namespace FIBUGUI.Tests
                     ToolStripItem report = FormDriver.Field<ToolStripItem>(form, "reportToolStripMenuItem");
                     // Without rules the report is empty.
                     report.PerformClick();
-                    Assert.Equal(report.Text, overview.DisplayedText.Trim());
+                    Assert.Equal(report.Text, Shown(overview).Trim());
 
                     EFTBookingRule eft = new EFTBookingRule { Description = "Cards", Element1 = new Account { AccountNo = "1020" } };
                     eft.DetailRules.Add(new EFTDetailRule("Payout %b"));
@@ -177,7 +177,7 @@ namespace FIBUGUI.Tests
                     report.PerformClick();
                     // One Rule table per rule, each with its title and whitelisted fields (its account,
                     // its detail rule), in document order; fields off the whitelist are left out.
-                    string[] lines = overview.DisplayedText.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                    string[] lines = Shown(overview).Split(new[] { "\r\n" }, StringSplitOptions.None);
                     Assert.Equal(3, lines.Count(l => l == "Rule"));
                     string[] expected = { "Title\tEFT", "Description\tCards", "AccountNo\t1020", "BookingText\tPayout %b",
                         "Title\tESR", "Description\tSlips", "InverseAmount\tTrue", "BookingText\tSlip %r",
