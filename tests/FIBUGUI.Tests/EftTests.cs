@@ -91,7 +91,6 @@ namespace FIBUGUI.Tests
 					GridEX gridEX = FormDriver.Field<GridEX>(form, grid);
 					foreach (string[] cell in cells[grid == "gridEXSources" ? 0 : 1].Select(c => c.Split(new[] { ' ' }, 3)))
 						FormDriver.TypeInto(gridEX, int.Parse(cell[0]), cell[1], cell[2]);
-					gridEX.Row = 0;
 				}
 				wizard.Next();
 				wizard.Next();

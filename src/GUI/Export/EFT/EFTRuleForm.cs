@@ -2342,6 +2342,7 @@ namespace FIBUGUI.GUI.Export.EFT
             this.gridEXDestinations.Hierarchical = true;
             this.gridEXDestinations.Name = "gridEXDestinations";
             this.gridEXDestinations.RecordUpdated += new System.EventHandler(this.gridEX_RecordUpdated);
+            this.gridEXDestinations.CellUpdated += new Janus.Windows.GridEX.ColumnActionEventHandler(this.gridEXSources_CellUpdated);
             this.gridEXDestinations.InitCustomEdit += new Janus.Windows.GridEX.InitCustomEditEventHandler(this.gridEX_InitCustomEdit);
             this.gridEXDestinations.EndCustomEdit += new Janus.Windows.GridEX.EndCustomEditEventHandler(this.gridEX_EndCustomEdit);
             this.gridEXDestinations.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridEX_MouseDown);
@@ -2398,6 +2399,7 @@ namespace FIBUGUI.GUI.Export.EFT
             this.gridEXSources.Hierarchical = true;
             this.gridEXSources.Name = "gridEXSources";
             this.gridEXSources.RecordUpdated += new System.EventHandler(this.gridEX_RecordUpdated);
+            this.gridEXSources.CellUpdated += new Janus.Windows.GridEX.ColumnActionEventHandler(this.gridEXSources_CellUpdated);
             this.gridEXSources.InitCustomEdit += new Janus.Windows.GridEX.InitCustomEditEventHandler(this.gridEX_InitCustomEdit);
             this.gridEXSources.EndCustomEdit += new Janus.Windows.GridEX.EndCustomEditEventHandler(this.gridEX_EndCustomEdit);
             this.gridEXSources.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridEX_MouseDown);

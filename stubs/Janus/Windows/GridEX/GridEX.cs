@@ -24,6 +24,7 @@ namespace Janus.Windows.GridEX
 		private bool useAutoSelector;
 		private int formatGeneration;
 		private int dirtyRow = -1;
+		private bool cellUpdating;
 		private char pendingChar;
 		private GridEXRow customRow;
 		private GridEXColumn customColumn;
@@ -77,6 +78,9 @@ namespace Janus.Windows.GridEX
 		#region Events
 
 		public event ColumnActionEventHandler CellEdited;
+
+		/// <summary>Raised after an edited cell's value is written to its record.</summary>
+		public event ColumnActionEventHandler CellUpdated;
 
 		public event EditingCellEventHandler EditingCell;
 
@@ -966,6 +970,7 @@ namespace Janus.Windows.GridEX
 				WriteValue(row, column.Key, args.Value);
 				dirtyRow = row.Position;
 				CellEdited?.Invoke(this, new ColumnActionEventArgs(column));
+				RaiseCellUpdated(column);
 			}
 		}
 
@@ -1000,6 +1005,7 @@ namespace Janus.Windows.GridEX
 			{
 				dirtyRow = e.RowIndex;
 				CellEdited?.Invoke(this, new ColumnActionEventArgs(column));
+				RaiseCellUpdated(column);
 			}
 		}
 
@@ -1020,6 +1026,24 @@ namespace Janus.Windows.GridEX
 			{
 				dirtyRow = -1;
 				RaiseRecordUpdated();
+			}
+		}
+
+		/// <summary>A handler that moves the current row commits the cell again: that commit raises no second CellUpdated.</summary>
+		private void RaiseCellUpdated(GridEXColumn column)
+		{
+			if (cellUpdating)
+			{
+				return;
+			}
+			cellUpdating = true;
+			try
+			{
+				CellUpdated?.Invoke(this, new ColumnActionEventArgs(column));
+			}
+			finally
+			{
+				cellUpdating = false;
 			}
 		}
 
