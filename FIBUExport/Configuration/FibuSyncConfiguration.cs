@@ -271,7 +271,8 @@ namespace FIBUExport.Configuration
 				{
 					foreach (CPBranch branch in central.getCPBranches())
 					{
-						if (branch.CPState != CPState.Deleted && branch.CPState != CPState.DEACTIVATE
+						// only active branches: no longer listed (INEXISTING), switched off or removed ones take no payments
+						if ((branch.CPState == CPState.EXISTING || branch.CPState == CPState.NEW || branch.CPState == CPState.Extended)
 							&& !rules.Any(rule => rule.containsBranch(branch.LocationId)))
 						{
 							errors.Add(finding(branch.ToString(), "TestBranches"));

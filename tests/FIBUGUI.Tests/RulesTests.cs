@@ -192,15 +192,14 @@ namespace FIBUGUI.Tests
             rule.addBranch(central.CPBranches[0]);
             var structure = new EFTBookingStructure();
             structure.AddBookingRule(rule);
-
-            Assert.Equal(new[] { "TestBranches", "RequiredProducts" }, structure.checkIntegrity(settings, organization).Select(m => m.Title));
+            // the check on loading a client: only what its settings switch on, each finding an error named by its check
+            var config = new FibuSyncConfiguration { OrganizationStructure = organization, EFTBookingStructure = structure };
+            Assert.Empty(config.checkIntegrity());
+            config.Settings.IntegritySettings = settings;
+            Assert.Equal(new[] { "TestBranches", "RequiredProducts" }, config.checkIntegrity().Select(m => m.Message));
 
             rule.addBranch(central.CPBranches[1]);
             rule.addProduct(new Product { ProductId = 7 });
-            Assert.Empty(structure.checkIntegrity(settings, organization));
-
-            // the check on loading a client: only what its settings switch on, each finding an error named by its check
-            var config = new FibuSyncConfiguration { OrganizationStructure = organization, EFTBookingStructure = structure };
             Assert.Empty(config.checkIntegrity());
             config.Settings.IntegritySettings.RequiresGrossAmountRule = true;
             var finding = Assert.Single(config.checkIntegrity());
