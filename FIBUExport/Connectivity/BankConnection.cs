@@ -99,14 +99,26 @@ namespace FIBUExport.Connectivity
 				LastMessage = kind + ": 0";
 				return Result.UserCanceled;
 			}
-			string target = Path.Combine(connector.DestFolder, name);
+			string target = WriteNewFile(connector.DestFolder, name, served);
+			file = target;
+			LastMessage = Path.GetFileName(target);
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Writes the files one after the other into one new file of the folder named name (numbered
+		/// name_1, name_2, ... when it exists); returns its path.
+		/// </summary>
+		public static string WriteNewFile(string folder, string name, IEnumerable<string> parts)
+		{
+			string target = Path.Combine(folder, name);
 			for (int i = 1; File.Exists(target); i++)
 			{
-				target = Path.Combine(connector.DestFolder, Path.GetFileNameWithoutExtension(name) + "_" + i + Path.GetExtension(name));
+				target = Path.Combine(folder, Path.GetFileNameWithoutExtension(name) + "_" + i + Path.GetExtension(name));
 			}
 			using (FileStream output = File.Create(target))
 			{
-				foreach (string part in served)
+				foreach (string part in parts)
 				{
 					byte[] bytes = File.ReadAllBytes(part);
 					output.Write(bytes, 0, bytes.Length);
@@ -116,9 +128,7 @@ namespace FIBUExport.Connectivity
 					}
 				}
 			}
-			file = target;
-			LastMessage = Path.GetFileName(target);
-			return Result.Success;
+			return target;
 		}
 
 		public Result ReceiveEDocuments(string password, ref EDocuments documents)

@@ -1,6 +1,5 @@
 // Stands in for the EBICS bank client's order: a download or upload of one order type (or EBICS 3.0 service) with a contact's bank.
 using System.Collections.Generic;
-using System.IO;
 using BankHost;
 
 namespace Subsembly.EBICS
@@ -21,28 +20,11 @@ namespace Subsembly.EBICS
 		public string MessageVersion { get; set; }
 		public string Container { get; set; }
 
-		/// <summary>The order data: the files the bank serves for the order, one after the other; null when it serves none.</summary>
-		public byte[] Download(string contact)
+		/// <summary>The files the bank serves for the order (moved to its Delivered folder); none when it serves none.</summary>
+		public List<string> Download(string contact)
 		{
 			string kind = string.IsNullOrEmpty(OrderType) ? MessageName : OrderType;
-			List<string> served = string.IsNullOrEmpty(kind) ? new List<string>() : new BankServer(contact).Fetch(kind, null, null);
-			if (served.Count == 0)
-			{
-				return null;
-			}
-			using (MemoryStream data = new MemoryStream())
-			{
-				foreach (string part in served)
-				{
-					byte[] bytes = File.ReadAllBytes(part);
-					data.Write(bytes, 0, bytes.Length);
-					if (bytes.Length > 0 && bytes[bytes.Length - 1] != '\n')
-					{
-						data.Write(new byte[] { (byte)'\r', (byte)'\n' }, 0, 2);
-					}
-				}
-				return data.ToArray();
-			}
+			return string.IsNullOrEmpty(kind) ? new List<string>() : new BankServer(contact).Fetch(kind, null, null);
 		}
 
 		/// <summary>Sends the file as the order's data; returns the bank's reference of the upload.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using FIBUExport.Common;
@@ -113,8 +114,8 @@ namespace FIBUGUI.GUI.Export.Swift
 			{
 				return;
 			}
-			byte[] data = order.Download((string)contactComboBox.SelectedItem);
-			if (data == null)
+			List<string> served = order.Download((string)contactComboBox.SelectedItem);
+			if (served.Count == 0)
 			{
 				List(new StatusMessage(Classification.Abort, title, Resource.GetString("S824")));
 				return;
@@ -124,13 +125,7 @@ namespace FIBUGUI.GUI.Export.Swift
 				folder = MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH;
 			}
 			Directory.CreateDirectory(folder);
-			string name = kind + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
-			string file = Path.Combine(folder, name + extension);
-			for (int i = 1; File.Exists(file); i++)
-			{
-				file = Path.Combine(folder, name + "_" + i + extension);
-			}
-			File.WriteAllBytes(file, data);
+			string file = FIBUExport.Connectivity.BankConnection.WriteNewFile(folder, kind + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + extension, served);
 			List(new ProcessMessage(Classification.Success, title, string.Format(Resource.GetString("S0929"), Path.GetFileName(file)), file));
 		}
 
