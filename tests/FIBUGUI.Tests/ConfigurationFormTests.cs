@@ -183,7 +183,8 @@ namespace FIBUGUI.Tests
                         "Title\tESR", "Description\tSlips", "InverseAmount\tTrue", "BookingText\tSlip %r",
                         "Title\tSwift", "Priority\t7", "Description\tStatement", "BookingText\tBank %m" };
                     Assert.Equal(expected, lines.Where(expected.Contains));
-                    Assert.DoesNotContain(lines, l => l.StartsWith("Posting") || l.StartsWith("ConsolidationLevel"));
+                    // a detail rule has no detail rules of its own to show
+                    Assert.DoesNotContain(lines, l => l.StartsWith("Posting") || l.StartsWith("ConsolidationLevel") || l.Contains("DetailRuleList"));
                 }
             });
         }

@@ -259,17 +259,14 @@ namespace FIBUGUI.Tests
 		}
 	
 		[Fact]
-		public void EbicsWindowDownloadsTheStatementIntoTheImportPathAndUploadsAListedFile()
+		public void EbicsWindowDownloadsTheStatementIntoTheImportPathAndUploadsASelectedFile()
 		{
-			string bank = Path.Combine(dir, "bank", "House"), contacts = Path.Combine(dir, "contacts"), import = Path.Combine(dir, "in");
-			Directory.CreateDirectory(Path.Combine(bank, "STA"));
-			Directory.CreateDirectory(Path.Combine(bank, "Z53"));
+			string banks = Path.Combine(dir, "bank"), contacts = Path.Combine(dir, "contacts"), import = Path.Combine(dir, "in");
+			string camt = Path.Combine(FormDriver.DataFolder("swift"), "camt053.xml"), bank = null;
 			Directory.CreateDirectory(contacts);
-			File.Copy(Statements[0], Path.Combine(bank, "STA", "statement1.sta"));
-			File.Copy(Path.Combine(FormDriver.DataFolder("swift"), "camt053.xml"), Path.Combine(bank, "Z53", "camt053.xml"));
 			foreach (string contact in new[] { "House", "Other" })
 				File.WriteAllText(Path.Combine(contacts, contact + ".xml"), "<contact/>");
-			Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, Path.GetDirectoryName(bank));
+			Environment.SetEnvironmentVariable(BankHost.BankServer.FolderVariable, banks);
 			Environment.SetEnvironmentVariable(Subsembly.EBICS.EbicsContactFolder.FolderVariable, contacts);
 			MasterConfiguration.Instance.FibuRootPath = Path.Combine(dir, "root");
 			MasterConfiguration.Instance.deserialize();
@@ -284,25 +281,39 @@ namespace FIBUGUI.Tests
 						Assert.False(FormDriver.Field<Janus.Windows.Ribbon.ButtonCommand>(main, "buttonCmdEbics").Visible);
 					}
 					config.Settings.AAMt940 = "STA";
+					config.Settings.AACamt053 = "Z53";
 					config.Settings.SwiftImportPath = import;
 					config.Settings.AAPain001 = "XE2";
-					File.WriteAllText(Path.Combine(MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH, "payment.xml"), "<Document/>");
+					foreach (string name in new[] { "payment.xml", "statement.xml" })
+						File.WriteAllText(Path.Combine(MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH, name), "<Document/>");
 					using (EbicsForm form = new EbicsForm())
 					{
 						form.Show();
-						FormDriver.Field<ComboBox>(form, "contactComboBox").SelectedItem = "House";
+						// the bank is the contact's that is not selected first
+						ComboBox contactBox = FormDriver.Field<ComboBox>(form, "contactComboBox");
+						string chosen = contactBox.Items.Cast<string>().First(c => c != (string)contactBox.SelectedItem);
+						bank = Path.Combine(banks, chosen);
+						Directory.CreateDirectory(Path.Combine(bank, "STA"));
+						Directory.CreateDirectory(Path.Combine(bank, "Z53"));
+						File.Copy(Statements[0], Path.Combine(bank, "STA", "statement1.sta"));
+						File.Copy(camt, Path.Combine(bank, "Z53", "camt053a.xml"));
+						File.Copy(camt, Path.Combine(bank, "Z53", "camt053b.xml"));
+						contactBox.SelectedItem = chosen;
 						Janus.Windows.GridEX.GridEX grid = FormDriver.Field<Janus.Windows.GridEX.GridEX>(FormDriver.Field<FIBUGUI.MessageControl.MessageControl>(form, "messageControl"), "gridEX");
 						FormDriver.Call(form, "downloadButton_Click");
-						// camt.053 has neither order type nor service name: not run
-						Assert.Equal(new[] { "MT940 STA" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
+						// camt.054, V11 and pain.002 have neither order type nor message name: not run
+						Assert.Equal(new[] { "S0240", "camt.053 Z53", "camt.053 Z53" }, grid.GetRows().Select(r => r.Cells["Title"].Text).OrderBy(t => t, StringComparer.Ordinal));
+						ListBox files = FormDriver.Field<ListBox>(form, "filesListBox");
+						files.SetSelected(files.Items.IndexOf("payment.xml"), true);
 						FormDriver.Call(form, "uploadButton_Click");
-						Assert.Equal(new[] { "pain.001 XE2" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
+						Assert.Equal(new[] { "S0243" }, grid.GetRows().Select(r => r.Cells["Title"].Text));
 					}
 				});
-				string received = Directory.GetFiles(import).Single();
+				string received = Directory.GetFiles(import, "*.sta").Single();
 				Assert.Equal(new ImportSWIFTData(new[] { Statements[0] }).SwiftMessages.Select(m => m.AuszugsNr), new ImportSWIFTData(new[] { received }).SwiftMessages.Select(m => m.AuszugsNr));
-				Assert.True(File.Exists(Path.Combine(bank, "Z53", "camt053.xml")));
-				Assert.True(File.Exists(Path.Combine(Directory.GetDirectories(Path.Combine(bank, "Uploads")).Single(), "payment.xml")));
+				// each served camt.053 file goes into a file of its own
+				Assert.Equal(new[] { File.ReadAllText(camt), File.ReadAllText(camt) }, Directory.GetFiles(import, "*.xml").Select(File.ReadAllText));
+				Assert.Equal(new[] { "payment.xml" }, Directory.GetFiles(Directory.GetDirectories(Path.Combine(bank, "Uploads")).Single()).Select(Path.GetFileName));
 			}
 			finally
 			{

@@ -27,7 +27,7 @@ namespace FIBUExport.Configuration.Export
 		public BookingRuleBasics(BookingRuleBasics source)
 		{
 			CopyElementsFrom(source);
-			foreach (DetailRule detailRule in source.DetailRules)
+			foreach (DetailRule detailRule in source.detailRules)
 				detailRules.Add(detailRule.Clone());
 		}
 
@@ -79,7 +79,7 @@ namespace FIBUExport.Configuration.Export
 			get { return VATCode != null ? VATCode.Guid : Guid.Empty; }
 		}
 
-		public DetailRuleList DetailRules
+		public virtual DetailRuleList DetailRules
 		{
 			get { return detailRules; }
 			set { detailRules = value ?? new DetailRuleList(); }

@@ -35,6 +35,13 @@ namespace FIBUExport.Configuration.Export
 
 		public string Currency { get; set; }
 
+		/// <summary>A detail rule has no detail rules of its own: none is stored, read or reported.</summary>
+		public override DetailRuleList DetailRules
+		{
+			get { return null; }
+			set { }
+		}
+
 		[XmlIgnore]
 		public Account DestinationAccount
 		{

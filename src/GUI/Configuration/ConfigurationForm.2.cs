@@ -19,12 +19,12 @@ namespace FIBUGUI.GUI.Configuration {
 		/// </summary>
 		private void printCreditSlipsToolStripMenuItem_Click(object sender, System.EventArgs e) {
 			// Without a post account number the credit slip wizard cannot run. The settings window
-			// opens on tab index 5 instead, and the method returns without opening the wizard,
+			// opens on the ESR tab (index 4) instead, and the method returns without opening the wizard,
 			// even after the settings are saved, so the user has to pick the menu item again.
 			if( FibuSyncConfiguration.Instance.Settings.ESRSettings.PostAccountNo.Equals( string.Empty ) ) {
 				MessageBox.Show( FIBUExport.Resources.Resource.GetString( "S799" ) );
 				SettingsForm setting = new SettingsForm();
-				setting.setVisibleTabPage( 4 ); // the ESR tab holding PostAccountNo is index 4 (5 was connectivity)
+				setting.setVisibleTabPage( 4 );
 				setting.ShowDialog( this );
 				return;
 			}
@@ -137,7 +137,7 @@ namespace FIBUGUI.GUI.Configuration {
 					ruleCopyToolStripMenuItem.Visible	 = false;
 					ruleEditToolStripMenuItem.Visible	 = false;
 					ruleDeleteToolStripMenuItem.Visible  = false;
-					ruleToolStripSeparator.Visible		 = false; // was left visible
+					ruleToolStripSeparator.Visible		 = false;
 				}
 			}
 		}
@@ -306,7 +306,7 @@ namespace FIBUGUI.GUI.Configuration {
 											accountAddMenuItem1.Visible			=  FIBULicence.Licence.Instance.EnableEditAccount;
 
 											//check if the treenode not empty
-											if( FIBULicence.Licence.Instance.EnableEditAccount && accountTreeView.Nodes.Count > 0) { // was ||: showed "add" without the licence
+											if( FIBULicence.Licence.Instance.EnableEditAccount && accountTreeView.Nodes.Count > 0) {
 												accountAddMenuItem1.Visible = true;
 											}
 											if( accountTreeView.Nodes.Count > 0) {
@@ -335,7 +335,7 @@ namespace FIBUGUI.GUI.Configuration {
 
 				case TabPages.CONNECTIVITY:		{
 											connectorAddMenuItem.Visible = FIBULicence.Licence.Instance.EnableConnectivity;
-											connectorSplitterMenuItem.Visible = FIBULicence.Licence.Instance.EnableConnectivity; // was the template separator
+											connectorSplitterMenuItem.Visible = FIBULicence.Licence.Instance.EnableConnectivity;
 											break;
 										}
 
@@ -819,7 +819,7 @@ namespace FIBUGUI.GUI.Configuration {
 				// The account is removed from the configuration first, then its node is removed
 				// from the tree. On "No", both stay unchanged.
 				FibuSyncConfiguration.Instance.AccountStructure.removeAccount((FIBUExport.Configuration.AccountFolder.Account)GetSelectedTreeView().SelectedNode.Tag);
-				delNode.Remove(); // Nodes.Remove missed nodes below a parent
+				delNode.Remove();
 			}
 		}
 	}

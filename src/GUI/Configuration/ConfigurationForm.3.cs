@@ -126,7 +126,7 @@ namespace FIBUGUI.GUI.Configuration
                 var selectedRule = (SwiftBookingRule)node.Tag;
                 // Without children there is nothing to choose, so the copy keeps both its own
                 // settings and its branches.
-                var copyType = CopyType.COMPLETE; // CopyOwnAndBranches: without children COMPLETE copies own settings and branches
+                var copyType = CopyType.COMPLETE;
                 if (selectedRule.GetChildrenCount() > 0)
                 {
                     // The copy-type dialog is created once and then reused, so the last choice the
@@ -629,7 +629,7 @@ namespace FIBUGUI.GUI.Configuration
                         FibuSyncConfiguration.Instance.CSVConfigPool.RemoveCSVConfig(csvConfig);
                         // No rule refers to this layout, so it is enough to remove its single node
                         // and skip the full reload.
-                        node.Remove(); // Nodes.Remove missed nodes below a parent
+                        node.Remove();
                     }
                 }
             }
@@ -709,7 +709,7 @@ namespace FIBUGUI.GUI.Configuration
                         FibuSyncConfiguration.Instance.VATCodeStructure.RemoveVATCode(deletedCode);
                         // Only the node is removed, with no full reload, since no rule refers to
                         // the deleted code.
-                        node.Remove(); // Nodes.Remove missed nodes below a parent
+                        node.Remove();
                     }
                 }
                 else
@@ -792,7 +792,7 @@ namespace FIBUGUI.GUI.Configuration
                     if (result == DialogResult.Yes)
                     {
                         FibuSyncConfiguration.Instance.ItemLabelPool.Remove(deletedItemLabel);
-                        node.Remove(); // Nodes.Remove missed nodes below a parent
+                        node.Remove();
                     }
                 }
             }

@@ -58,7 +58,7 @@ namespace FIBUGUI.GUI.Configuration
                     // The pool entry and the tree node are removed together, so no full reload is
                     // needed.
                     FibuSyncConfiguration.Instance.ConnectorPool.Remove(connector);
-                    node.Remove(); // Nodes.Remove missed nodes below a parent
+                    node.Remove();
                 }
             }
         }
@@ -112,7 +112,7 @@ namespace FIBUGUI.GUI.Configuration
                                      MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     FibuSyncConfiguration.Instance.TemplatePool.RemovePatternTemplate(template);
-                    node.Remove(); // Nodes.Remove missed nodes below a parent
+                    node.Remove();
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace FIBUGUI.GUI.Configuration
                 {
                     // Only this node is dropped rather than the tree being reloaded, since the
                     // same child stays visible under its other parents.
-                    node.Remove(); // Nodes.Remove missed nodes below a parent
+                    node.Remove();
                 }
             }
         }

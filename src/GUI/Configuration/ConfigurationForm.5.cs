@@ -469,7 +469,7 @@ namespace FIBUGUI.GUI.Configuration
             this.connectivityTreeView.ImageList = this.imageList;
             this.connectivityTreeView.Name = "connectivityTreeView";
             this.connectivityTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
-            this.connectivityTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown); // was not wired: right click acted on the previous selection
+            this.connectivityTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown);
             // 
             // connectivityHtmlBoxControl
             // 
@@ -495,7 +495,7 @@ namespace FIBUGUI.GUI.Configuration
             this.templateTreeView.ImageList = this.imageList;
             this.templateTreeView.Name = "templateTreeView";
             this.templateTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
-            this.templateTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown); // was not wired: right click acted on the previous selection
+            this.templateTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown);
             // 
             // templateHtmlBoxControl
             // 
@@ -521,7 +521,7 @@ namespace FIBUGUI.GUI.Configuration
             this.currencyTreeView.ImageList = this.imageList;
             this.currencyTreeView.Name = "currencyTreeView";
             this.currencyTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
-            this.currencyTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown); // was not wired: right click acted on the previous selection
+            this.currencyTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(TreeView_MouseDown);
             // 
             // currencyHtmlBoxControl
             // 

@@ -418,7 +418,7 @@ namespace FIBUGUI.GUI.Configuration
 			// Disabling the group leaves the path texts in place, and they are saved regardless of
 			// the MUFEL state.
 			mufelPathGroupBox.Enabled = this.mufelActiveCheckBox.Checked;
-			mufelSettingsGroupBox.Enabled = this.mufelActiveCheckBox.Checked; // was left as loaded
+			mufelSettingsGroupBox.Enabled = this.mufelActiveCheckBox.Checked;
 			this.validateControls();
 		}
 		private void chooseMufelTaxGeneratedButton_Click(object sender, System.EventArgs e)

@@ -12,15 +12,16 @@ namespace FIBUGUI.GUI.Export.Swift
 {
 	/// <summary>
 	/// The EBICS exchange with one contact of the EBICS client's contact folder. Download runs one order
-	/// for each of MT940, camt.053, camt.054, V11 and pain.002 whose order type or service name the
+	/// for each of MT940, camt.053, camt.054, V11 and pain.002 whose order type or message name the
 	/// settings hold (named by the settings' values; the UBS order types stay unused, as nothing tells a
-	/// contact's bank), each received into one new file where the import of its kind looks (its import
-	/// path, else the client folder). Upload sends each listed XML file of the client folder as a pain.001
-	/// order. Each order's result is listed below; the contacts button opens the contact administration.
+	/// contact's bank), received into the import path of its kind (else the client folder): the MT940 and
+	/// V11 files joined into one new file, each XML file into a new file of its own. Upload sends each
+	/// selected XML file of the client folder as a pain.001 order. Each order's result is listed below;
+	/// the contacts button opens the contact administration.
 	/// </summary>
 	public class EbicsForm : Form
 	{
-		private readonly ListBox filesListBox = new ListBox { Dock = DockStyle.Left, Width = 200 };
+		private readonly ListBox filesListBox = new ListBox { Dock = DockStyle.Left, Width = 200, SelectionMode = SelectionMode.MultiExtended };
 		private readonly ComboBox contactComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 250 };
 		private readonly Button downloadButton = new Button { Text = "Download", AutoSize = true };
 		private readonly Button uploadButton = new Button { Text = "Upload", AutoSize = true };
@@ -85,17 +86,17 @@ namespace FIBUGUI.GUI.Export.Swift
 			return new EbicsOrder { OrderType = type, ServiceName = name, ServiceScope = scope, ServiceOption = option, MessageName = message, MessageVersion = version, Container = container };
 		}
 
-		/// <summary>An order runs when its order type or its service name is set; its title is the kind and that value.</summary>
+		/// <summary>An order runs when its order type or its message name is set; its title is the kind and that value.</summary>
 		private static bool Runs(EbicsOrder order, string kind, out string title)
 		{
-			title = kind + " " + (string.IsNullOrEmpty(order.OrderType) ? order.ServiceName : order.OrderType);
-			return !string.IsNullOrEmpty(order.OrderType) || !string.IsNullOrEmpty(order.ServiceName);
+			title = kind + " " + (string.IsNullOrEmpty(order.OrderType) ? order.MessageName : order.OrderType);
+			return !string.IsNullOrEmpty(order.OrderType) || !string.IsNullOrEmpty(order.MessageName);
 		}
 
 		private void downloadButton_Click(object sender, EventArgs e)
 		{
 			Settings s = FibuSyncConfiguration.Instance.Settings;
-			// the folder each import reads (pain.002 is read by none: the general import path)
+			// the Swift import path for the statements, the ESR one for the credit files, the general one for pain.002
 			Exchange(() =>
 			{
 				Download("MT940", Order(s.AAMt940, s.Mt940EbicsServiceName, s.Mt940EbicsServiceScope, s.Mt940EbicsServiceOption, s.Mt940EbicsMsgName, s.Mt940EbicsMsgVersion, s.Mt940EbicsContainer), s.GetImportPath(TransformationType.Swift), ".sta");
@@ -106,7 +107,10 @@ namespace FIBUGUI.GUI.Export.Swift
 			});
 		}
 
-		/// <summary>What the bank serves for the order goes into one new file in the folder (else the client folder).</summary>
+		/// <summary>
+		/// What the bank serves for the order goes into the folder (else the client folder): MT940 and V11
+		/// joined into one new file, each XML file into a new file of its own.
+		/// </summary>
 		private void Download(string kind, EbicsOrder order, string folder, string extension)
 		{
 			string title;
@@ -117,7 +121,7 @@ namespace FIBUGUI.GUI.Export.Swift
 			List<string> served = order.Download((string)contactComboBox.SelectedItem);
 			if (served.Count == 0)
 			{
-				List(new StatusMessage(Classification.Abort, title, Resource.GetString("S824")));
+				showProcessMessage(new StatusMessage(Classification.Abort, title, Resource.GetString("S824")));
 				return;
 			}
 			if (string.IsNullOrEmpty(folder))
@@ -125,26 +129,31 @@ namespace FIBUGUI.GUI.Export.Swift
 				folder = MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH;
 			}
 			Directory.CreateDirectory(folder);
-			string file = FIBUExport.Connectivity.BankConnection.WriteNewFile(folder, kind + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + extension, served);
-			List(new ProcessMessage(Classification.Success, title, string.Format(Resource.GetString("S0929"), Path.GetFileName(file)), file));
+			string name = kind + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + extension;
+			// titled as the bank data exchange titles a received statement or credit file
+			string received = kind == "MT940" ? Resource.GetString("S0240") : kind == "V11" ? Resource.GetString("S0239") : title;
+			foreach (List<string> parts in extension == ".xml" ? served.ConvertAll(part => new List<string> { part }) : new List<List<string>> { served })
+			{
+				string file = FIBUExport.Connectivity.BankConnection.WriteNewFile(folder, name, parts);
+				showProcessMessage(new ProcessMessage(Classification.Information, received, string.Format(Resource.GetString("S0929"), Path.GetFileName(file)), file));
+			}
 		}
 
 		private void uploadButton_Click(object sender, EventArgs e)
 		{
 			Settings s = FibuSyncConfiguration.Instance.Settings;
 			EbicsOrder order = Order(s.AAPain001, s.Pain001EbicsServiceName, s.Pain001EbicsServiceScope, s.Pain001EbicsServiceOption, s.Pain001EbicsMsgName, s.Pain001EbicsMsgVersion, s.Pain001EbicsContainer);
-			string title;
-			if (!Runs(order, "pain.001", out title))
+			if (!Runs(order, "pain.001", out _))
 			{
 				return;
 			}
 			Exchange(() =>
 			{
-				foreach (string name in filesListBox.Items)
+				foreach (string name in filesListBox.SelectedItems)
 				{
 					string file = Path.Combine(MasterConfiguration.Instance.FibuPath.ACTUAL_FULL_PATH, name);
-					string reference = order.Upload((string)contactComboBox.SelectedItem, file);
-					List(new ProcessMessage(Classification.Success, title, string.Format(Resource.GetString("S1095"), name) + " " + reference, file));
+					order.Upload((string)contactComboBox.SelectedItem, file);
+					showProcessMessage(new ProcessMessage(Classification.Information, string.Format(Resource.GetString("S0243"), "pain.001"), string.Format(Resource.GetString("S1095"), name), file));
 				}
 			});
 		}
@@ -153,7 +162,6 @@ namespace FIBUGUI.GUI.Export.Swift
 		private void Exchange(Action orders)
 		{
 			messageControl.Clear();
-			UseWaitCursor = true;
 			try
 			{
 				orders();
@@ -163,13 +171,9 @@ namespace FIBUGUI.GUI.Export.Swift
 				messageControl.AddMessage(new LogMessage(Classification.Warning, Resource.GetString("S0511"), Resource.GetString("S0514") + ex.Message));
 				Util.LogMessage(new LogMessage(Classification.Warning, Resource.GetString("S0513"), Resource.GetString("S0514") + ex));
 			}
-			finally
-			{
-				UseWaitCursor = false;
-			}
 		}
 
-		private void List(MessageObject message)
+		private void showProcessMessage(MessageObject message)
 		{
 			messageControl.AddMessage(message);
 			Util.LogMessage(message);
