@@ -15,14 +15,14 @@ namespace FIBUGUI.Classes
         private static Color hooverColor = GetColor(FIBUGUI.Properties.Settings.Default.HooverColor);
 
         /// <summary>
-        /// "#" takes hex ARGB, so a six-digit value gives alpha 0 and a transparent colour; "r;g;b"
+        /// "#" takes hex ARGB, a six-digit value being read as opaque RGB; "r;g;b"
         /// takes three decimals; anything else is a colour name. Malformed input throws during
         /// static initialisation.
         /// </summary>
         private static Color GetColor(string code)
         {
             if (code.StartsWith("#"))
-                return Color.FromArgb(Convert.ToInt32(code.Substring(1), 16));
+                return Color.FromArgb((code.Length == 7 ? unchecked((int)0xFF000000) : 0) | Convert.ToInt32(code.Substring(1), 16));
             else if (code.Contains(";"))
             {
                 var parts = code.Split(new char[] { ';' });
