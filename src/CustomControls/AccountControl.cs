@@ -115,7 +115,7 @@ namespace FIBUGUI.CustomControls
             // In multi-currency mode, a found account also sets the currency field through the
             // Account setter.
             Account account = FibuSyncConfiguration.Instance.AccountStructure.getAccountByAccountNo( this.Text );
-            if ( account != null )
+            if ( ( account != null ) && ( MultiCurrencies || account.Currency == currency ) )
             {
                 this.Account = account;
             }
