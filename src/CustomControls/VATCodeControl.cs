@@ -51,9 +51,9 @@ namespace FIBUGUI.CustomControls
                 List<string> vatCodeNumberList = new List<string>();
                 foreach( VATCode vatCode in vatCodes )
                 {
-                    // Suggestions come from AccountNo, while a dialog pick writes Code into the
+                    // Suggestions and a dialog pick both write Code into the
                     // text; both must match what the lookup expects.
-                    vatCodeNumberList.Add( vatCode.AccountNo );
+                    vatCodeNumberList.Add( vatCode.Code.ToString() );
                 }
                 this.AutoCompleteCustomSource.AddRange( vatCodeNumberList.ToArray() );
             }
