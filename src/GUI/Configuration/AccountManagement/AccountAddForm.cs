@@ -198,9 +198,9 @@ namespace FIBUGUI.GUI.Configuration.AccountManagement
 		
 		private void saveAccount()
 		{
-			// After the first Save-and-new, each further save gets a fresh Account, so the one
-			// already added is not overwritten.
-			if (this.newAccountAdded)
+			// After the first Save-and-new, each further save of a new number gets a fresh Account,
+			// so the one already added is not overwritten; retyping its number updates it instead.
+			if (this.newAccountAdded && !this.isEdit)
 			{
 				this.account = new Account();
 			}
