@@ -120,66 +120,81 @@ namespace FIBUGUI.GUI.Configuration.AccountManagement
 		private void transformEFT(string topasDataFile)
 		{
 			FibuSyncConfiguration.Instance.pushInstance().deserialize();
-			ImportEFTData importData = new ImportEFTData(topasDataFile);
+			try
+			{
+				ImportEFTData importData = new ImportEFTData(topasDataFile);
 
-			System.Collections.Generic.List<Common.MessageObject> messages = new System.Collections.Generic.List<Common.MessageObject>();
+				System.Collections.Generic.List<Common.MessageObject> messages = new System.Collections.Generic.List<Common.MessageObject>();
 
-			System.Collections.Generic.List<Common.MessageObject> informationMessages = new System.Collections.Generic.List<Common.MessageObject>();
+				System.Collections.Generic.List<Common.MessageObject> informationMessages = new System.Collections.Generic.List<Common.MessageObject>();
 
-			GenericXMLExport export = new GenericXMLExport();
-			export.ImportStrategy = new ImportEFT(importData, FibuSyncConfiguration.Instance.EFTBookingStructure, ref messages);
-			// create preview pdf file
-			export.runPDF(outputPath, true, informationMessages, String.Format(Resource.GetString("S004"), DateTime.Now.ToString()), accountNo);
-
-			FibuSyncConfiguration.Instance.popInstance();
+				GenericXMLExport export = new GenericXMLExport();
+				export.ImportStrategy = new ImportEFT(importData, FibuSyncConfiguration.Instance.EFTBookingStructure, ref messages);
+				// create preview pdf file
+				export.runPDF(outputPath, true, informationMessages, String.Format(Resource.GetString("S004"), DateTime.Now.ToString()), accountNo);
+			}
+			finally
+			{
+				FibuSyncConfiguration.Instance.popInstance();
+			}
 		}
 
 		private bool transformSWIFT(string[] fileNames)
 		{
 			FibuSyncConfiguration.Instance.pushInstance().deserialize();
-			ImportSWIFTData importData = new ImportSWIFTData(fileNames);
-
-			System.Collections.Generic.List<Common.MessageObject> messages = new System.Collections.Generic.List<Common.MessageObject>();
-			ImportSwift importStrategy = new ImportSwift(importData, FibuSyncConfiguration.Instance.SwiftBookingStructure);
-
-			// The user reviews the bookings first. Only OK produces the PDF and returns true, and
-			// both paths pop the pushed configuration.
-			SwiftTransEditForm editBookingForm = new SwiftTransEditForm(importStrategy, null, ListType.Bookings);
-			if (editBookingForm.ShowDialog(this) == DialogResult.OK)
+			try
 			{
-				GenericXMLExport export = new GenericXMLExport();
-				export.ImportStrategy = importStrategy;
+				ImportSWIFTData importData = new ImportSWIFTData(fileNames);
 
-				// create preview pdf file
-				export.runPDF(outputPath, true, messages, String.Format(Resource.GetString("S005"), DateTime.Now.ToString()), accountNo);
+				System.Collections.Generic.List<Common.MessageObject> messages = new System.Collections.Generic.List<Common.MessageObject>();
+				ImportSwift importStrategy = new ImportSwift(importData, FibuSyncConfiguration.Instance.SwiftBookingStructure);
 
+				// The user reviews the bookings first. Only OK produces the PDF and returns true, and
+				// both paths pop the pushed configuration.
+				SwiftTransEditForm editBookingForm = new SwiftTransEditForm(importStrategy, null, ListType.Bookings);
+				if (editBookingForm.ShowDialog(this) == DialogResult.OK)
+				{
+					GenericXMLExport export = new GenericXMLExport();
+					export.ImportStrategy = importStrategy;
+
+					// create preview pdf file
+					export.runPDF(outputPath, true, messages, String.Format(Resource.GetString("S005"), DateTime.Now.ToString()), accountNo);
+
+					return true;
+				}
+				else 
+				{
+					messages.Add(new Common.InfoMessage(Classification.Information, Resource.GetString("S007"), Resource.GetString("S006")));
+				}
+
+				return false;
+			}
+			finally
+			{
 				FibuSyncConfiguration.Instance.popInstance();
-				return true;
 			}
-			else 
-			{
-				messages.Add(new Common.InfoMessage(Classification.Information, Resource.GetString("S007"), Resource.GetString("S006")));
-			}
-
-			FibuSyncConfiguration.Instance.popInstance();
-			return false;
 		}
 
 
 		private void transformESR(string esrDataFile)
 		{
 			FibuSyncConfiguration.Instance.pushInstance().deserialize();
-			ImportESRData importData = new ImportESRData(esrDataFile);
+			try
+			{
+				ImportESRData importData = new ImportESRData(esrDataFile);
 
-			System.Collections.Generic.List<Common.MessageObject> messages = new System.Collections.Generic.List<Common.MessageObject>();
-			System.Collections.Generic.List<Common.MessageObject> informationMessages = new System.Collections.Generic.List<Common.MessageObject>();
+				System.Collections.Generic.List<Common.MessageObject> messages = new System.Collections.Generic.List<Common.MessageObject>();
+				System.Collections.Generic.List<Common.MessageObject> informationMessages = new System.Collections.Generic.List<Common.MessageObject>();
 
-			GenericXMLExport export = new GenericXMLExport();
-			export.ImportStrategy = new ImportESR(importData, FibuSyncConfiguration.Instance.ESRBookingStructure);
-			// create preview pdf file
-			export.runPDF(outputPath, true, informationMessages, String.Format(Resource.GetString("S008"), DateTime.Now.ToString()), accountNo);
-
-			FibuSyncConfiguration.Instance.popInstance();
+				GenericXMLExport export = new GenericXMLExport();
+				export.ImportStrategy = new ImportESR(importData, FibuSyncConfiguration.Instance.ESRBookingStructure);
+				// create preview pdf file
+				export.runPDF(outputPath, true, informationMessages, String.Format(Resource.GetString("S008"), DateTime.Now.ToString()), accountNo);
+			}
+			finally
+			{
+				FibuSyncConfiguration.Instance.popInstance();
+			}
 		}
 
 
