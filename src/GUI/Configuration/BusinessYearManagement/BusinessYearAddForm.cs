@@ -122,6 +122,9 @@ namespace FIBUGUI.GUI.Configuration.BusinessYearManagement
 			{
 				// The values are copied before checking because the overlap test takes the year
 				// object itself.
+				DateTime oldStartDateTime = this.businessYear.StartDateTime;
+				DateTime oldEndDateTime = this.businessYear.EndDateTime;
+				String oldIdentifier = this.businessYear.Identifier;
 				this.businessYear.StartDateTime = this.startCalendarCombo.Value;
 				this.businessYear.EndDateTime = this.endCalendarCombo.Value;
 				this.businessYear.Identifier = identifierTextBox.Text;
@@ -134,6 +137,9 @@ namespace FIBUGUI.GUI.Configuration.BusinessYearManagement
 						MessageBoxButtons.OK, 
 						MessageBoxIcon.Error);
 					// Cancelling the close keeps the dialog open for correction.
+					this.businessYear.StartDateTime = oldStartDateTime;
+					this.businessYear.EndDateTime = oldEndDateTime;
+					this.businessYear.Identifier = oldIdentifier;
 					e.Cancel = true;
 					return;
 				}
@@ -144,6 +150,9 @@ namespace FIBUGUI.GUI.Configuration.BusinessYearManagement
 						Resource.GetString("S263"),
 						MessageBoxButtons.OK, 
 						MessageBoxIcon.Error);
+					this.businessYear.StartDateTime = oldStartDateTime;
+					this.businessYear.EndDateTime = oldEndDateTime;
+					this.businessYear.Identifier = oldIdentifier;
 					e.Cancel = true;
 				}
 			}
