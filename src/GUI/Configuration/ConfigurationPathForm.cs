@@ -16,8 +16,10 @@ namespace FIBUGUI.GUI.Configuration
             this.labelHeader.Text = base.Text;
             this.labelHeader.Location = new Point(base.Width - this.labelHeader.Width + 6, this.labelHeader.Location.Y - 4);
             // Assigned after InitializeComponent, where TextChanged is wired, so a changed text
-            // runs the check that sets the OK and Explorer buttons.
+            // runs the check that sets the OK and Explorer buttons. An unchanged (empty) text raises
+            // no TextChanged, so the check is also called directly.
             configurationPathTextBox.Text = configurationPath;
+            configurationPathTextBox_TextChanged(configurationPathTextBox, EventArgs.Empty);
         }
 
         private void buttonInputFile_Click(object sender, EventArgs e)
