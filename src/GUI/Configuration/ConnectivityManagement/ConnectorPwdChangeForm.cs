@@ -117,6 +117,11 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
 					ok = false;
 					newPwd2TextBox.BackColor = Color.MistyRose;
 				}
+				else if (!newPwdTextBox.Text.Equals(newPwd2TextBox.Text))
+				{
+					ok = false;
+					newPwd2TextBox.BackColor = Color.MistyRose;
+				}
 			}
 			else
 			{
@@ -130,8 +135,8 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
 		{
 			if (newPwd2TextBox.Text.Length >= 4)
 			{
-				// Only here are the two new entries compared, when focus leaves the second box.
-				// ValidatePasswords checks length only, with a minimum of 4 characters.
+				// Here the two new entries are compared with a message when focus leaves the second box.
+				// ValidatePasswords checks a minimum of 4 characters and keeps OK disabled while they differ.
 				if (!newPwdTextBox.Text.Equals(newPwd2TextBox.Text))
 				{
 					newPwd2TextBox.Focus();
