@@ -157,6 +157,11 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                 validated = false;
                 this.initPwd2TextBox.BackColor = System.Drawing.Color.MistyRose;
             }
+            else if (!this.initPwd2TextBox.Text.Equals(this.initPwdTextBox.Text))
+            {
+                validated = false;
+                this.initPwd2TextBox.BackColor = System.Drawing.Color.MistyRose;
+            }
 
             if (this.userNameTextBox.Text.Equals(string.Empty))
             {
