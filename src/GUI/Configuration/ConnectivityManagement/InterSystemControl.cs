@@ -162,6 +162,11 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                 valid = false;
                 initPwd2TextBox.BackColor = Color.MistyRose;
             }
+            else if (!initPwd2TextBox.Text.Equals(initPwdTextBox.Text))
+            {
+                valid = false;
+                initPwd2TextBox.BackColor = Color.MistyRose;
+            }
 
             // The wizard is told the result on every text change in any of the five boxes.
             if (this.validation != null)
