@@ -126,6 +126,11 @@ namespace FIBUGUI.GUI.Configuration.ConnectivityManagement
                 valid = false;
                 keyFilePwd2TextBox.BackColor = Color.MistyRose;
             }
+            else if (!keyFilePwd2TextBox.Text.Equals(keyFilePwdTextBox.Text))
+            {
+                valid = false;
+                keyFilePwd2TextBox.BackColor = Color.MistyRose;
+            }
             
 
             if (this.validation != null)
