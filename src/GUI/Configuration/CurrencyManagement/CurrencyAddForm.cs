@@ -85,13 +85,13 @@ namespace FIBUGUI.GUI.Configuration.CurrencyManagement
             {
                 if (temp.InvertedRate)
                 {
-                    rateTextBox.Text = "1.0";
+                    rateTextBox.Text = (1.0).ToString("0.0");
                     baseRateTextBox.Text = temp.GetRateAsText();
                 }
                 else
                 {
                     rateTextBox.Text = temp.GetRateAsText();
-                    baseRateTextBox.Text = "1.0";
+                    baseRateTextBox.Text = (1.0).ToString("0.0");
                 }
 
                 aliasTextBox.Text = temp.AliasName;
