@@ -280,7 +280,12 @@ namespace FIBUGUI.GUI.Configuration.ProductManagement
         {
             // Column 0 is the int-typed Id column, and the product is looked up in the pool by
             // that id. The context menu's edit item also uses this handler.
-            ProductAddForm productAddForm = new ProductAddForm(FibuSyncConfiguration.Instance.ProductPool.getProductById((int)((System.Data.DataRowView)gridEX.GetRow().DataRow).Row[0]));
+            Janus.Windows.GridEX.GridEXRow row = gridEX.GetRow();
+            if (row == null)
+            {
+                return;
+            }
+            ProductAddForm productAddForm = new ProductAddForm(FibuSyncConfiguration.Instance.ProductPool.getProductById((int)((System.Data.DataRowView)row.DataRow).Row[0]));
             if (productAddForm.ShowDialog().Equals(DialogResult.OK))
             {
                 LoadProductsGridEX();
