@@ -832,14 +832,14 @@ namespace FIBUGUI.GUI.Configuration.TemplateManagement
         {
             this.editField = true;
             this.editFieldDataRow = selectedRow;
+            // editField and Tag must be set before any Text assignment, because each TextChanged
+            // runs ValidateMainPage, which reads both.
+            this.textBoxAlias.Tag = (Guid)selectedRow[0];
             // Info text is cleared and the color reset before loading. Otherwise the gray color
             // would make validation treat the loaded values as info text.
             this.formNewColumn_Enter(this.textBoxAlias, new EventArgs());
             this.formNewColumn_Enter(this.placeholderTextBox, new EventArgs());
             this.formNewColumn_Enter(this.textBoxRegExValue, new EventArgs());
-            // editField and Tag must be set before any Text assignment, because each TextChanged
-            // runs ValidateMainPage, which reads both.
-            this.textBoxAlias.Tag = (Guid)selectedRow[0];
             this.textBoxAlias.Text = selectedRow.Row[1].ToString();
             this.placeholderTextBox.Text = selectedRow.Row[9].ToString();
             // Setting the data type refills and resets the pattern list, so the pattern must be
@@ -941,7 +941,7 @@ namespace FIBUGUI.GUI.Configuration.TemplateManagement
                         // one this match came from. remainingText is cut after each hit, so
                         // startIndex adds back the removed length to get the position in the full
                         // text. For example, a hit at 5 with length 3 moves startIndex to 8.
-                        while (index >= 0)
+                        while (index >= 0 && length > 0)
                         {
                             this.richTextBoxInput.Select(startIndex + index, length);
                             this.richTextBoxInput.SelectionFont = boldFont;
