@@ -244,8 +244,8 @@ namespace FIBUGUI.GUI.Configuration.VATCodeManagement
 		private void vatCodeTextBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Wired to the rate and coefficient boxes, not the code box. Only digits, backspace
-			// (8) and '.' (46) get through, so a comma cannot be typed.
-			if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 46)
+			// (8) and the current culture's decimal separator get through.
+			if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar.ToString() != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
 			{
 				e.Handled = true;
 			}
