@@ -177,7 +177,9 @@ namespace FIBUGUI.GUI.Configuration.VATCodeManagement
                         Resource.GetString("S477"), MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question).Equals(DialogResult.Yes))
                     {
-                        FibuSyncConfiguration.Instance.VATCodeStructure.RemoveVATCode(((VATCode)((DataRowView)vatCodeGridEX.GetRow().DataRow).Row[5]));
+                        VATCode removedVATCode = ((VATCode)((DataRowView)vatCodeGridEX.GetRow().DataRow).Row[5]);
+                        FibuSyncConfiguration.Instance.VATCodeStructure.RemoveVATCode(removedVATCode);
+                        if (removedVATCode == selectedVATCode) selectedVATCode = null;
                         LoadVATCodeGridEX(selectedVATCode);
                     }
                 }
