@@ -41,7 +41,9 @@ namespace FIBUGUI.GUI.Configuration.VoucherNumberManagement
 		{
 			bool validValue = true;
 			
-			currentValueTextBox.Text = startValueTextBox.Text;
+			// Only a new start value is carried into the current value; editing the description keeps it.
+			if (sender == startValueTextBox)
+				currentValueTextBox.Text = startValueTextBox.Text;
 			
 			if (descriptionTextBox.Text.Trim() == "")
 			{
