@@ -729,9 +729,14 @@ namespace FIBUGUI.GUI.Export.CSV
 						{
 							textBoxColumn.BackColor = SystemColors.Window;
 						}
-						else
+						else if (Convert.ToInt32(textBoxColumn.Text) > 0)
 						{
 							textBoxColumn.BackColor = Color.LightYellow;
+						}
+						else
+						{
+							flag = false;
+							textBoxColumn.BackColor = Color.MistyRose;
 						}
 					}
 					catch
