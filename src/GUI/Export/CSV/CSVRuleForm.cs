@@ -234,7 +234,7 @@ namespace FIBUGUI.GUI.Export.CSV
 
             // set source currency combobox value
 
-            int currencyColumnNumber = csvConfig != null ? csvConfig.GetCurrencyRowIndex() : 0;
+            int currencyColumnNumber = csvConfig != null ? csvConfig.GetCurrencyRowIndex() : -1;
 
             if (currencyColumnNumber < 0)
             {
@@ -1267,9 +1267,9 @@ namespace FIBUGUI.GUI.Export.CSV
                 csvBookingRule.ConsolidationLevel = ConsolidationLevel.NO_COMPOUNDING;
             }
 
-            // The combo is enabled only when the config has no currency column. Otherwise the
-            // currency comes from that column and CurrencyFromSourceAccount keeps its previous
-            // value.
+            // The combo is enabled only when no config was loaded at opening or that config has no
+            // currency column. Otherwise the currency comes from that column and
+            // CurrencyFromSourceAccount keeps its previous value.
             if (sourceCurrencyComboBox.Enabled)
             {
                 csvBookingRule.CurrencyFromSourceAccount = sourceCurrencyComboBox.SelectedIndex == 0 ? true : false;
