@@ -271,6 +271,7 @@ namespace FIBUGUI.GUI.Export.EFT
 
         private void rulesPage_ShowFromNext(object sender, System.EventArgs e)
         {
+            ValidatePage4(sender, e);
         }
 
         private void LoadRules()
@@ -419,8 +420,8 @@ namespace FIBUGUI.GUI.Export.EFT
                 String branchName = node.Text;
                 String locationId = branch.LocationId;
 
-                // On revisits, rows are only removed for branches that were unchecked. A branch
-                // checked after the first fill gets no row.
+                // On revisits, rows are removed for branches that were unchecked, and a branch
+                // checked after the first fill gets a new row at the end.
                 if (update)
                 {
                     // Not Checked --> remove from Table
@@ -436,6 +437,16 @@ namespace FIBUGUI.GUI.Export.EFT
                                 break;
                             }
                         }                        
+                    }
+                    else if (FindRowByLocationId(table, locationId) == null)
+                    {
+                        Guid id = Guid.NewGuid();
+                        // Sources are updated first, so the source row for this branch exists.
+                        if (isDestination(table))
+                        {
+                            id = (Guid)FindRowByLocationId(sourceRuleTable, locationId)["Id"];
+                        }
+                        table.Rows.Add(new object[] { branchName, vat, emptyText, locationId, bookingText, element2, element3, element4, element5, id });
                     }
                 }
                 else 
@@ -463,12 +474,24 @@ namespace FIBUGUI.GUI.Export.EFT
             }
         }
 
+        private DataRow FindRowByLocationId(DataTable table, String locationId)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                if (row[3].ToString() == locationId)
+                {
+                    return row;
+                }
+            }
+            return null;
+        }
+
         private void LoadGridEX(GridEX gridEX, DataTable boundTable)
         {
             // Check if its not the first time
             bool update = (boundTable.Rows.Count > 0);
 
-            // A table that already has rows is trimmed instead of refilled, so edits from an
+            // A table that already has rows is updated instead of refilled, so edits from an
             // earlier visit survive going back and forward. An empty table is always filled from
             // scratch.
             gridEX.SuspendLayout();
