@@ -581,6 +581,8 @@ namespace FIBUGUI.GUI.Export.EFT
 
             inverseAmountCheckBox.Checked = bookingRule.InverseAmount;
 
+            itemLabel = bookingRule.ItemLabel;
+
             // VoucherNumber
             voucherNumberTextBox.Tag = (bookingRule.VoucherNumber != null) ? bookingRule.VoucherNumber : null;
             voucherNumberTextBox.Text = (bookingRule.VoucherNumber != null) ?
@@ -1142,6 +1144,7 @@ namespace FIBUGUI.GUI.Export.EFT
             eftBookingRule.DCFlag =
                 (DCFlagType)bookingTypeComboBox.SelectedValue;
             eftBookingRule.InverseAmount = inverseAmountCheckBox.Checked;
+            eftBookingRule.ItemLabel = itemLabel;
 
             eftBookingRule.VoucherNumber = (VoucherNumber)voucherNumberTextBox.Tag;
 
