@@ -42,6 +42,7 @@ namespace FIBUGUI.GUI.Export.EFT
         private MethodInvoker callMessageUpdater;
         private StatusMessage msg;
         private bool ignoreCertError;
+        private string acceptedCertHash;
         private string CSVFileExtension = ".csv";
         private string CSVFileToProcess = String.Empty;
         private bool convertToCSV;
@@ -231,13 +232,13 @@ namespace FIBUGUI.GUI.Export.EFT
             tempTransform = true;
             // rename title
             this.Text = Resources.Resource.GetString("S277");
-            // change the output destination
-            outputFileTextBox.Text = Path.Combine(Path.GetTempPath(), "eft_preview_data.xml");
             outputFileTextBox.Enabled = false;
             chooseOutputFileButton.Enabled = false;
 
             // and go on
             LoadForm();
+            // change the output destination
+            outputFileTextBox.Text = Path.Combine(Path.GetTempPath(), "eft_preview_data.xml");
             updateControls();
             validateControls();
         }
@@ -464,7 +465,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 // to hand back CSVFile, because the thread still counts as alive then.
                 // CSVFileToProcess is only set when this setting is on, so that close is neither
                 // questioned nor aborted.
-                if (FibuSyncConfiguration.Instance.Settings.EFT2CSVStartCSVTransformation)
+                if (FibuSyncConfiguration.Instance.Settings.EFT2CSVStartCSVTransformation && CSVFile.Length > 0 && closeButton.Enabled)
                     return;
 
                 if (MessageBox.Show(Resources.Resource.GetString("S003"), Resources.Resource.GetString("S505"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning)
@@ -885,116 +886,127 @@ namespace FIBUGUI.GUI.Export.EFT
                 config.deserialize();
             }
 
-            // check, if output format is available
-            if (FibuSyncConfiguration.Instance.Settings.ExportFormat == null
-                || FibuSyncConfiguration.Instance.Settings.ExportFormat == "")
+            try
             {
-                Util.LogMessage(new LogMessage(Classification.Error, Resources.Resource.GetString("S543"), Resources.Resource.GetString("S046")));
-                throw (new Exception(Resources.Resource.GetString("S544")));
-            }
-
-            // Init the EFT import class
-            List<MessageObject> importMessages = new List<MessageObject>();
-            importEFT = new ImportEFT(eftdata, FibuSyncConfiguration.Instance.EFTBookingStructure, ref importMessages);
-            export.ImportStrategy = importEFT;
-
-            // check for unprocessed bookings and generate message if something got lost
-            if (importEFT.UnprocessedBookings.Length != 0)
-            {
-                // some bookings are unprocessed (i.e. undefined too)
-                List<MessageObject> messages = new List<MessageObject>();
-                foreach (EFTBooking booking in importEFT.UnprocessedBookings)
+                // check, if output format is available
+                if (FibuSyncConfiguration.Instance.Settings.ExportFormat == null
+                    || FibuSyncConfiguration.Instance.Settings.ExportFormat == "")
                 {
-                    messages.Add(new InfoMessage(Classification.Information, Resources.Resource.GetString("S322"),
-                        string.Format(Resources.Resource.GetString("S323"), booking.DetailBookings[0].BookingText, booking.BookingDate, booking.Amount)));
+                    Util.LogMessage(new LogMessage(Classification.Error, Resources.Resource.GetString("S543"), Resources.Resource.GetString("S046")));
+                    throw (new Exception(Resources.Resource.GetString("S544")));
                 }
 
-                appendMessage(new CollectionMessage(Classification.Information, Resources.Resource.GetString("S325"),
-                    String.Format(Resources.Resource.GetString("S324"), importEFT.UnprocessedBookings.Count()), messages));
-            }
+                // Init the EFT import class
+                List<MessageObject> importMessages = new List<MessageObject>();
+                importEFT = new ImportEFT(eftdata, FibuSyncConfiguration.Instance.EFTBookingStructure, ref importMessages);
+                export.ImportStrategy = importEFT;
 
-            // check, if the transformer run without any error messages, otherwise DONT transform
-            if (importMessages.Where(x => x.Classification == Classification.Warning).ToList().Count > 0)
+                // check for unprocessed bookings and generate message if something got lost
+                if (importEFT.UnprocessedBookings.Length != 0)
+                {
+                    // some bookings are unprocessed (i.e. undefined too)
+                    List<MessageObject> messages = new List<MessageObject>();
+                    foreach (EFTBooking booking in importEFT.UnprocessedBookings)
+                    {
+                        messages.Add(new InfoMessage(Classification.Information, Resources.Resource.GetString("S322"),
+                            string.Format(Resources.Resource.GetString("S323"), booking.DetailBookings[0].BookingText, booking.BookingDate, booking.Amount)));
+                    }
+
+                    appendMessage(new CollectionMessage(Classification.Information, Resources.Resource.GetString("S325"),
+                        String.Format(Resources.Resource.GetString("S324"), importEFT.UnprocessedBookings.Count()), messages));
+                }
+
+                // check, if the transformer run without any error messages, otherwise DONT transform
+                if (importMessages.Where(x => x.Classification == Classification.Warning).ToList().Count > 0)
+                {
+                    // Display Problem
+                    updateStatusMessage(Classification.Information, Resources.Resource.GetString("S510"), Resources.Resource.GetString("S327"));
+                    appendMessage(new CollectionMessage(Classification.Warning, Resources.Resource.GetString("S329")
+                        , (Resources.Resource.GetString("S328") + Resources.Resource.GetString("S293")), importMessages));
+                    Util.LogMessage(new LogMessage(Classification.Warning, Resources.Resource.GetString("S329")
+                        , string.Format(Resources.Resource.GetString("S331"), importMessages.Count)));
+                    // Undo temp settings
+                    if (tempTransform)
+                    {
+                        FibuSyncConfiguration.Instance.popInstance();
+                    }
+                    return false;
+                }
+                else
+                {
+                    List<MessageObject> nonErrorMessages = importMessages.Where(x => x.Classification != Classification.Warning).ToList();
+                    // Append all other messages
+                    if (nonErrorMessages.Count > 0)
+                    {
+                        foreach (MessageObject msgObject in nonErrorMessages)
+                        {
+                            appendMessage(msgObject);
+                            Util.LogMessage(msgObject);
+                        }
+                    }
+
+                    // Counts bookings that were skipped because they fall outside the activation and
+                    // deactivation dates.
+                    if (importEFT.IgnoredByActivationDate > 0)
+                    {
+                        string msg = string.Format(Resources.Resource.GetString("S520"), importEFT.IgnoredByActivationDate,
+                            FibuSyncConfiguration.Instance.Settings.ActivationDate.ToString("dd.MM.yyyy"),
+                            FibuSyncConfiguration.Instance.Settings.DeactivationDate.ToString("dd.MM.yyyy"));
+
+                        appendMessage(new InfoMessage(Classification.Information,
+                            Resources.Resource.GetString("S013"), msg));
+                        Util.LogMessage(new LogMessage(Classification.Information,
+                                Resources.Resource.GetString("S013"), msg));
+                    }
+                }
+
+                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S020"), Resources.Resource.GetString("S518"));
+
+                // run the export with the run with the save flag set to the value in enableSaveExportedFiles
+                // (we need the value in the backendfiles for the pdf generation!)
+                // and include the messageobject for the backend files
+                if (convertToCSV)
+                {
+                    appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
+                
+                    // The CSV is written straight from the import. The export run and its save flag
+                    // are not involved.
+                    importEFT.SaveToCSV(outputFileTextBox.Text);
+
+                    if (FibuSyncConfiguration.Instance.Settings.EFT2CSVStartCSVTransformation)
+                        CSVFileToProcess = outputFileTextBox.Text;
+                }
+                else
+                {
+                    appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
+                    // EnableSaveExportedFiles is passed as the save flag, because the saved files are
+                    // needed for PDF generation. transformerMessages collects the export's messages.
+                    export.run(outputFileTextBox.Text, FIBULicence.Licence.Instance.EnableSaveExportedFiles, transformerMessages);
+                }
+
+                // Display successful message
+                if (FIBULicence.Licence.Instance.EnableSaveExportedFiles)
+                {
+                    updateStatusMessage(Classification.Success, Resources.Resource.GetString("S508"), Resources.Resource.GetString("S507"));
+
+                    setModifyMessage(new ProcessMessage(Classification.Success, Resources.Resource.GetString("S529"),
+                        string.Format(Resources.Resource.GetString("S530"), System.IO.Path.GetFileName(exportFullFileName)), exportFullFileName));
+                    // show messsage
+                    this.Invoke(callMessageAppender);
+                }
+                else
+                {
+                    updateStatusMessage(Classification.Success, Resources.Resource.GetString("S531"),
+                    Resources.Resource.GetString("S532"));
+                }
+            }
+            catch
             {
-                // Display Problem
-                updateStatusMessage(Classification.Information, Resources.Resource.GetString("S510"), Resources.Resource.GetString("S327"));
-                appendMessage(new CollectionMessage(Classification.Warning, Resources.Resource.GetString("S329")
-                    , (Resources.Resource.GetString("S328") + Resources.Resource.GetString("S293")), importMessages));
-                Util.LogMessage(new LogMessage(Classification.Warning, Resources.Resource.GetString("S329")
-                    , string.Format(Resources.Resource.GetString("S331"), importMessages.Count)));
-                // Undo temp settings
                 if (tempTransform)
                 {
                     FibuSyncConfiguration.Instance.popInstance();
                 }
-                return false;
-            }
-            else
-            {
-                List<MessageObject> nonErrorMessages = importMessages.Where(x => x.Classification != Classification.Warning).ToList();
-                // Append all other messages
-                if (nonErrorMessages.Count > 0)
-                {
-                    foreach (MessageObject msgObject in nonErrorMessages)
-                    {
-                        appendMessage(msgObject);
-                        Util.LogMessage(msgObject);
-                    }
-                }
-
-                // Counts bookings that were skipped because they fall outside the activation and
-                // deactivation dates.
-                if (importEFT.IgnoredByActivationDate > 0)
-                {
-                    string msg = string.Format(Resources.Resource.GetString("S520"), importEFT.IgnoredByActivationDate,
-                        FibuSyncConfiguration.Instance.Settings.ActivationDate.ToString("dd.MM.yyyy"),
-                        FibuSyncConfiguration.Instance.Settings.DeactivationDate.ToString("dd.MM.yyyy"));
-
-                    appendMessage(new InfoMessage(Classification.Information,
-                        Resources.Resource.GetString("S013"), msg));
-                    Util.LogMessage(new LogMessage(Classification.Information,
-                            Resources.Resource.GetString("S013"), msg));
-                }
-            }
-
-            updateStatusMessage(Classification.Success, Resources.Resource.GetString("S020"), Resources.Resource.GetString("S518"));
-
-            // run the export with the run with the save flag set to the value in enableSaveExportedFiles
-            // (we need the value in the backendfiles for the pdf generation!)
-            // and include the messageobject for the backend files
-            if (convertToCSV)
-            {
-                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
-                
-                // The CSV is written straight from the import. The export run and its save flag
-                // are not involved.
-                importEFT.SaveToCSV(outputFileTextBox.Text);
-
-                if (FibuSyncConfiguration.Instance.Settings.EFT2CSVStartCSVTransformation)
-                    CSVFileToProcess = outputFileTextBox.Text;
-            }
-            else
-            {
-                appendStatusMessage(Classification.Processing, Resources.Resource.GetString("S023"), Resources.Resource.GetString("S317"));
-                // EnableSaveExportedFiles is passed as the save flag, because the saved files are
-                // needed for PDF generation. transformerMessages collects the export's messages.
-                export.run(outputFileTextBox.Text, FIBULicence.Licence.Instance.EnableSaveExportedFiles, transformerMessages);
-            }
-
-            // Display successful message
-            if (FIBULicence.Licence.Instance.EnableSaveExportedFiles)
-            {
-                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S508"), Resources.Resource.GetString("S507"));
-
-                setModifyMessage(new ProcessMessage(Classification.Success, Resources.Resource.GetString("S529"),
-                    string.Format(Resources.Resource.GetString("S530"), System.IO.Path.GetFileName(exportFullFileName)), exportFullFileName));
-                // show messsage
-                this.Invoke(callMessageAppender);
-            }
-            else
-            {
-                updateStatusMessage(Classification.Success, Resources.Resource.GetString("S531"),
-                Resources.Resource.GetString("S532"));
+                throw;
             }
 
             // is this a temp transform?
@@ -1173,7 +1185,7 @@ namespace FIBUGUI.GUI.Export.EFT
             X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
             // skip checks only if user acknoledged first error display
-            if (ignoreCertError)
+            if (ignoreCertError && certificate != null && certificate.GetCertHashString() == acceptedCertHash)
                 return true;
             string errorMessage = string.Empty;
             // validity end date first
@@ -1215,6 +1227,7 @@ namespace FIBUGUI.GUI.Export.EFT
                 {
                     // skip following checks and allow user to continue
                     ignoreCertError = true;
+                    acceptedCertHash = certificate?.GetCertHashString();
                     Util.LogMessage(new LogMessage(Classification.Information
                         , Resources.Resource.GetString("S986"), errorMessage));
                 }
@@ -1334,9 +1347,9 @@ namespace FIBUGUI.GUI.Export.EFT
             if (string.IsNullOrEmpty(impersonateUserName))
                 return (loginStatus == LoginResult.LOGIN_SUCCESS);
 
-            bool success = true;
+            bool success = (loginStatus == LoginResult.LOGIN_SUCCESS);
             // Impersonate for Export
-            if (isImpersonate)
+            if (success && isImpersonate)
                 success = tryImpersonate();
 
             return (success);
