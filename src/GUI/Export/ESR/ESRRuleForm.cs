@@ -240,7 +240,7 @@ namespace FIBUGUI.GUI.Export.ESR
 					// Values are positional and land in detailRuleTable's columns in the order
 					// InitializeComponent added them. Reordering either list shifts values into
 					// other columns.
-					object[] row ={cpBranch.Description, bookingText, accountNo, cpBranch.LocationId, costCenter, element3, element4, element5, vatCode};
+					object[] row ={cpBranch.Description, bookingText, accountNo, cpBranch.LocationId, costCenter, element4, element3, element5, vatCode};
 
 					detailRuleTable.Rows.Add(row);
 				}
