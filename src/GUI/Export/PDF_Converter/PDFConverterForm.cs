@@ -67,7 +67,7 @@ namespace FIBUGUI.GUI.Export.PDF_Converter
 
 				ProgressBarStartStopp(true);
 
-				EDocuments doc = new EDocuments(EDocType.Receipt, FibuSyncConfiguration.Instance.Settings.ReceiptPath);
+				EDocuments doc = new EDocuments(EDocType.Receipt, outputFile);
 				foreach(var inputFile in inputFiles)
 				{
 					doc.AddReceivedFile(inputFile);
