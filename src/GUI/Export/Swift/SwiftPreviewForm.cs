@@ -42,7 +42,7 @@ namespace FIBUGUI.GUI.Export.Swift
             Initialize();
             this.openFileDialog.FileName = swiftFile;
             this.inputDataFileTextBox.Text = string.Format("\"{0}\"", Path.GetFileName(swiftFile));
-            this.previewFile();
+            this.Shown += delegate { this.previewFile(); };
         }
 
         #endregion
@@ -51,6 +51,7 @@ namespace FIBUGUI.GUI.Export.Swift
         private void Initialize()
         {
             InitializeComponent();
+            this.FormClosing += this.TransForm_Closing;
             labelHeader.Text = this.Text;
             // Keeps the header label 6 pixels from the form's right edge and 3 pixels higher.
             labelHeader.Location = new System.Drawing.Point(this.Width - labelHeader.Width - 6, labelHeader.Location.Y - 3); 
@@ -224,7 +225,7 @@ namespace FIBUGUI.GUI.Export.Swift
 
             // The grid table is filled first, then the HTML tab, both from the same parsed
             // messages.
-            getSwiftMessagesDataSet(import);
+            this.Invoke(new MethodInvoker(delegate { getSwiftMessagesDataSet(import); }));
             htmlBoxControl.showHTML(getSwiftMessagesHTMLTables(import), Resource.GetString("S502"), CSSStyle.SwiftPreview);
         }
 
