@@ -498,6 +498,7 @@ namespace FIBUGUI.GUI.Export.Swift
             this.MaximizeBox = false;
             this.Name = "SwiftToCSVForm";
             this.ShowInTaskbar = false;
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.TransForm_Closing);
             this.sourceGroupBox.ResumeLayout(false);
             this.sourceGroupBox.PerformLayout();
             this.statusGroupBox.ResumeLayout(false);
