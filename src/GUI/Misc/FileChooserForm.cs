@@ -33,6 +33,7 @@ namespace FIBUGUI.GUI.Misc
             // Right-aligns the header 6 px inside the form's width and lifts it 3 px. For example,
             // a 400 px form and a 120 px label give X = 274.
             labelHeader.Location = new Point(Width - labelHeader.Width - 6, labelHeader.Location.Y - 3);
+            validateControls();
         }
 
         private void chooseInputDataFileButton_Click(object sender, EventArgs e)
