@@ -25,6 +25,7 @@ namespace FIBUGUI.GUI.Misc
 		/// </summary>
 		private bool isForcedAnalyse;
 		private bool liveModeOn = true;
+		private volatile bool isClosingForm;
 		private Thread transformThread;
 		/// <summary>
 		/// In live mode a match count above this turns the count label red, and highlighting stops
@@ -97,7 +98,7 @@ namespace FIBUGUI.GUI.Misc
 
 		/// <summary>
 		/// Worker-thread body. The finally block restores the buttons and input box even when the
-		/// thread is aborted.
+		/// thread is aborted, unless the form is closing.
 		/// </summary>
 		private void startAnalyzing()
 		{
@@ -120,7 +121,8 @@ namespace FIBUGUI.GUI.Misc
 			}
 			finally
 			{
-				ControlStartStop(false);
+				if (!isClosingForm)
+					ControlStartStop(false);
 			}
 		}
 
@@ -174,9 +176,9 @@ namespace FIBUGUI.GUI.Misc
 		private delegate void UpdateText(MatchCollection matches);
 
 		/// <summary>
-		/// Each match is located by searching its value in the text left after the previous match,
-		/// and start adds up the characters skipped. Example: "ab12cd34" with matches "12" and "34"
-		/// selects 2..4, leaves "cd34" with start 4, then selects 6..8.
+		/// Each match is located by its index relative to the end of the previous match, and start
+		/// adds up the characters skipped. Example: "ab12cd34" with matches "12" and "34" selects
+		/// 2..4, moves start to 4, then selects 6..8.
 		/// </summary>
 		private void analyseText(MatchCollection matches)
 		{
@@ -189,7 +191,6 @@ namespace FIBUGUI.GUI.Misc
 			{
 				System.Drawing.Font f = new System.Drawing.Font("Tahoma", 8, System.Drawing.FontStyle.Regular);
 				int start = 0;
-				string text = inputText;
 				int c = 0;
 				foreach (Match match in matches)
 				{
@@ -197,14 +198,13 @@ namespace FIBUGUI.GUI.Misc
 					// maxCount4LiveUpdate + 1 matches.
 					if (!isForcedAnalyse && c > maxCount4LiveUpdate) break;
 
-					int currentStart = text.IndexOf(match.Value);
+					int currentStart = match.Index - start;
 					this.richTextBoxInput.Select(start + currentStart, match.Value.Length);
 					this.richTextBoxInput.SelectionFont = f;
 					// Alternating colours keep adjacent matches apart.
 					this.richTextBoxInput.SelectionBackColor = c++ % 2 == 0 ? System.Drawing.Color.LightSkyBlue : System.Drawing.Color.LightSeaGreen;
 
 					int delta = currentStart + match.Value.Length;
-					text = text.Substring(delta);
 					start += delta;
 				}
 			}
@@ -319,8 +319,9 @@ namespace FIBUGUI.GUI.Misc
 		private void RegExAnalyzer_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Stops a running worker so that it does not update a closing form.
-			if (IsAnalyzing)
+			if (IsAnalyzing && !e.Cancel)
 			{
+				isClosingForm = true;
 				transformThread.Abort();
 			}
 		}
