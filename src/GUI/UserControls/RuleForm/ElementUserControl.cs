@@ -12,8 +12,8 @@ namespace FIBUGUI.GUI.UserControls.RuleForm {
         private FIBUExport.Transformation.Export.ElementInfo info = new FIBUExport.Transformation.Export.ElementInfo(0, false);
 
         /// <summary>
-        /// Starts out valid, so an empty mandatory row passes ValidateElements until its text is
-        /// first changed.
+        /// Starts out valid; setting Info marks an empty mandatory row invalid until its text is
+        /// changed.
         /// </summary>
         private bool isValid = true;
         #endregion
@@ -45,6 +45,9 @@ namespace FIBUGUI.GUI.UserControls.RuleForm {
             set {
                 this.info = value;
                 this.LabelName = this.info.Name;
+                if(this.info.IsMandatory && this.Value.Trim().Length == 0) {
+                    this.isValid = false;
+                }
             }
         }
 
