@@ -37,6 +37,8 @@ namespace FIBUGUI.UserControls
             // Delegate.Combine keeps any handlers already on ListHasChanged and adds ReloadData to
             // them.
             instance.ListHasChanged = (Action)Delegate.Combine(instance.ListHasChanged, new Action(ReloadData));
+            this.Disposed += (sender, e) =>
+                instance.ListHasChanged = (Action)Delegate.Remove(instance.ListHasChanged, new Action(ReloadData));
         }
 
         /// <summary>
