@@ -151,6 +151,7 @@ namespace FIBUGUI.GUI.Export.ESR
 			}
 			
 			this.inverseAmountCheckBox.Checked = bookingRule.InverseAmount;
+			this.itemLabel = bookingRule.ItemLabel;
 
 			if (bookingRule.Element1 != null)
 			{
@@ -440,6 +441,7 @@ namespace FIBUGUI.GUI.Export.ESR
 
             esrBookingRule.VATCode = (VATCode) debitVATTextBox.Tag;
 			esrBookingRule.InverseAmount = inverseAmountCheckBox.Checked;
+			esrBookingRule.ItemLabel = itemLabel;
 			esrBookingRule.Element1 = (Account) debitElement1TextBox.Tag;
 			esrBookingRule.Element2 = debitElement2TextBox.Text.Trim();
 			esrBookingRule.Element3 = debitElement3TextBox.Text.Trim();
