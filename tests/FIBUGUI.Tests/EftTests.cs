@@ -76,9 +76,10 @@ namespace FIBUGUI.Tests
 
 		/// <summary>
 		/// EFTRuleForm as a user goes through it: pages brings it to the settings page; then the cells of the source
-		/// and the destination grid ("row key text") are typed, the first row is clicked and the wizard finishes.
+		/// and the destination grid ("row key text") are typed, the first row is clicked, end (if any) acts on the end page
+		/// and the wizard finishes.
 		/// </summary>
-		private static void RunRuleForm(EFTBookingRule rule, bool isNew, Action<EFTRuleForm, Gui.Wizard.Wizard> pages, params string[][] cells)
+		private static void RunRuleForm(EFTBookingRule rule, bool isNew, Action<EFTRuleForm, Gui.Wizard.Wizard> pages, Action<EFTRuleForm> end, params string[][] cells)
 		{
 			using (EFTRuleForm form = new EFTRuleForm(rule, isNew))
 			{
@@ -93,6 +94,7 @@ namespace FIBUGUI.Tests
 						FormDriver.TypeInto(gridEX, int.Parse(cell[0]), cell[1], cell[2]);
 				}
 				wizard.Next();
+				end?.Invoke(form);
 				wizard.Next();
 				Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
 			}
@@ -138,16 +140,20 @@ namespace FIBUGUI.Tests
 					wizard.Next();
 					Janus.Windows.EditControls.UIComboBox amounts = FormDriver.Field<Janus.Windows.EditControls.UIComboBox>(form, "amountTypeComboBox");
 					amounts.SelectedIndex = amounts.Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().ToList().FindIndex(i => AmountSourceType.CREDIT.Equals(i.Value));
-				}, new[] { "0 E1 1100", "0 Buchungstext %p %i %d", "1 E1 1100" }, new[] { "0 E1 3200", "1 E1 3200" });
+				}, null, new[] { "0 E1 1100", "0 Buchungstext %p %i %d", "1 E1 1100" }, new[] { "0 E1 3200", "1 E1 3200" });
 				// as ruleAddMenuItem_Click adds it
 				config.EFTBookingStructure.AddBookingRule(rule);
 				Assert.Equal("1100>3200@L1 1100>3200@L2 Visa,Maestro", stored());
 
-				// the stored rule, edited: L2 is booked on 3210
+				// the stored rule, edited: L2 is booked on 3210, and the item label Red is chosen on the end page
 				config.deserialize();
+				config.ItemLabelPool.Add(new FIBUExport.Configuration.ItemLabelFolder.ItemLabel { Name = "Red" });
 				RunRuleForm(config.EFTBookingStructure.BookingRules.Single(), false, (form, wizard) => { wizard.Next(); wizard.Next(); wizard.Next(); },
+					form => FormDriver.Field<System.Windows.Forms.ContextMenuStrip>(form, "itemLabelContextMenuStrip").Items.OfType<System.Windows.Forms.ToolStripMenuItem>()
+						.Single(item => item.Text == "Red").PerformClick(),
 					new string[0], new[] { "1 E1 3210" });
 				Assert.Equal("1100>3200@L1 1100>3210@L2 Visa,Maestro", stored());
+				Assert.Equal("Red", config.EFTBookingStructure.BookingRules.Single().ItemLabel.Name);
 			});
 
 			ImportEFT import = Import();

@@ -82,7 +82,19 @@ namespace FIBUGUI.Tests
                     Type(second, "descriptionTextBox", "Other");
                     Assert.False(Enabled(second, "okButton"));
                 }
+                using (var quick = new FIBUGUI.GUI.Configuration.AccountManagement.AccountAddForm(new Account()))
+                {
+                    quick.Show();
+                    Type(quick, "accountNumberTextBox", "1030");
+                    Type(quick, "descriptionTextBox", "Cash");
+                    FormDriver.Call(quick, "okNewButton_Click");
+                    // the number just saved, typed again, updates that account
+                    Type(quick, "accountNumberTextBox", "1030");
+                    Type(quick, "descriptionTextBox", "Petty cash");
+                    FormDriver.Call(quick, "okButton_Click");
+                }
             });
+            Assert.Equal("Petty cash", Reload().AccountStructure.getAccountByAccountNo("1030").Description);
 
             Account account = Reload().AccountStructure.getAccountByAccountNo("1020");
             Assert.Equal("Bank", account.Description);
@@ -240,11 +252,15 @@ namespace FIBUGUI.Tests
                     start.Value = new DateTime(2025, 1, 1);
                     Assert.False(RefusesOk(form, "BusinessYearAddForm_FormClosing"));
                 }
-                // an edited year does not overlap itself
+                // an edited year does not overlap itself; a refused edit leaves it as it was
+                using (var driver = new FormDriver().Answer(DialogResult.OK))
                 using (var form = new FIBUGUI.GUI.Configuration.BusinessYearManagement.BusinessYearAddForm(existing, false))
                 {
                     form.Show();
                     Assert.False(RefusesOk(form, "BusinessYearAddForm_FormClosing"));
+                    FormDriver.Field<Janus.Windows.CalendarCombo.CalendarCombo>(form, "startCalendarCombo").Value = new DateTime(2025, 1, 1);
+                    Assert.True(RefusesOk(form, "BusinessYearAddForm_FormClosing"));
+                    Assert.Equal(new DateTime(2024, 1, 1), existing.StartDateTime);
                 }
             });
         }
@@ -258,6 +274,13 @@ namespace FIBUGUI.Tests
             Assert.Equal("B-002", sequence.CurrentValue);
             FormDriver.Sta(() =>
             {
+                using (var rename = new FIBUGUI.GUI.Configuration.VoucherNumberManagement.VoucherNumberAddForm(sequence))
+                {
+                    rename.Show();
+                    // renaming keeps the running number
+                    Type(rename, "descriptionTextBox", "Bank 2");
+                    Assert.Equal("B-002", rename.CurrentValue);
+                }
                 using (var driver = new FormDriver().Then<FIBUGUI.GUI.Configuration.VoucherNumberManagement.VoucherNumberAddForm>(add =>
                 {
                     FormDriver.Call(add, "resetButton_Click");
