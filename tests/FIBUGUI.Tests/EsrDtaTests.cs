@@ -97,6 +97,34 @@ namespace FIBUGUI.Tests
 		}
 
 		[Fact]
+		public void EsrRuleFormKeepsTheDetailElementsAndSavesTheChosenItemLabel()
+		{
+			foreach (string accountNo in new[] { "1020", "1100" })
+				config.AccountStructure.addAccount(new Account { AccountNo = accountNo, Currency = "CHF" });
+			config.ItemLabelPool.Add(new FIBUExport.Configuration.ItemLabelFolder.ItemLabel { Name = "Red" });
+			ESRBookingRule rule = AddRule("Slips", DCFlagType.DEBIT, "1020", "1100", "L42");
+			ESRDetailRule detail = (ESRDetailRule)rule.DetailRules[0];
+			detail.Element3 = "E3";
+			detail.Element4 = "E4";
+			FormDriver.Sta(() =>
+			{
+				using (var form = new FIBUGUI.GUI.Export.ESR.ESRRuleForm(rule, false))
+				{
+					form.Show();
+					Wizard wizard = FormDriver.Field<Wizard>(form, "esrRuleWizard");
+					wizard.Next();
+					wizard.Next();
+					wizard.Next();
+					FormDriver.Field<ContextMenuStrip>(form, "itemLabelContextMenuStrip").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Red").PerformClick();
+					wizard.Next();
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+			});
+			detail = (ESRDetailRule)rule.DetailRules[0];
+			Assert.Equal("E3 E4 Red", detail.Element3 + " " + detail.Element4 + " " + rule.ItemLabel.Name);
+		}
+
+		[Fact]
 		public void EsrRecordsOfBranchesWithoutRuleAreReportedUnprocessed()
 		{
 			AddRule("Slips", DCFlagType.DEBIT, "1020", "1100", "L42").Ignore = true;
