@@ -3,7 +3,7 @@ namespace FIBUGUI.GUI.Configuration
     public partial class ConfigurationForm
     {
         /// <summary>
-        /// Fields of the controls that InitializeComponent (ConfigurationForm.5.cs) creates.
+        /// Fields of the controls that InitializeComponent (ConfigurationForm.Components.cs) creates.
         /// </summary>
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.SplitContainer eftSplitContainer;
