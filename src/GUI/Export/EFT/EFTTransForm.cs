@@ -1174,7 +1174,7 @@ namespace FIBUGUI.GUI.Export.EFT
         #region WebCalls + Login/Logout
 
         /// <summary>
-        /// Handler for remote certificate errors (AC-171920)
+        /// Handler for remote certificate errors
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="certificate"></param>
@@ -1837,7 +1837,6 @@ namespace FIBUGUI.GUI.Export.EFT
                 XmlDocument finOther = new XmlDocument();
                 finOther.Load(transFilename[fileIndex]);
 
-                // AC-150336
                 foreach (XmlNode otherChild in finOther.DocumentElement.ChildNodes)
                 {
                     // A node from another XmlDocument must be imported before AppendChild.
