@@ -53,7 +53,7 @@ namespace FIBUGUI.CustomControls
                 {
                     // Suggestions and a dialog pick both write Code into the
                     // text; both must match what the lookup expects.
-                    vatCodeNumberList.Add( vatCode.Code.ToString() );
+                    vatCodeNumberList.Add( vatCode.Code );
                 }
                 this.AutoCompleteCustomSource.AddRange( vatCodeNumberList.ToArray() );
             }
@@ -108,7 +108,7 @@ namespace FIBUGUI.CustomControls
 				// Set before Text, so the TextChanged validation then replaces Tag with the lookup
 				// result for the code text.
 				this.Tag = form.SelectedVATCode;
-                this.Text = form.SelectedVATCode.Code.ToString();
+                this.Text = form.SelectedVATCode.Code;
 				if ( OnVATCodeEntered != null )
 				{
 					OnVATCodeEntered( this, EventArgs.Empty );
