@@ -37,7 +37,7 @@ namespace FIBUGUI.GUI.Configuration
         /// </summary>
         private void configurationPathTextBox_TextChanged(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool pathExists = true;
             if (Directory.Exists(configurationPathTextBox.Text))
             {
                 configurationPathTextBox.BackColor = SystemColors.Window;
@@ -47,9 +47,9 @@ namespace FIBUGUI.GUI.Configuration
             {
                 configurationPathTextBox.BackColor = Color.MistyRose;
                 buttonOpenExplorer.Enabled = false;
-                flag = false;
+                pathExists = false;
             }
-            buttonOk.Enabled = flag;
+            buttonOk.Enabled = pathExists;
         }
 
         public string ConfigurationPath

@@ -128,15 +128,15 @@ namespace FIBUGUI.GUI.Export.CSV
 
 		private void ValidatePage2Setting()
 		{
-			bool flag = true;
+			bool settingsValid = true;
 			if (textBoxImportName.Text.Trim().Length < 1)
 			{
-				flag = false;
+				settingsValid = false;
 				textBoxImportName.BackColor = Color.MistyRose;
 			}
 			else if (!IsImportNameUnique(textBoxImportName.Text.Trim()))
 			{
-				flag = false;
+				settingsValid = false;
 				textBoxImportName.BackColor = Color.MistyRose;
 			}
 			else
@@ -147,7 +147,7 @@ namespace FIBUGUI.GUI.Export.CSV
 			{
 				if (textBoxOther.Text.Trim().Length < 1)
 				{
-					flag = false;
+					settingsValid = false;
 					textBoxOther.BackColor = Color.MistyRose;
 				}
 				else
@@ -167,12 +167,12 @@ namespace FIBUGUI.GUI.Export.CSV
 			}
 			else if (!IsNumeric(textBoxStartRow.Text))
 			{
-				flag = false;
+				settingsValid = false;
 				textBoxStartRow.BackColor = Color.MistyRose;
 			}
 			else if (Convert.ToInt32(textBoxStartRow.Text) < 1)
 			{
-				flag = false;
+				settingsValid = false;
 				textBoxStartRow.BackColor = Color.MistyRose;
 			}
 			else
@@ -181,7 +181,7 @@ namespace FIBUGUI.GUI.Export.CSV
 			}
 			if (textBoxStringChar.Text.Trim().Length < 1)
 			{
-				flag = false;
+				settingsValid = false;
 				textBoxStringChar.BackColor = Color.MistyRose;
 			}
 			else
@@ -190,14 +190,14 @@ namespace FIBUGUI.GUI.Export.CSV
 			}
 			if (comboBoxEncoding.SelectedIndex < 0)
 			{
-				flag = false;
+				settingsValid = false;
 				comboBoxEncoding.BackColor = Color.MistyRose;
 			}
 			else
 			{
 				comboBoxEncoding.BackColor = SystemColors.Window;
 			}
-			wizardCSVConfig.NextEnabled = flag;
+			wizardCSVConfig.NextEnabled = settingsValid;
 		}
 
 		/// <summary>
@@ -445,15 +445,15 @@ namespace FIBUGUI.GUI.Export.CSV
 		/// </summary>
 		private int ConvertAlphaToNumber(string value)
 		{
-			double num = 0.0;
-			int num2 = 0;
-			int num3 = 26;
+			double number = 0.0;
+			int position = 0;
+			int letterCount = 26;
 			for (int i = value.Length - 1; i >= 0; i--)
 			{
-				num += (Convert.ToInt32(value[i]) - 64) * Math.Pow(num3, num2);
-				num2++;
+				number += (Convert.ToInt32(value[i]) - 64) * Math.Pow(letterCount, position);
+				position++;
 			}
-			return Convert.ToInt32(num);
+			return Convert.ToInt32(number);
 		}
 
 		private void LoadInfoText()
@@ -490,13 +490,13 @@ namespace FIBUGUI.GUI.Export.CSV
 
 		private void buttonAdd_Click(object sender, EventArgs e)
 		{
-			int num = Convert.ToInt32(textBoxColumn.Text);
+			int columnId = Convert.ToInt32(textBoxColumn.Text);
 			if (editField)
 			{
 				// Row layout: 0 Id, 1 Alias, 2 type name, 3 pattern, 4 data type Guid, 5 data
 				// field Guid, 6 letter. Index 5 is left untouched so booking rules that reference
 				// the field Guid still match after the edit.
-				editFieldDataRow.Row[0] = num;
+				editFieldDataRow.Row[0] = columnId;
 				editFieldDataRow.Row[1] = textBoxAlias.Text.Trim();
 				editFieldDataRow.Row[2] = ((DataTypeStrategy)comboBoxDataType.SelectedItem.DataRow).Name;
 				editFieldDataRow.Row[3] = textBoxPattern.Text.Trim();
@@ -509,20 +509,19 @@ namespace FIBUGUI.GUI.Export.CSV
 				// An id that is already taken is not rejected. Every row at or after it moves up
 				// by one, so the new column is inserted in front. Adding id 2 to ids 1,2,3 turns
 				// them into 1,3,4 and then adds the new 2.
-				if (!IsColumnIdUnique(num))
+				if (!IsColumnIdUnique(columnId))
 				{
-					foreach (object obj in csvColumns.Rows)
+					foreach (DataRow dataRow in csvColumns.Rows)
 					{
-						DataRow dataRow = (DataRow)obj;
-						int num2 = Convert.ToInt32(dataRow[0]);
-						if (num2 >= num)
+						int rowId = Convert.ToInt32(dataRow[0]);
+						if (rowId >= columnId)
 						{
-							dataRow[0] = num2 + 1;
+							dataRow[0] = rowId + 1;
 						}
 					}
 				}
 				// A new field gets a fresh Guid. Edits later keep it.
-				csvColumns.Rows.Add(num, textBoxAlias.Text.Trim(), ((DataTypeStrategy)comboBoxDataType.SelectedItem.DataRow).Name, textBoxPattern.Text.Trim(), ((DataTypeStrategy)comboBoxDataType.SelectedItem.DataRow).Guid, Guid.NewGuid(), CSVConfig.ConvertNumberToAlpha(Convert.ToInt32(textBoxColumn.Text)));
+				csvColumns.Rows.Add(columnId, textBoxAlias.Text.Trim(), ((DataTypeStrategy)comboBoxDataType.SelectedItem.DataRow).Name, textBoxPattern.Text.Trim(), ((DataTypeStrategy)comboBoxDataType.SelectedItem.DataRow).Guid, Guid.NewGuid(), CSVConfig.ConvertNumberToAlpha(Convert.ToInt32(textBoxColumn.Text)));
 			}
 			SetDefaultFieldGUI();
 			textBoxColumn.Focus();
@@ -545,7 +544,7 @@ namespace FIBUGUI.GUI.Export.CSV
 		{
 			if (gridEXColumn.SelectedItems.Count == 1)
 			{
-				bool flag = false;
+				bool fieldInUse = false;
 				DataRow row = ((DataRowView)gridEXColumn.GetRow().DataRow).Row;
 				// Deletion is refused while any booking rule of this config uses the field's Guid
 				// as its amount field, its booking date field or a filter field.
@@ -555,20 +554,20 @@ namespace FIBUGUI.GUI.Export.CSV
 					{
 						if (csvbookingRule.AmountField == new Guid(row[5].ToString()) || csvbookingRule.BookingDateField == new Guid(row[5].ToString()))
 						{
-							flag = true;
+							fieldInUse = true;
 							break;
 						}
 						foreach (CSVBookingFilter csvbookingFilter in csvbookingRule.BookingFilter)
 						{
 							if (csvbookingFilter.FieldGuid.Equals((Guid)row[5]))
 							{
-								flag = true;
+								fieldInUse = true;
 								break;
 							}
 						}
 					}
 				}
-				if (flag)
+				if (fieldInUse)
 				{
 					MessageBox.Show(this, Resource.GetString("S592"), Resource.GetString("S591"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -634,9 +633,9 @@ namespace FIBUGUI.GUI.Export.CSV
 		{
 			// Every item is hidden first and then only the applicable ones are shown again. This
 			// cast requires all menu entries to be ToolStripMenuItems.
-			foreach (object obj in gridEXContextMenuStrip.Items)
+			foreach (ToolStripMenuItem item in gridEXContextMenuStrip.Items)
 			{
-				((ToolStripMenuItem)obj).Visible = false;
+				item.Visible = false;
 			}
 			if (csvColumns.Rows.Count > 0 && gridEXColumn.SelectedItems.Count == 1)
 			{
@@ -697,8 +696,8 @@ namespace FIBUGUI.GUI.Export.CSV
 
 		private void ValidatePage3Column()
 		{
-			bool flag = true;
-			bool flag2 = true;
+			bool columnValid = true;
+			bool pageValid = true;
 			if (textBoxColumn.Text.Trim().Length > 0)
 			{
 				// Text equal to the placeholder counts as empty. Add is disabled, but the box is
@@ -721,7 +720,7 @@ namespace FIBUGUI.GUI.Export.CSV
 							}
 							else
 							{
-								flag = false;
+								columnValid = false;
 								textBoxColumn.BackColor = Color.MistyRose;
 							}
 						}
@@ -735,25 +734,25 @@ namespace FIBUGUI.GUI.Export.CSV
 						}
 						else
 						{
-							flag = false;
+							columnValid = false;
 							textBoxColumn.BackColor = Color.MistyRose;
 						}
 					}
 					catch
 					{
-						flag = false;
+						columnValid = false;
 						textBoxColumn.BackColor = Color.MistyRose;
 					}
 				}
 				else
 				{
-					flag = false;
+					columnValid = false;
 					textBoxColumn.BackColor = SystemColors.Window;
 				}
 			}
 			else
 			{
-				flag = false;
+				columnValid = false;
 				textBoxColumn.BackColor = Color.MistyRose;
 			}
 			if (textBoxAlias.Text.Trim().Length > 0)
@@ -772,7 +771,7 @@ namespace FIBUGUI.GUI.Export.CSV
 						}
 						else
 						{
-							flag = false;
+							columnValid = false;
 							textBoxAlias.BackColor = Color.MistyRose;
 						}
 					}
@@ -782,19 +781,19 @@ namespace FIBUGUI.GUI.Export.CSV
 					}
 					else
 					{
-						flag = false;
+						columnValid = false;
 						textBoxAlias.BackColor = Color.MistyRose;
 					}
 				}
 				else
 				{
-					flag = false;
+					columnValid = false;
 					textBoxAlias.BackColor = SystemColors.Window;
 				}
 			}
 			else
 			{
-				flag = false;
+				columnValid = false;
 				textBoxAlias.BackColor = Color.MistyRose;
 			}
 			if (comboBoxDataType.SelectedIndex >= 0)
@@ -805,7 +804,7 @@ namespace FIBUGUI.GUI.Export.CSV
 					{
 						if (textBoxPattern.Text.Trim() == textBoxPatternInfoText)
 						{
-							flag = false;
+							columnValid = false;
 							textBoxPattern.BackColor = SystemColors.Window;
 						}
 						else
@@ -815,7 +814,7 @@ namespace FIBUGUI.GUI.Export.CSV
 					}
 					else
 					{
-						flag = false;
+						columnValid = false;
 						textBoxPattern.BackColor = Color.MistyRose;
 					}
 				}
@@ -826,49 +825,48 @@ namespace FIBUGUI.GUI.Export.CSV
 			}
 			else
 			{
-				flag = false;
+				columnValid = false;
 				textBoxAlias.BackColor = Color.MistyRose;
 			}
 			// Next on the column page needs at least one Date column and one Amount column. This
-			// is separate from flag, which only drives the Add button.
+			// is separate from columnValid, which only drives the Add button.
 			if (csvColumns.Rows.Count < 1)
 			{
-				flag2 = false;
+				pageValid = false;
 			}
 			else
 			{
-				bool flag3 = false;
-				bool flag4 = false;
-				foreach (object obj in csvColumns.Rows)
+				bool hasDateColumn = false;
+				bool hasAmountColumn = false;
+				foreach (DataRow dataRow in csvColumns.Rows)
 				{
-					DataRow dataRow = (DataRow)obj;
 					if (((Guid)dataRow[4]).Equals(new DataTypeDate().Guid))
 					{
-						flag3 = true;
+						hasDateColumn = true;
 					}
 					if (((Guid)dataRow[4]).Equals(new DataTypeAmount().Guid))
 					{
-						flag4 = true;
+						hasAmountColumn = true;
 					}
 				}
-				if (flag3 && flag4)
+				if (hasDateColumn && hasAmountColumn)
 				{
-					flag2 = true;
+					pageValid = true;
 				}
 				else
 				{
-					flag2 = false;
+					pageValid = false;
 				}
 			}
-			buttonAdd.Enabled = flag;
-			wizardCSVConfig.NextEnabled = flag2;
+			buttonAdd.Enabled = columnValid;
+			wizardCSVConfig.NextEnabled = pageValid;
 		}
 
 		private bool IsColumnIdUnique(int id)
 		{
-			foreach (object obj in csvColumns.Rows)
+			foreach (DataRow row in csvColumns.Rows)
 			{
-				if (Convert.ToInt32(((DataRow)obj)[0]) == id)
+				if (Convert.ToInt32(row[0]) == id)
 				{
 					return false;
 				}
@@ -881,9 +879,9 @@ namespace FIBUGUI.GUI.Export.CSV
 		/// </summary>
 		private bool IsColumnAliasUnique(string alias)
 		{
-			foreach (object obj in csvColumns.Rows)
+			foreach (DataRow row in csvColumns.Rows)
 			{
-				if (((DataRow)obj)[1].ToString() == alias)
+				if (row[1].ToString() == alias)
 				{
 					return false;
 				}
@@ -1039,9 +1037,8 @@ namespace FIBUGUI.GUI.Export.CSV
 			// The field list is rebuilt from the grid in row order. Each field keeps the Guid
 			// stored in column 5, so references from booking rules survive.
 			csvConfig.DataFieldPool.Clear();
-			foreach (object obj in csvColumns.Rows)
+			foreach (DataRow dataRow in csvColumns.Rows)
 			{
-				DataRow dataRow = (DataRow)obj;
 				DataField dataField = new DataField(DataTypeHelper.Instance.GetDataTypeInstance((Guid)dataRow[4]), (Guid)dataRow[5]);
 				dataField.Id = Convert.ToInt32(dataRow[0]);
 				dataField.Alias = dataRow[1].ToString();
