@@ -427,16 +427,11 @@ namespace FIBUGUI.GUI.Export.EFT
                     // Not Checked --> remove from Table
                     if (!node.Checked)
                     {
-                        // Index 3 is the locationId column. The break is needed because after a
-                        // row is removed, continuing to enumerate table.Rows would throw.
-                        foreach (DataRow row in table.Rows)
+                        DataRow row = FindRowByLocationId(table, locationId);
+                        if (row != null)
                         {
-                            if (row[3].ToString() == locationId)
-                            {
-                                table.Rows.Remove(row);
-                                break;
-                            }
-                        }                        
+                            table.Rows.Remove(row);
+                        }
                     }
                     else if (FindRowByLocationId(table, locationId) == null)
                     {
@@ -474,6 +469,9 @@ namespace FIBUGUI.GUI.Export.EFT
             }
         }
 
+        /// <summary>
+        /// The first row whose locationId column (index 3) holds locationId, or null.
+        /// </summary>
         private DataRow FindRowByLocationId(DataTable table, String locationId)
         {
             foreach (DataRow row in table.Rows)
