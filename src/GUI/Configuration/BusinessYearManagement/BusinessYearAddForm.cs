@@ -137,23 +137,24 @@ namespace FIBUGUI.GUI.Configuration.BusinessYearManagement
 						MessageBoxButtons.OK, 
 						MessageBoxIcon.Error);
 					// Cancelling the close keeps the dialog open for correction.
-					this.businessYear.StartDateTime = oldStartDateTime;
-					this.businessYear.EndDateTime = oldEndDateTime;
-					this.businessYear.Identifier = oldIdentifier;
 					e.Cancel = true;
-					return;
 				}
-				if (FibuSyncConfiguration.Instance.BusinessYearPool.IsOverlappingExistingBusinessYears(businessYear))
+				else if (FibuSyncConfiguration.Instance.BusinessYearPool.IsOverlappingExistingBusinessYears(businessYear))
 				{
 					MessageBox.Show(this,
 						Resource.GetString("S055"), 
 						Resource.GetString("S263"),
 						MessageBoxButtons.OK, 
 						MessageBoxIcon.Error);
+					e.Cancel = true;
+				}
+				// A refused year gets its old values back, so cancelling the dialog afterwards
+				// leaves it as it was.
+				if (e.Cancel)
+				{
 					this.businessYear.StartDateTime = oldStartDateTime;
 					this.businessYear.EndDateTime = oldEndDateTime;
 					this.businessYear.Identifier = oldIdentifier;
-					e.Cancel = true;
 				}
 			}
 		}
