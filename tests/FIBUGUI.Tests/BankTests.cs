@@ -80,6 +80,11 @@ namespace FIBUGUI.Tests
 			Pump(() => wizard.NextEnabled);
 			wizard.Next();
 			FormDriver.Field<CheckBox>(form, "individualPwdCheckBox").Checked = true;
+			// matching entries shorter than four characters leave Next disabled
+			FormDriver.Field<TextBox>(form, "personalPwdTextBox").Text = "abc";
+			FormDriver.Field<TextBox>(form, "personalPwd2TextBox").Text = "abc";
+			FormDriver.Call(form, "ValidatePassword", FormDriver.Field<TextBox>(form, "personalPwd2TextBox"));
+			Assert.False(wizard.NextEnabled);
 			FormDriver.Field<TextBox>(form, "personalPwdTextBox").Text = "own-secret";
 			FormDriver.Field<TextBox>(form, "personalPwd2TextBox").Text = "own-secret";
 			wizard.Next();

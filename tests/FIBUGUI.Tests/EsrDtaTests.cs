@@ -254,6 +254,29 @@ namespace FIBUGUI.Tests
 			Assert.True(File.Exists(Path.Combine(raf, "Error", "broken.xml")));
 			Assert.Equal(3, progress);
 			Assert.Contains(messages, m => m.StartsWith("Error") && m.Contains("broken.xml"));
+
+			// Closed during a run, the window asks first and, answered Yes, stops the run.
+			for (int i = 0; i < 50; i++)
+				File.WriteAllText(Path.Combine(inbox, "late" + i + ".xml"), "<Raf/>");
+			try
+			{
+				FormDriver.Sta(() =>
+				{
+					using (FormDriver driver = new FormDriver().Answer(DialogResult.Yes))
+					using (RAFTransForm form = new RAFTransForm())
+					{
+						form.Show();
+						FormDriver.Call(form, "controlButton_Click");
+						Thread.Sleep(300);
+						form.Close();
+						Assert.Equal(0, driver.Pending);
+					}
+				});
+			}
+			finally
+			{
+				Environment.CurrentDirectory = current;
+			}
 		}
 
 		[Fact]

@@ -54,15 +54,19 @@ namespace FIBUGUI.GUI.Export.RAF
                 ControlStartStop(true);
                 cancellationTokenSource = new CancellationTokenSource();
                 // If the token is already cancelled when StartNew is called, the task never runs.
-                // The lambda ignores ct and reads the field directly.
+                // The lambda ignores ct and reads the field directly. The run gets a thread of its
+                // own, kept in transformThread for the close prompt.
                 var task = Task.Factory.StartNew((ct) =>
                 {
+                    transformThread = Thread.CurrentThread;
                     rafCollector.Run(cancellationTokenSource.Token);
-                }, cancellationTokenSource.Token);
+                }, cancellationTokenSource.Token, cancellationTokenSource.Token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
 
                 task.ContinueWith(b =>
                 {
                     bool taskFailed = task.IsFaulted;
+                    if (taskFailed)
+                        AppendMessage(new MessageObject(Classification.Error, "RAF-Kollektor", task.Exception.InnerException.Message));
                     ControlStartStop(false);
                 });
             }
